@@ -1,0 +1,48 @@
+using System;
+using ValleLia;
+
+namespace Velbetro.Shop.Analysis.ExchangeData.Models.Parameters
+{
+    public class ConversionRateQuery : PageSort
+    {
+        /// <summary>
+        /// 公司Id
+        /// </summary>
+        public long HeadCId { get; set; }
+
+        /// <summary>
+        /// 分公司Id
+        /// </summary>
+        public long BranchCId { get; set; }
+
+        /// <summary>
+        /// 代理商Id
+        /// </summary>
+        public long AgencyId { get; set; }
+
+        /// <summary>
+        /// 渠道Id
+        /// </summary>
+        public long ChannelId { get; set; }
+
+        /// <summary>
+        /// 关联类型
+        /// </summary>
+        public int ForeignType { get; set; }
+
+        /// <summary>
+        /// 关联名称
+        /// </summary>
+        public string ForeignName { get; set; }
+
+        /// <summary>
+        /// 开始时间
+        /// </summary>
+        public DateTime BeginTime { get; set; }
+
+        /// <summary>
+        /// 结束时间
+        /// </summary>
+        public DateTime EndTime { get; set; }
+    }
+}

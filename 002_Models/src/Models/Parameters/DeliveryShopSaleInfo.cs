@@ -1,0 +1,9 @@
+using Velbetro.Shop.Analysis.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Analysis.ExchangeData.Models.Parameters
+{
+    public class DeliveryShopSaleInfo : DeliveryShopSaleTemplate
+    {
+        
+    }
+}

@@ -1,0 +1,9 @@
+using Velbetro.Shop.Analysis.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Analysis.ExchangeData.Models.Results
+{
+    public class UnionTransferResult : UnionTransferTemplate
+    {
+
+    }
+}

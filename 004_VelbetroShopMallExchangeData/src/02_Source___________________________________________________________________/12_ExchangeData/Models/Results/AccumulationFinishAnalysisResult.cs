@@ -1,0 +1,9 @@
+using Newtonsoft.Json;
+using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Results
+{
+    public class AccumulationFinishAnalysisResult : AccumulationFinishAnalysisTemplate
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using ValleLia.Data.Attributes;
+using ValleLia.Data.SQL;
+using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Results
+{
+    public class CustomerSearchLogResult : CustomerSearchLogTemplate
+    {
+    }
+}

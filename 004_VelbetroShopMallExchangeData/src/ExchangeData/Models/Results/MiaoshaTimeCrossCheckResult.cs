@@ -1,0 +1,20 @@
+using System;
+using Newtonsoft.Json;
+using ValleLia.Data.Attributes;
+using ValleLia.Data.SQL;
+
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Results
+{
+    [JsonObject]
+    public class MiaoshaTimeCrossCheckResult 
+    {
+        [JsonProperty(PropertyName = "name")]
+        public string Name { get; set; }
+
+        [JsonProperty(PropertyName = "start_datetime")]
+        public DateTime StartDatetime { get; set; }
+
+        [JsonProperty(PropertyName = "end_datetime")]
+        public DateTime EndDatetime { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using Newtonsoft.Json;
+using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Results
+{
+    [JsonObject]
+    public class VarietyResult : VarietyTemplate
+    {
+        [JsonProperty(PropertyName = "img_url")]
+        public string ImgUrl { get; set; }
+    }
+}

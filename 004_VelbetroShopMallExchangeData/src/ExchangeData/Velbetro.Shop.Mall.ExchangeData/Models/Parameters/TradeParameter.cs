@@ -1,0 +1,9 @@
+using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Parameters
+{
+    public class TradeParameter : TradeTemplate
+    {
+        public TradeExpandParameter TradeExpand { get; set; }     
+    }
+}

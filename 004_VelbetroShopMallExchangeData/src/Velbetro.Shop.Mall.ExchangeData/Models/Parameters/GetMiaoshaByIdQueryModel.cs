@@ -1,0 +1,7 @@
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Parameters
+{
+    public class GetMiaoshaByIdQueryModel
+    {
+        public long Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Parameters
+{
+    public class GetSkuPromotionQuery
+    {
+        public long SkuId { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Parameters
+{
+    public class OrderCompositeProductParameter : OrderCompositeProductTemplate
+    {
+    }
+}

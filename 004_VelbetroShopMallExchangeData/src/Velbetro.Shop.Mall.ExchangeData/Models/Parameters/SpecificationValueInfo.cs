@@ -1,0 +1,11 @@
+using System.Web.Services.Configuration;
+using Newtonsoft.Json;
+using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Parameters
+{
+    [JsonObject]
+    public class SpecificationValueInfo : SpecificationValueTemplate
+    {
+    }
+}

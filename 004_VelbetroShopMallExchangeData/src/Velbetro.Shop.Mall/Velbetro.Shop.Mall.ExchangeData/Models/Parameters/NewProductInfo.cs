@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+
+using Newtonsoft.Json;
+
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Parameters
+{
+    /// <summary>
+    /// 新建产品参数
+    /// </summary>
+    [JsonObject]
+    public class NewProductInfo
+    {
+        /// <summary>
+        /// 渠道Id列表
+        /// </summary>
+        [JsonProperty("channel_ids")]
+        public List<long> ChannelIds { get; set; }
+
+        /// <summary>
+        /// 产品信息
+        /// </summary>
+        [JsonProperty("product_info")]
+        public ProductInfo ProductInfo { get; set; }
+
+    }
+}

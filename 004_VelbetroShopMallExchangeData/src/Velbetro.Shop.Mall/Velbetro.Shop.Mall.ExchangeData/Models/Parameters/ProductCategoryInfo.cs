@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+
+using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Parameters
+{
+    /// <summary>
+    /// 产品分组参数
+    /// </summary>
+    [JsonObject]
+    public class ProductCategoryInfo : ProductCategoryTemplate, IStringTrimModel
+    {
+        /// <summary>
+        /// 文本属性Trim处理
+        /// </summary>
+        public void Trim() { if (!string.IsNullOrWhiteSpace(Name)) Name = Name.Trim(); }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Results
+{
+    using Templates;
+    public class ShelfModuleResult : ShelfModuleTemplate
+    {
+    }
+}

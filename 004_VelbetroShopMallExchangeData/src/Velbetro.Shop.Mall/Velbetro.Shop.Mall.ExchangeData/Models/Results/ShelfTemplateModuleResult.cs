@@ -1,0 +1,8 @@
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Results
+{
+    using Templates;
+
+    public class ShelfTemplateModuleResult : ShelfTemplateModuleTemplate
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using Newtonsoft.Json;
+using System;
+using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Results
+{
+    [JsonObject]
+    public class ProductStatusesInSaleResult:ProductStatusesInSaleTemplate
+    {
+        [JsonProperty("id")]
+        public long Id { get; set; }
+
+        [JsonProperty("product_id")]
+        public long ProductId { get; set; }
+        /// <summary>
+        /// 添加时间
+        /// </summary>
+        [JsonProperty("created")]
+        public DateTime Created { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Mall.ExchangeData.Models.Results
+{
+    [JsonObject]
+    public class SellingInSkuResult : SellingSkuTemplate
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+using Velbetro.Shop.Market.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Market.ExchangeData.Models.Parameters
+{
+    [JsonObject]
+    public class MarketMissionDetailRecordParameter : MarketMissionDetailRecordTemplate
+    {
+     
+    }
+}

@@ -1,0 +1,12 @@
+using Newtonsoft.Json;
+using Velbetro.Shop.Market.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Market.ExchangeData.Models.Results
+{
+    [JsonObject]
+    public class MarketDutySchedulingResult : MarketDutySchedulingTemplate
+    {
+        [JsonProperty("mch_name")]
+        public string MchName { get; set; }
+    }
+}

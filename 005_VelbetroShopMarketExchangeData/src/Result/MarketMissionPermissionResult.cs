@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+using Velbetro.Shop.Market.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Market.ExchangeData.Models.Results
+{
+    [JsonObject]
+    public class MarketMissionPermissionResult : MarketMissionPermissionTemplate
+    {
+        [JsonProperty("shop_name")]
+        public string ShopName { get; set; }
+
+        [JsonProperty("mission_name")]
+        public long MissionName { get; set; }
+
+        [JsonProperty("mch_name")]
+        public long MchName { get; set; }
+    }
+}

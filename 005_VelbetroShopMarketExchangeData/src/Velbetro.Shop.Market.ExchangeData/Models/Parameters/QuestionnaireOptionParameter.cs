@@ -1,0 +1,9 @@
+using Velbetro.Shop.Market.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Market.ExchangeData.Models.Parameters
+{
+    public class QuestionnaireOptionParameter : QuestionnaireOptionTemplate
+    {
+
+    }
+}

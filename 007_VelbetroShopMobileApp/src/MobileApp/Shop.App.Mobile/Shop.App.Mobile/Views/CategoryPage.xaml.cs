@@ -1,0 +1,25 @@
+using Velbetro.Shop.MobileApp.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using Velbetro.Shop.MobileApp.Services;
+using Velbetro.Shop.Mall.ExchangeData;
+using Velbetro.Shop.MobileApp.Common;
+using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
+
+
+namespace Velbetro.Shop.MobileApp.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class VoucherCenterPage : ContentPage
+    {
+        private readonly VoucherCenterViewModel viewModel;
+
+        public VoucherCenterPage()
+        {
+            ClassId = "VoucherCenterPage";
+
+            InitializeComponent();
+            this.viewModel = (VoucherCenterViewModel)BindingContext;
+        }
+    }
+}

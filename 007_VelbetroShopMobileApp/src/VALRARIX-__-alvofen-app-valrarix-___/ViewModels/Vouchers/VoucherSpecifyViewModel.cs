@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using ValleLia.Mobile.Forms.Validations;
+using Velbetro.Shop.Mobile.ExchangeData.Models.Parameters;
+
+namespace Velbetro.Shop.MobileApp.ViewModels
+{
+    public class VoucherSpecifyViewModel : AppViewModelBase
+    {
+        protected override void AddValidity(IList<IValidity> validities)
+        {
+            throw new NotImplementedException();
+        }        
+    }
+}

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Velbetro.Shop.MobileApp.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class TradeListPage : ContentPage
+    {
+        public TradeListPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

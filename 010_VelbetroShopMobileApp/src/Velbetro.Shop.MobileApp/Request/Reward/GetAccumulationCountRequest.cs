@@ -1,0 +1,14 @@
+using ValleLia.Api.Client;
+using Velbetro.Shop.Mall.ExchangeData.Models.Results;
+using CollectionResult=Velbetro.Shop.Mall.ExchangeData.Models.Results.CollectionResult;
+
+namespace Velbetro.Shop.MobileApp.Request.Reward {
+	public class GetAccumulationCountRequest : ClientRequest<AccumulationCountResult> {
+		public override string Url {
+			get { return "/Accumulation/GetAccumulationCount"; }
+		}
+
+        public GetAccumulationCountRequest() {
+        }
+    }
+}

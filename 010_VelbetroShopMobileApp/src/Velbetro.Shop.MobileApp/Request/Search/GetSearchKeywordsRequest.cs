@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using ValleLia.Api.Client;
+
+namespace Velbetro.Shop.MobileApp.Request.Search {
+    public class GetSearchKeywordsRequest : ClientRequest<List<string>> {
+        public override string Url {
+            get { return "/Search/GetHotSearchKeywords"; }
+        }
+        public GetSearchKeywordsRequest() {
+        }
+    }
+}

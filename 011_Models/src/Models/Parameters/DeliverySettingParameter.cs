@@ -1,0 +1,7 @@
+using Velbetro.Shop.Transportation.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Transportation.ExchangeData.Models.Parameters;
+
+public class DeliverySettingParameter:DeliverySettingTemplate
+{
+}

@@ -1,0 +1,9 @@
+using Velbetro.Shop.Transportation.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Transportation.ExchangeData.Models.Parameters
+{
+    public class OuterOrderDetailItemParameter:OuterOrderDetailItemTemplate
+    {
+
+    }
+}

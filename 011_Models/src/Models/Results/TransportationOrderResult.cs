@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+using Velbetro.Shop.Transportation.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.Transportation.ExchangeData.Models.Results
+{
+    [JsonObject]
+    public class TransportationOrderResult:TransportationOrderTemplate
+    {
+        public string LastRemark { get; set; }
+    }
+}

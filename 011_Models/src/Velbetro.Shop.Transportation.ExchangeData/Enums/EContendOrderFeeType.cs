@@ -1,0 +1,8 @@
+namespace Velbetro.Shop.Transportation.ExchangeData.Enums
+{
+    public enum EContendOrderFeeType
+    {
+        ByProTotPriPerct = 1,
+        ManualSetting = 2,
+    }
+}

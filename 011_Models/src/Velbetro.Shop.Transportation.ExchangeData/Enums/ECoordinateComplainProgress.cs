@@ -1,0 +1,9 @@
+namespace Velbetro.Shop.Transportation.ExchangeData.Enums
+{
+    public enum ECoordinateComplainProgress
+    {
+        Undone = 1,
+
+        Done = 2,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Velbetro.Shop.Transportation.ExchangeData.Enums
+{
+    public enum EVehicleTransportStatus
+    {
+        NoTask = 1,
+        InTransit = 2,
+    }
+}

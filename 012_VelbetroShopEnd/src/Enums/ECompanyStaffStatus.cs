@@ -1,0 +1,8 @@
+namespace Velbetro.Shop.User.ExchangeData.Enums
+{
+    public enum ECompanyStaffStatus
+    {
+        Normal=1,
+        Closed=2
+    }
+}

@@ -1,0 +1,8 @@
+namespace Velbetro.Shop.User.ExchangeData.Enums
+{
+    public enum ECreditMallStatus
+    {
+        Enabled = 1,
+        UnEnabled = 2
+    }
+}

@@ -1,0 +1,7 @@
+namespace Velbetro.Shop.User.ExchangeData.Enums
+{
+    public enum ECustomerForeignType
+    {
+        KDS = 1,
+    }
+}

@@ -1,0 +1,9 @@
+using Velbetro.Shop.User.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.User.ExchangeData.Models.Results
+{
+    public class AgencyExtendResult:AgencyExtendTemplate
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+using Velbetro.Shop.User.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.User.ExchangeData.Models.Parameters
+{
+    public class AgencyCreditPeriodParameter : AgencyCreditPeriodTemplate
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Velbetro.Shop.User.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.User.ExchangeData.Models.Results
+{
+    public class XenditDisbursementBankResult : XenditDisbursementBankTemplate
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Velbetro.Shop.User.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.User.ExchangeData.Models.Parameters
+{
+    public class PublicHolidayInfo : PublicHolidayTemplate
+    {
+
+    }
+}

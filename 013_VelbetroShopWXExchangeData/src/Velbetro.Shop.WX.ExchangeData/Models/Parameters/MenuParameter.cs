@@ -1,0 +1,8 @@
+using Velbetro.Shop.WX.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.WX.ExchangeData.Models.Parameters
+{
+    public class MenuParameter : MenuTemplate
+    {
+    }
+}

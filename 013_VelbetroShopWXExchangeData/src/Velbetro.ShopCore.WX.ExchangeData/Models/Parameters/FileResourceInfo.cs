@@ -1,0 +1,9 @@
+using Velbetro.Shop.WX.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.WX.ExchangeData.Models.Parameters
+{
+    public class FileResourceInfo:FileResourceTemplate
+    {
+        
+    }
+}

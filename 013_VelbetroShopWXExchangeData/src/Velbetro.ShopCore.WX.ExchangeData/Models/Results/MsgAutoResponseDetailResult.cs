@@ -1,0 +1,8 @@
+using Velbetro.Shop.WX.ExchangeData.Models.Templates;
+
+namespace Velbetro.Shop.WX.ExchangeData.Models.Results
+{
+    public class MsgAutoResponseDetailResult : MsgAutoResponseDetailTemplate
+    {
+    }
+}

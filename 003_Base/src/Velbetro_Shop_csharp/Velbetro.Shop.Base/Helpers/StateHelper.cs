@@ -4,7 +4,6 @@ using System.Text;
 using System.Xml.Serialization;
 using System.IO;
 using Velbetro.Shop.Base.Objects;
-using System.Web.Services;
 using System.Linq;
 using Newtonsoft.Json;
 

@@ -1,5 +1,3 @@
-using ValleLia.Data.Attributes;
-using ValleLia.Data.SQL;
 using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
 
 namespace Velbetro.Shop.Mall.ExchangeData.Models.Results

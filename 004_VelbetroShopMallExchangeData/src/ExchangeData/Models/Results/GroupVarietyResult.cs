@@ -1,9 +1,6 @@
 using System;
 using Newtonsoft.Json;
-using ValleLia.Data.Attributes;
-using ValleLia.Data.SQLite;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
-using Velbetro.Shop.Mall.ExchangeData.Models.UploadRequest;
 
 namespace Velbetro.Shop.Mall.ExchangeData.Models.Results
 {

@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using ValleLia.Data.Attributes;
-using ValleLia.Data.SQL;
 
 namespace Velbetro.Shop.Mall.ExchangeData.Models.Results
 {    

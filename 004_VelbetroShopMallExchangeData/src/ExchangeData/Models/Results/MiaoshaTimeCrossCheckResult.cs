@@ -1,7 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using ValleLia.Data.Attributes;
-using ValleLia.Data.SQL;
 
 namespace Velbetro.Shop.Mall.ExchangeData.Models.Results
 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using ValleLia.Data.Attributes;
 using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
 
 namespace Velbetro.Shop.Mall.ExchangeData.Models.Results

@@ -1,5 +1,4 @@
 using ValleLia;
-using Velbetro.Shop.Mall.ExchangeData.Attributes;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
 using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
 

@@ -1,4 +1,3 @@
-using Velbetro.Shop.Mall.ExchangeData.Attributes;
 using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
 
 namespace Velbetro.Shop.Mall.ExchangeData.Models.Parameters

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
-using Velbetro.Shop.Mall.ExchangeData.Attributes;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
 
 namespace Velbetro.Shop.Mall.ExchangeData.Models.Parameters

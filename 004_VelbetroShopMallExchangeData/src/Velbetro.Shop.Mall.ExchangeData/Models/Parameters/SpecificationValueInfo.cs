@@ -1,4 +1,3 @@
-using System.Web.Services.Configuration;
 using Newtonsoft.Json;
 using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
 

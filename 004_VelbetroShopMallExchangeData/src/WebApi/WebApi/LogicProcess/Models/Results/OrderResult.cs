@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using ValleLia.Data.Attributes;
-using ValleLia.Data.SQL;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
 using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
 

@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using ValleLia.Data.Attributes;
-using ValleLia.Data.SQL;
 using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
 
 namespace Velbetro.Shop.Mall.ExchangeData.Models.Results

@@ -1,0 +1,9 @@
+namespace Velbetro.Shop.Mall.ExchangeData.Enums
+{
+    /// <summary>
+    /// Product check status.
+    /// </summary>
+    public enum EProductCheckStatus
+    {
+    }
+}

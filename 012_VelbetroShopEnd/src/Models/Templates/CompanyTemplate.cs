@@ -1,0 +1,12 @@
+using Newtonsoft.Json;
+
+namespace Velbetro.Shop.User.ExchangeData.Models.Templates
+{
+    /// <summary>
+    /// A company.
+    /// </summary>
+    [JsonObject]
+    public class CompanyTemplate
+    {
+    }
+}

@@ -5,6 +5,7 @@ namespace Velbetro.Shop.MobileApp.Data.Enums
         ChangePhone = 0x01,
         TwoFactor,
         ChangePassword,
-        Register
+        Register,
+        Authentication
     }
 }

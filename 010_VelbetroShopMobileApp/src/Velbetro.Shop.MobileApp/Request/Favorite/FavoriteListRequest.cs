@@ -4,7 +4,6 @@ using Velbetro.Shop.Mobile.ExchangeData.Mall.Data.Collections;
 using Velbetro.Shop.Mall.ExchangeData.Models;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
-using CollectionResult=Velbetro.Shop.Mall.ExchangeData.Models.Results.CollectionResult;
 
 namespace Velbetro.Shop.MobileApp.Request.Favorite {
 	public class FavoriteListRequest : ClientRequest<EntitySet<ProductInfoWithBuyCountResult>> {

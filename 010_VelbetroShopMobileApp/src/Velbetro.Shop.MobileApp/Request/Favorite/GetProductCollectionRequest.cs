@@ -2,7 +2,6 @@ using ValleLia.Api.Client;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data.Collections;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
-using CollectionResult=Velbetro.Shop.Mall.ExchangeData.Models.Results.CollectionResult;
 
 namespace Velbetro.Shop.MobileApp.Request.Favorite {
 	public class GetProductCollectionRequest : ClientRequest<ProductCollectionResult>{

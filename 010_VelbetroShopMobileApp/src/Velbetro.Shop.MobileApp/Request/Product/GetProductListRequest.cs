@@ -3,7 +3,6 @@ using ValleLia.Api.Client;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
-using CollectionResult=Velbetro.Shop.Mall.ExchangeData.Models.Results.CollectionResult;
 
 namespace Velbetro.Shop.MobileApp.Request.Product {
 	public class GetProductListRequest : ClientRequest<EntitySet<ProductInfoWithBuyCountResult>> {

@@ -3,6 +3,7 @@ using ValleLia.Api.Client;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data;
 using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
+using GetSkuPromotionQuery = Velbetro.Shop.Mobile.ExchangeData.Mall.Data.GetSkuPromotionQuery;
 
 namespace Velbetro.Shop.MobileApp.Request.Product {
 	public class GetSkuPromotionsRequest : ClientRequest<List<PromotionDescribeInfoResult>> {

@@ -1,6 +1,5 @@
 using ValleLia.Api.Client;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
-using CollectionResult=Velbetro.Shop.Mall.ExchangeData.Models.Results.CollectionResult;
 
 namespace Velbetro.Shop.MobileApp.Request.Reward {
 	public class GetAccumulationCountRequest : ClientRequest<AccumulationCountResult> {

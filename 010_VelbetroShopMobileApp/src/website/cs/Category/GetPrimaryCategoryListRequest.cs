@@ -2,7 +2,6 @@ using ValleLia.Api.Client;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data;
-using Velbetro.Shop.MobileApp.Data.Cache;
 
 namespace Velbetro.Shop.MobileApp.Request.Category
 {

@@ -1,0 +1,137 @@
+// Stands in for the shop's back end (the Velbetro Shop API server), which is not in this code.
+// It answers, on loopback, the Urls the app's request classes (010) post to: the body is the JSON of the request's
+// Data, query values come from its SetParameters, and every answer is the envelope ValleLia.Data.JsonData
+// (is_success, err_code, err_msg, data) serialised with Newtonsoft. A login starts a cookie session
+// (.YH.Mobile.Identity, as the app's ClientApiProfile names it); an endpoint that needs a customer answers
+// err_code "401" without one. Each answer is computed from the in-memory Store seeded from seed.json.
+// Start: dotnet run --project stubs/ShopServer -- --urls http://127.0.0.1:5080
+using System;
+using System.IO;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Logging;
+using Newtonsoft.Json;
+using ValleLia.Data;
+using Velbetro.Shop.Mall.ExchangeData.Enums;
+using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
+using Velbetro.Shop.Mobile.ExchangeData.Mall.Data;
+using Velbetro.Shop.Mobile.ExchangeData.Mall.Data.Shelfs;
+using Velbetro.Shop.Mobile.ExchangeData.User;
+
+namespace ShopServer
+{
+    public static class ShopServerApp
+    {
+        public const string IdentityCookieName = ".YH.Mobile.Identity";
+
+        public static void Main(string[] args)
+        {
+            Build(args).Run();
+        }
+
+        /// <summary>
+        /// Builds the server with a fresh store from seed.json; args as on the command line (e.g. --urls).
+        /// </summary>
+        public static WebApplication Build(string[] args)
+        {
+            var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
+            builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
+            var app = builder.Build();
+            var store = Store.Load(Path.Combine(AppContext.BaseDirectory, "seed.json"));
+
+            // Account
+            Map<UserAccountQuery>(app, "/Account/Login", (http, query) =>
+            {
+                var customer = store.FindCustomer(query?.Username, query?.Password);
+                if (customer == null)
+                {
+                    return Fail("LoginFailed", "Wrong user name or password.");
+                }
+                http.Response.Cookies.Append(IdentityCookieName, store.StartSession(customer.Id), new CookieOptions { HttpOnly = true });
+                return Ok(store.GetAppUserInfo(customer));
+            });
+            Map<object>(app, "/Account/GuestLogin", (http, _) =>
+            {
+                http.Response.Cookies.Append(IdentityCookieName, store.StartSession(0), new CookieOptions { HttpOnly = true });
+                return Ok();
+            });
+            Map<object>(app, "/Account/Logout", (http, _) =>
+            {
+                store.EndSession(http.Request.Cookies[IdentityCookieName]);
+                http.Response.Cookies.Delete(IdentityCookieName);
+                return Ok();
+            });
+            MapForCustomer<object>(app, store, "/Account/GetAppUserInfo", (customer, _) => Ok(store.GetAppUserInfo(customer)));
+            MapForCustomer<bool>(app, store, "/Account/GetCustomerBaseInfo", (customer, _) => Ok(store.GetCustomerBase(customer)));
+            MapForCustomer<EMallType>(app, store, "/Customer/BuyerCenter", (customer, mallType) => Ok(store.GetBuyerCenter(customer, mallType)));
+
+            // Shelf and categories: a signed-in customer sees its agency's, a visitor the agency it names.
+            Map<MallHomeShelfQuery>(app, "/Shelf/HomeShelf", (http, query) =>
+                Ok(store.GetHomeShelf(GetAgencyId(store, http, query?.AgencyId ?? 0))));
+            Map<MallGroupInfoQuery>(app, "/ProductGroup/GetMallGroupInfo", (http, query) =>
+                Ok(store.GetMallGroupInfo(GetAgencyId(store, http, query?.AgencyId ?? 0), query?.MallType ?? EMallType.Group, query?.GetImg ?? true)));
+            Map<SubGroupVarietyListQuery>(app, "/ProductGroup/GetSubGroupVarietyList", (http, query) =>
+                Ok(store.GetSubGroups(query?.Pid ?? 0)));
+
+            // Cart
+            MapForCustomer<bool>(app, store, "/ShoppingCar/GetShoppingCarCount", (customer, _) => Ok(store.GetCartCount(customer)));
+            MapForCustomer<bool>(app, store, "/ShoppingCar/List", (customer, _) => Ok(store.GetCart(customer)));
+            MapForCustomer<AddProductToCar>(app, store, "/ShoppingCar/AddProduct", (customer, products) =>
+                Answer(store.AddToCart(customer, products), () => Ok(store.GetCartCount(customer))));
+            MapForCustomer<ChangeCarCountModel>(app, store, "/ShoppingCar/ChangeCarCount", (customer, change) =>
+                Answer(store.ChangeCartCount(customer, change), Ok));
+            MapForCustomer<RemoveCartProductModel>(app, store, "/ShoppingCar/DeleteProduct", (customer, model) =>
+            {
+                store.RemoveCartLines(customer, model?.CarIds);
+                return Ok();
+            });
+            MapForCustomer<AddProductToCar>(app, store, "/ShoppingCar/GetSkusProms", (customer, products) => Ok(store.MatchPromotions(products)));
+            MapForCustomer<bool>(app, store, "/ShoppingCar/GetTimeWarningForOrder", (customer, _) => Ok(store.GetTimeWarning(customer, DateTime.Now)));
+
+            return app;
+        }
+
+        /// <summary>
+        /// Answers POST <paramref name="url"/>: the body is read as <typeparamref name="TData"/> (default when empty).
+        /// </summary>
+        private static void Map<TData>(WebApplication app, string url, Func<HttpContext, TData, JsonData> answer)
+        {
+            app.MapPost(url, async (HttpContext http) =>
+            {
+                string body;
+                using (var reader = new StreamReader(http.Request.Body))
+                {
+                    body = await reader.ReadToEndAsync();
+                }
+                var data = string.IsNullOrWhiteSpace(body) ? default : JsonConvert.DeserializeObject<TData>(body);
+                http.Response.ContentType = "application/json";
+                await http.Response.WriteAsync(JsonConvert.SerializeObject(answer(http, data)));
+            });
+        }
+
+        /// <summary>
+        /// Answers like <see cref="Map{TData}"/> for the session's customer; without one, err_code "401".
+        /// </summary>
+        private static void MapForCustomer<TData>(WebApplication app, Store store, string url, Func<Customer, TData, JsonData> answer)
+        {
+            Map<TData>(app, url, (http, data) =>
+            {
+                var customer = store.GetSessionCustomer(http.Request.Cookies[IdentityCookieName]);
+                return customer == null ? Fail("401", "Please log in.") : answer(customer, data);
+            });
+        }
+
+        private static long GetAgencyId(Store store, HttpContext http, long visitorAgencyId)
+        {
+            return store.GetSessionCustomer(http.Request.Cookies[IdentityCookieName])?.AgencyId ?? visitorAgencyId;
+        }
+
+        private static JsonData Answer(string error, Func<JsonData> success) => error == null ? success() : Fail("400", error);
+
+        private static JsonData Ok() => new JsonData { IsSuccess = true, ErrCode = "0" };
+
+        private static JsonData Ok<T>(T data) => new JsonData<T>(data);
+
+        private static JsonData Fail(string code, string message) => new JsonData { ErrCode = code, ErrMsg = message };
+    }
+}

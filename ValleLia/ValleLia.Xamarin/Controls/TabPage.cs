@@ -1,0 +1,63 @@
+using System.Threading.Tasks;
+using Xamarin.Forms;
+
+namespace ValleLia.Xamarin.Controls
+{
+    /// <summary>
+    /// A page at the root of one of the tab host's tabs (<see cref="MultiNavigationPages"/>), told when its tab is
+    /// shown or left.
+    /// </summary>
+    public class TabPage : ContentPage
+    {
+        public static readonly BindableProperty ItemViewProperty = BindableProperty.Create(nameof(ItemView), typeof(View), typeof(TabPage), null);
+
+        /// <summary>
+        /// Gets or sets the view that stands for the page's items.
+        /// </summary>
+        public View ItemView
+        {
+            get => (View)GetValue(ItemViewProperty);
+            set => SetValue(ItemViewProperty, value);
+        }
+
+        /// <summary>
+        /// Gets or sets whether the page is a tab, which the tab host shows and hides (the default). A page used
+        /// outside the tab host sets it false: it is then shown and hidden as it appears and disappears.
+        /// </summary>
+        public bool Initializing { get; set; } = true;
+
+        /// <summary>
+        /// Called when the page's tab is shown.
+        /// </summary>
+        public virtual Task OnShowing()
+        {
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Called when the page's tab is left.
+        /// </summary>
+        public virtual Task OnHiding()
+        {
+            return Task.CompletedTask;
+        }
+
+        protected override async void OnAppearing()
+        {
+            base.OnAppearing();
+            if (!Initializing)
+            {
+                await OnShowing();
+            }
+        }
+
+        protected override async void OnDisappearing()
+        {
+            base.OnDisappearing();
+            if (!Initializing)
+            {
+                await OnHiding();
+            }
+        }
+    }
+}

@@ -10,15 +10,15 @@ namespace Xamarin.Forms.Xaml
     {
         public static TXaml LoadFromXaml<TXaml>(this TXaml view, Type callingType)
         {
-            // filled by the XAML loader
-            throw new NotImplementedException();
+            XamlLoader.Load(view, callingType);
+            return view;
         }
 
         // The XAML text itself, as the XAML generator's InitializeComponent passes it.
         public static TXaml LoadFromXaml<TXaml>(this TXaml view, string xaml)
         {
-            // filled by the XAML loader
-            throw new NotImplementedException();
+            XamlLoader.Load(view, xaml);
+            return view;
         }
     }
 

@@ -4,6 +4,7 @@
 // (is_success, err_code, err_msg, data) serialised with Newtonsoft. A login starts a cookie session
 // (.YH.Mobile.Identity, as the app's ClientApiProfile names it); an endpoint that needs a customer answers
 // err_code "401" without one. Each answer is computed from the in-memory Store seeded from seed.json.
+// Lists page from 0 (Page) by Size (0: 20) and say whether a next page exists.
 // Start: dotnet run --project stubs/ShopServer -- --urls http://127.0.0.1:5080
 using System;
 using System.IO;
@@ -12,11 +13,15 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using ValleLia.Data;
+using Velbetro.Shop.Base.Models;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
 using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
+using Velbetro.Shop.Mobile.ExchangeData;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data;
+using Velbetro.Shop.Mobile.ExchangeData.Mall.Data.Collections;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data.Shelfs;
 using Velbetro.Shop.Mobile.ExchangeData.User;
+using MobileGetSkuPromotionQuery = Velbetro.Shop.Mobile.ExchangeData.Mall.Data.GetSkuPromotionQuery;
 
 namespace ShopServer
 {
@@ -88,6 +93,78 @@ namespace ShopServer
             MapForCustomer<AddProductToCar>(app, store, "/ShoppingCar/GetSkusProms", (customer, products) => Ok(store.MatchPromotions(products)));
             MapForCustomer<bool>(app, store, "/ShoppingCar/GetTimeWarningForOrder", (customer, _) => Ok(store.GetTimeWarning(customer, DateTime.Now)));
 
+            // Products: priced in their mall; a signed-in customer also gets how many it bought.
+            Map<ProducInfoQuery>(app, "/Shelf/GetProductInfo", (http, query) =>
+            {
+                var product = store.GetProductInfo(query?.ProductId ?? 0, GetCustomer(store, http));
+                return product == null ? Fail("400", "The product does not exist.") : Ok(product);
+            });
+            Map<ProductInfoListQuery>(app, "/Shelf/GetProductInfoList", (http, query) =>
+                Ok(store.GetProductInfoList(query ?? new ProductInfoListQuery(), GetCustomer(store, http))));
+            Map<GroupVarietyQuery>(app, "/Shelf/GetGroupVariety", (http, query) =>
+            {
+                var groupVariety = store.GetGroupVariety(query?.Id ?? 0, query?.Type ?? EGroupVarietyType.Group);
+                return groupVariety == null ? Fail("400", "The group does not exist.") : Ok(groupVariety);
+            });
+
+            // Promotions and flash sales
+            Map<MobileGetSkuPromotionQuery>(app, "/Promotion/GetSkuPromotions", (http, query) => Ok(store.GetSkuPromotions(query?.SkuId ?? 0)));
+            Map<VisitorUserInfo>(app, "/Promotion/GetOrderPromotions", (http, _) => Ok(store.GetOrderPromotions()));
+            Map<GetOnePromotionProductQuery>(app, "/Promotion/GetOnePromotionProduct", (http, query) =>
+            {
+                var promotion = store.GetOnePromotionProduct(query?.PromotionId ?? 0);
+                return promotion == null ? Fail("400", "The promotion does not exist.") : Ok(promotion);
+            });
+            foreach (var filterType in new[] { "Underway", "Pending", "Next" })
+            {
+                Map<VisitorUserInfo>(app, "/Miaosha/" + filterType, (http, visitor) =>
+                    Ok(store.GetFlashSale(GetAgencyId(store, http, visitor?.AgencyId ?? 0), filterType, DateTime.Now)));
+            }
+            Map<GetMiaoshaByIdQueryModel>(app, "/Miaosha/GetMiaosha", (http, query) =>
+            {
+                var flashSale = store.GetFlashSale(query?.Id ?? 0);
+                return flashSale == null ? Fail("400", "The flash sale does not exist.") : Ok(flashSale);
+            });
+            Map<MiaoshaProductQueryModel>(app, "/Miaosha/GetProductList", (http, query) =>
+                Ok(store.GetFlashSaleProducts(query?.PromotionId ?? 0, query?.Page ?? 0, query?.Size ?? 0)));
+            Map<MiaoshaProductQuery>(app, "/Miaosha/CheckSkus", (http, query) => Ok(store.CheckFlashSaleSkus(query?.SkuIds)));
+
+            // Favourites: GetCollection takes productId from the query string, else from the body.
+            MapForCustomer<CollectionQuery>(app, store, "/Collection/GetCollection", (http, customer, query) =>
+            {
+                long.TryParse(http.Request.Query["productId"], out var productId);
+                return Ok(store.GetCollection(customer, productId > 0 ? productId : query?.ProductId ?? 0));
+            });
+            MapForCustomer<SetCollectionParameter>(app, store, "/Collection/SetCollection", (customer, parameter) =>
+                Answer(store.SetCollection(customer, parameter), Ok));
+            MapForCustomer<CollectionListQuery>(app, store, "/Collection/GetCollectionProductList", (customer, query) =>
+                Ok(store.GetCollectionProducts(customer, query?.MallType ?? EMallType.Group, query?.Page ?? 0, query?.Size ?? 0)));
+
+            // Search
+            Map<object>(app, "/Search/GetHotSearchKeywords", (http, _) => Ok(store.GetHotSearchKeywords()));
+            MapForCustomer<object>(app, store, "/Search/GetMySearchLog", (customer, _) => Ok(store.GetSearchLog(customer)));
+            MapForCustomer<string>(app, store, "/Search/Search", (customer, keyword) =>
+            {
+                store.RecordSearch(customer, keyword);
+                return Ok();
+            });
+
+            // Vouchers
+            MapForCustomer<VoucherReleaseQuery>(app, store, "/Voucher/GetAvailableReleaseList", (customer, query) =>
+                Ok(store.GetAvailableReleases(customer, query ?? new VoucherReleaseQuery(), DateTime.Now)));
+            MapForCustomer<VoucherAwardParameter>(app, store, "/Voucher/CreateVoucherAward", (customer, parameter) =>
+                Answer(store.ClaimVoucher(customer, parameter?.VoucherId ?? 0, DateTime.Now), () => Ok(new CommonResult { IsSuccess = true })));
+            MapForCustomer<VoucherDetailParameter>(app, store, "/Voucher/GetVoucherReleaseDetail", (customer, parameter) =>
+            {
+                var voucher = store.GetVoucherReleaseDetail(customer, parameter?.Id ?? 0, DateTime.Now);
+                return voucher == null ? Fail("400", "The voucher does not exist.") : Ok(voucher);
+            });
+            MapForCustomer<VoucherAwardQuery>(app, store, "/Voucher/GetOwnedVoucherList", (customer, query) =>
+                Ok(store.GetOwnedVouchers(customer, query ?? new VoucherAwardQuery(), DateTime.Now)));
+            MapForCustomer<object>(app, store, "/Voucher/GetShopVoucherCount", (customer, _) => Ok(store.GetVoucherCount(customer, DateTime.Now)));
+            MapForCustomer<VoucherAwardQuery>(app, store, "/Voucher/GetVoucherChooseSet", (customer, query) =>
+                Ok(store.GetVoucherChooseSet(customer, query ?? new VoucherAwardQuery(), DateTime.Now)));
+
             return app;
         }
 
@@ -114,16 +191,26 @@ namespace ShopServer
         /// </summary>
         private static void MapForCustomer<TData>(WebApplication app, Store store, string url, Func<Customer, TData, JsonData> answer)
         {
+            MapForCustomer<TData>(app, store, url, (http, customer, data) => answer(customer, data));
+        }
+
+        private static void MapForCustomer<TData>(WebApplication app, Store store, string url, Func<HttpContext, Customer, TData, JsonData> answer)
+        {
             Map<TData>(app, url, (http, data) =>
             {
-                var customer = store.GetSessionCustomer(http.Request.Cookies[IdentityCookieName]);
-                return customer == null ? Fail("401", "Please log in.") : answer(customer, data);
+                var customer = GetCustomer(store, http);
+                return customer == null ? Fail("401", "Please log in.") : answer(http, customer, data);
             });
         }
 
+        /// <summary>
+        /// Gets the session's customer, or null for a visitor.
+        /// </summary>
+        private static Customer GetCustomer(Store store, HttpContext http) => store.GetSessionCustomer(http.Request.Cookies[IdentityCookieName]);
+
         private static long GetAgencyId(Store store, HttpContext http, long visitorAgencyId)
         {
-            return store.GetSessionCustomer(http.Request.Cookies[IdentityCookieName])?.AgencyId ?? visitorAgencyId;
+            return GetCustomer(store, http)?.AgencyId ?? visitorAgencyId;
         }
 
         private static JsonData Answer(string error, Func<JsonData> success) => error == null ? success() : Fail("400", error);

@@ -1,5 +1,6 @@
 // Part of the stand-in for the shop's back end (not in this code): its in-memory store, seeded from seed.json,
-// and the rules the endpoints compute with (sessions, categories, the home shelf, the cart and its promotions).
+// and the rules the endpoints compute with (sessions, categories, the home shelf, the cart and its promotions,
+// products and their lists, flash sales, favourites, searches, vouchers).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -7,10 +8,13 @@ using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
+using ValleLia;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
 using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
+using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data;
+using Velbetro.Shop.Mobile.ExchangeData.Mall.Data.Collections;
 using Velbetro.Shop.Mobile.ExchangeData.User;
 using Velbetro.Shop.User.ExchangeData.Enums;
 using Velbetro.Shop.User.ExchangeData.Models.Results;
@@ -52,6 +56,8 @@ namespace ShopServer
         public int Credit { get; set; }
         public bool IsCod { get; set; }
         public List<long> ReadNoticeIds { get; set; } = new List<long>();
+        /// <summary>The keywords the customer searched, the latest first.</summary>
+        public List<string> SearchLog { get; set; } = new List<string>();
     }
 
     public class Product
@@ -62,6 +68,9 @@ namespace ShopServer
         public EMallType MallType { get; set; }
         public long GroupId { get; set; }
         public string ImgUrl { get; set; }
+        /// <summary>The product's other images.</summary>
+        public List<string> Imgs { get; set; } = new List<string>();
+        public long VarietyId { get; set; }
         public List<Sku> Skus { get; set; } = new List<Sku>();
     }
 
@@ -70,11 +79,26 @@ namespace ShopServer
         public long Id { get; set; }
         public string Name { get; set; }
         public decimal Price { get; set; }
+        public decimal RetailPrice { get; set; }
         public int Points { get; set; }
         public int Stock { get; set; }
+        /// <summary>Below this stock the app warns that little is left.</summary>
+        public int WarningQuantity { get; set; }
         public int MinCount { get; set; } = 1;
+        /// <summary>How many a customer may buy within <see cref="LimitBuyInterval"/> days (0: ever); 0 no limit.</summary>
         public int LimitBuy { get; set; }
         public int LimitBuyInterval { get; set; }
+    }
+
+    /// <summary>
+    /// A SKU a customer bought in an earlier order.
+    /// </summary>
+    public class HistoryBuy
+    {
+        public long CustomerId { get; set; }
+        public long SkuId { get; set; }
+        public int Count { get; set; }
+        public DateTime Time { get; set; }
     }
 
     public class CartLine
@@ -98,6 +122,11 @@ namespace ShopServer
         public double Discount { get; set; }
         public decimal ReachPrice { get; set; }
         public decimal RebateCash { get; set; }
+    }
+
+    public class FlashSale : MiaoshaResult
+    {
+        public string ImageUrl { get; set; }
     }
 
     public class ShelfModule
@@ -128,6 +157,14 @@ namespace ShopServer
         private static readonly CultureInfo Culture = CultureInfo.GetCultureInfo("id-ID");
         private readonly Dictionary<string, long> _sessions = new Dictionary<string, long>();
         private readonly object _lock = new object();
+        private const int DefaultPageSize = 20;
+        private const int SearchLogSize = 10;
+        // The promotion types the app tells apart (its EPromotionType): a discount and a rebate.
+        private const int DiscountPromotionType = 1;
+        private const int RebatePromotionType = 3;
+        // The app's PromotionType of a system group's product list (see IsInPromotionList).
+        private const int PromotionsListType = 1;
+        private const int BargainingListType = 3;
 
         public List<Agency> Agencies { get; set; }
         public List<Channel> Channels { get; set; }
@@ -137,8 +174,13 @@ namespace ShopServer
         public List<Product> Products { get; set; }
         public List<CartLine> Cart { get; set; }
         public List<Promotion> Promotions { get; set; }
-        public List<MiaoshaResult> FlashSales { get; set; }
+        public List<FlashSale> FlashSales { get; set; }
         public List<VoucherReleaseResult> VoucherReleases { get; set; }
+        /// <summary>The vouchers customers claimed: <c>ShopId</c> is the customer.</summary>
+        public List<VoucherAwardTemplate> VoucherAwards { get; set; }
+        public List<GroupVarietyResult> Varieties { get; set; }
+        public List<ProductCollectionResult> Collections { get; set; }
+        public List<HistoryBuy> HistoryBuys { get; set; }
         public List<NoticeRecordResult> Notices { get; set; }
         public List<ShelfModule> ShelfModules { get; set; }
 
@@ -569,6 +611,553 @@ namespace ShopServer
         }
 
         #endregion
+
+        #region Products
+
+        /// <summary>
+        /// The product, or null if there is no such product.
+        /// </summary>
+        public ProductInfoWithBuyCountResult GetProductInfo(long productId, Customer customer)
+        {
+            var product = Products.FirstOrDefault(p => p.Id == productId);
+            return product == null ? null : GetProductInfo(product, customer, DateTime.Now);
+        }
+
+        /// <summary>
+        /// A page (from 0) of the products of the cash mall, or of the points mall when the query asks for points:
+        /// those of the query's product ids, groups (a primary group takes in its secondary ones) and variety, whose
+        /// name or SKU names hold the keyword (Name), and in the promotion type of a system group's list.
+        /// </summary>
+        public EntitySet<ProductInfoWithBuyCountResult> GetProductInfoList(ProductInfoListQuery query, Customer customer)
+        {
+            var mallType = query.IsCostPoints == true ? EMallType.Points : EMallType.Group;
+            var keyword = query.Name?.Trim() ?? "";
+            var now = DateTime.Now;
+            var products = Products.Where(p => p.MallType == mallType
+                && (query.ProductIds == null || query.ProductIds.Count == 0 || query.ProductIds.Contains(p.Id))
+                && (query.GroupIds == null || query.GroupIds.Count == 0 || query.GroupIds.Contains(p.GroupId) || query.GroupIds.Contains(GetParentGroupId(p.GroupId)))
+                && (query.VarietyId == 0 || p.VarietyId == query.VarietyId)
+                && (p.Name.Contains(keyword, StringComparison.OrdinalIgnoreCase) || p.Skus.Any(s => s.Name.Contains(keyword, StringComparison.OrdinalIgnoreCase)))
+                && IsInPromotionList(p, query.PromotionType));
+            return GetPage(products.Select(p => GetProductInfo(p, customer, now)), query.Page, query.Size);
+        }
+
+        /// <summary>
+        /// A group (a system group when its id is negative) or a variety, or null.
+        /// </summary>
+        public GroupVarietyResult GetGroupVariety(long id, EGroupVarietyType type)
+        {
+            if (type == EGroupVarietyType.变体)
+            {
+                return Varieties.FirstOrDefault(v => v.Id == id);
+            }
+            var group = Groups.Concat(SystemGroups).FirstOrDefault(g => g.Id == id);
+            return group == null ? null : new GroupVarietyResult { Id = group.Id, Name = group.Name, ImgUrl = group.ImgUrl, MallType = group.MallType, Type = EGroupVarietyType.Group };
+        }
+
+        /// <summary>
+        /// The product as the app reads it: its SKUs priced in its mall (in the points mall the price is the points)
+        /// and after their discount, with stock, least quantity and limits; its images and groups; and, for a
+        /// customer, how many of each SKU it bought within the SKU's limit interval.
+        /// </summary>
+        private ProductInfoWithBuyCountResult GetProductInfo(Product product, Customer customer, DateTime now)
+        {
+            var buyType = product.MallType == EMallType.Points ? 1 : 0;
+            var groups = Groups.Where(g => g.Id == product.GroupId || g.Id == GetParentGroupId(product.GroupId)).ToList();
+            var skus = product.Skus.Select(s => new SkuInfoResult
+            {
+                BaseInfo = new SkuResult { Id = s.Id, ProductId = product.Id, Name = s.Name, RetailPrice = s.RetailPrice, Quantity = s.Stock, WarningQuantity = s.WarningQuantity },
+                Pricing = new PricingInSkuResult { Price = GetPrice(s, buyType), CostPoints = s.Points, AfterDiscountTotalPrice = GetDiscountedPrice(s, buyType) },
+                SellingSetting = new SellingInSkuResult
+                {
+                    MiniOrderQuantity = s.MinCount,
+                    LimitOrderQuantity = s.LimitBuy,
+                    LimitOrderInterval = s.LimitBuyInterval,
+                    Quantity = s.Stock,
+                    WarningQuantity = s.WarningQuantity
+                }
+            }).ToList();
+            return new ProductInfoWithBuyCountResult
+            {
+                ProductInfo = new ProductInfoResult
+                {
+                    BaseInfo = new ProductResult
+                    {
+                        Id = product.Id,
+                        Name = product.Name,
+                        Tag = product.Label,
+                        MainImgUrl = product.ImgUrl,
+                        VarietyId = product.VarietyId,
+                        VarietyName = Varieties.FirstOrDefault(v => v.Id == product.VarietyId)?.Name,
+                        Quantity = product.Skus.Sum(s => s.Stock),
+                        Enable = true
+                    },
+                    Skus = skus,
+                    Imgs = product.Imgs.Select(url => new ImgsInProductResult { ImgUrl = url }).ToList(),
+                    GroupInfo = new ProductInGroupResult
+                    {
+                        AgencyGroups = buyType == 0 ? groups : new List<GroupResult>(),
+                        PointGroups = buyType == 1 ? groups : new List<GroupResult>()
+                    },
+                    StatusInfo = new StatusInProductResult
+                    {
+                        Quantity = product.Skus.Sum(s => s.Stock),
+                        MinPrice = skus.Select(s => s.Pricing.Price).DefaultIfEmpty().Min(),
+                        MaxPrice = skus.Select(s => s.Pricing.Price).DefaultIfEmpty().Max()
+                    }
+                },
+                HistoryBuyCountList = customer == null
+                    ? new List<HistoryBuyCountResult>()
+                    : product.Skus.Select(s => new HistoryBuyCountResult { SkuId = s.Id, HistoryBuyCount = GetHistoryBuyCount(customer, s, now) }).ToList()
+            };
+        }
+
+        /// <summary>
+        /// How many of the SKU the customer bought within its limit interval: the last that many days, today
+        /// included (0: ever).
+        /// </summary>
+        private int GetHistoryBuyCount(Customer customer, Sku sku, DateTime now)
+        {
+            var from = sku.LimitBuyInterval > 0 ? now.Date.AddDays(1 - sku.LimitBuyInterval) : DateTime.MinValue;
+            return HistoryBuys.Where(h => h.CustomerId == customer.Id && h.SkuId == sku.Id && h.Time >= from).Sum(h => h.Count);
+        }
+
+        /// <summary>
+        /// The cash price after the SKU's quantity discount; 0 without one.
+        /// </summary>
+        private decimal GetDiscountedPrice(Sku sku, int buyType)
+        {
+            var discount = Promotions.FirstOrDefault(p => p.Type == "discount" && p.SkuIds.Contains(sku.Id));
+            return buyType == 0 && discount != null ? Math.Round(sku.Price * (decimal)discount.Discount, 0) : 0;
+        }
+
+        /// <summary>
+        /// Whether the product is in the list of a system group: the app's PromotionType 1 (Promotions, group -12)
+        /// takes the products in a discount promotion, 3 (BargainingPromotions, group -14) those in a running flash
+        /// sale; 0 all of them.
+        /// </summary>
+        private bool IsInPromotionList(Product product, int promotionType)
+        {
+            switch (promotionType)
+            {
+                case 0:
+                    return true;
+                case PromotionsListType:
+                    return product.Skus.Any(s => Promotions.Any(p => p.Type == "discount" && p.SkuIds.Contains(s.Id)));
+                case BargainingListType:
+                    return product.Skus.Any(s => GetFlashSaleProduct(s.Id) != null);
+                default:
+                    return false;
+            }
+        }
+
+        private long GetParentGroupId(long groupId) => Groups.FirstOrDefault(g => g.Id == groupId)?.ParentId ?? 0;
+
+        #endregion
+
+        #region Promotions and flash sales
+
+        /// <summary>
+        /// The SKU's discount promotions, described as the app lists them.
+        /// </summary>
+        public List<PromotionDescribeInfoResult> GetSkuPromotions(long skuId)
+        {
+            return Promotions.Where(p => p.Type == "discount" && p.SkuIds.Contains(skuId)).Select(DescribePromotion).ToList();
+        }
+
+        /// <summary>
+        /// The promotions on the whole order (rebates from an amount).
+        /// </summary>
+        public List<PromotionDescribeInfoResult> GetOrderPromotions()
+        {
+            return Promotions.Where(p => p.Type == "rebate").Select(DescribePromotion).ToList();
+        }
+
+        /// <summary>
+        /// What a shelf link to a promotion lists: the products of its SKUs, or, for an order promotion, the whole
+        /// mall (group 0). Null if there is no such promotion.
+        /// </summary>
+        public GetOnePromotionProductModel GetOnePromotionProduct(long promotionId)
+        {
+            var promotion = Promotions.FirstOrDefault(p => p.Id == promotionId);
+            if (promotion == null)
+            {
+                return null;
+            }
+            return new GetOnePromotionProductModel
+            {
+                Id = promotion.Id,
+                Name = promotion.Name,
+                ProductIds = Products.Where(p => p.Skus.Any(s => promotion.SkuIds.Contains(s.Id))).Select(p => p.Id).ToList(),
+                AllGroup = new GroupResult { Id = 0, Name = promotion.Name }
+            };
+        }
+
+        /// <summary>
+        /// The agency's flash sale shown on a tab: Underway the one running now, Pending the next to start, Next the
+        /// one after it; null when there is none.
+        /// </summary>
+        public MiaoshaViewModel GetFlashSale(long agencyId, string filterType, DateTime now)
+        {
+            var sales = FlashSales.Where(f => f.AgencyId == 0 || f.AgencyId == agencyId);
+            var sale = filterType == "Underway"
+                ? sales.Where(f => f.StartDatetime <= now && now < f.EndDatetime).OrderBy(f => f.EndDatetime).FirstOrDefault()
+                : sales.Where(f => f.StartDatetime > now).OrderBy(f => f.StartDatetime).Skip(filterType == "Next" ? 1 : 0).FirstOrDefault();
+            return sale == null ? null : new MiaoshaViewModel { Id = sale.Id, ImageUrl = sale.ImageUrl, StartDatetime = sale.StartDatetime, EndDatetime = sale.EndDatetime };
+        }
+
+        public MiaoshaViewModel GetFlashSale(long id)
+        {
+            var sale = FlashSales.FirstOrDefault(f => f.Id == id);
+            return sale == null ? null : new MiaoshaViewModel { Id = sale.Id, ImageUrl = sale.ImageUrl, StartDatetime = sale.StartDatetime, EndDatetime = sale.EndDatetime };
+        }
+
+        /// <summary>
+        /// A page (from 0) of the flash sale's products in their order, with what remains and the product's image.
+        /// </summary>
+        public EntitySet<MiaoshaProductViewModel> GetFlashSaleProducts(long flashSaleId, int page, int size)
+        {
+            var products = FlashSales
+                .Where(f => f.Id == flashSaleId)
+                .SelectMany(f => f.Products)
+                .Where(p => !p.IsDel)
+                .OrderBy(p => p.SortOrder)
+                .Select(p => new MiaoshaProductViewModel
+                {
+                    ProductId = p.ProductId,
+                    SkuId = p.SkuId,
+                    ProductName = p.ProductName,
+                    SkuName = p.SkuName,
+                    ImageUrl = Products.FirstOrDefault(x => x.Id == p.ProductId)?.ImgUrl,
+                    OriginalPrice = p.OriginalPrice,
+                    Price = p.Price,
+                    TotalQuantity = p.TotalQuantity,
+                    RemainQuantity = p.RemainQuantity,
+                    LimitPerCustomer = p.LimitPerCustomer
+                });
+            return GetPage(products, page, size);
+        }
+
+        /// <summary>
+        /// Those of the SKUs that are in a running flash sale with some left.
+        /// </summary>
+        public List<MiaoshaProductResult> CheckFlashSaleSkus(List<long> skuIds)
+        {
+            return (skuIds ?? new List<long>()).Select(GetFlashSaleProduct).Where(p => p != null).ToList();
+        }
+
+        private PromotionDescribeInfoResult DescribePromotion(Promotion promotion)
+        {
+            var isDiscount = promotion.Type == "discount";
+            var type = isDiscount ? DiscountPromotionType : RebatePromotionType;
+            var item = new PromotionItemDescribeInfoResult
+            {
+                Id = promotion.Id,
+                Title = promotion.Name,
+                PromotionType = type,
+                Qty = promotion.ReachAmount,
+                Amount = promotion.ReachPrice,
+                Desc = isDiscount
+                    ? $"Buy {promotion.ReachAmount} or more: {Math.Round((1 - promotion.Discount) * 100)}% off"
+                    : $"Spend {Money(promotion.ReachPrice)} or more: {Money(promotion.RebateCash)} off"
+            };
+            return new PromotionDescribeInfoResult { PromotionType = type, MatchMode = isDiscount ? "Product" : "Order", Items = { item } };
+        }
+
+        #endregion
+
+        #region Favourites and searches
+
+        /// <summary>
+        /// The customer's favourite record of the product, or null if it is not a favourite.
+        /// </summary>
+        public ProductCollectionResult GetCollection(Customer customer, long productId)
+        {
+            lock (_lock)
+            {
+                return Collections.FirstOrDefault(c => c.CustomerId == customer.Id && c.ProductId == productId);
+            }
+        }
+
+        /// <summary>
+        /// Makes the products (cash mall) and credit products (points mall) favourites of the customer, or no
+        /// longer. Gives null, or why it cannot.
+        /// </summary>
+        public string SetCollection(Customer customer, SetCollectionParameter parameter)
+        {
+            lock (_lock)
+            {
+                foreach (var (productIds, mallType) in new[] { (parameter?.ProductIds, EMallType.Group), (parameter?.CreditProductIds, EMallType.Points) })
+                {
+                    foreach (var productId in productIds ?? new List<long>())
+                    {
+                        var collection = Collections.FirstOrDefault(c => c.CustomerId == customer.Id && c.ProductId == productId);
+                        if (!parameter.IsCollect)
+                        {
+                            Collections.Remove(collection);
+                        }
+                        else if (collection == null)
+                        {
+                            if (!Products.Any(p => p.Id == productId && p.MallType == mallType))
+                            {
+                                return "The product does not exist.";
+                            }
+                            Collections.Add(new ProductCollectionResult { Id = Collections.Select(c => c.Id).DefaultIfEmpty().Max() + 1, CustomerId = customer.Id, ProductId = productId, MallType = mallType, Time = DateTime.Now });
+                        }
+                    }
+                }
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// A page (from 0) of the customer's favourites in the mall, the latest first.
+        /// </summary>
+        public EntitySet<ProductInfoWithBuyCountResult> GetCollectionProducts(Customer customer, EMallType mallType, int page, int size)
+        {
+            var now = DateTime.Now;
+            lock (_lock)
+            {
+                var products = Collections
+                    .Where(c => c.CustomerId == customer.Id && c.MallType == (mallType == EMallType.Undefined ? EMallType.Group : mallType))
+                    .OrderByDescending(c => c.Time)
+                    .Select(c => Products.FirstOrDefault(p => p.Id == c.ProductId))
+                    .Where(p => p != null)
+                    .Select(p => GetProductInfo(p, customer, now));
+                return GetPage(products, page, size);
+            }
+        }
+
+        /// <summary>
+        /// Puts the keyword first in the customer's search log (once), which keeps the latest ten.
+        /// </summary>
+        public void RecordSearch(Customer customer, string keyword)
+        {
+            keyword = keyword?.Trim();
+            if (string.IsNullOrEmpty(keyword))
+            {
+                return;
+            }
+            lock (_lock)
+            {
+                customer.SearchLog.RemoveAll(k => string.Equals(k, keyword, StringComparison.OrdinalIgnoreCase));
+                customer.SearchLog.Insert(0, keyword);
+                if (customer.SearchLog.Count > SearchLogSize)
+                {
+                    customer.SearchLog.RemoveRange(SearchLogSize, customer.SearchLog.Count - SearchLogSize);
+                }
+            }
+        }
+
+        public List<string> GetSearchLog(Customer customer)
+        {
+            lock (_lock)
+            {
+                return customer.SearchLog.ToList();
+            }
+        }
+
+        /// <summary>
+        /// The ten keywords the most customers searched (as their logs hold them), then by name.
+        /// </summary>
+        public List<string> GetHotSearchKeywords()
+        {
+            lock (_lock)
+            {
+                return Customers
+                    .SelectMany(c => c.SearchLog.Select(k => k.ToLowerInvariant()).Distinct())
+                    .GroupBy(k => k)
+                    .OrderByDescending(g => g.Count())
+                    .ThenBy(g => g.Key)
+                    .Take(SearchLogSize)
+                    .Select(g => g.Key)
+                    .ToList();
+            }
+        }
+
+        #endregion
+
+        #region Vouchers
+
+        /// <summary>
+        /// A page (from 0) of the voucher releases of the customer's agency being released now, of the type asked
+        /// (0: any), each telling whether the customer claimed it and its status for the customer.
+        /// </summary>
+        public EntitySet<VoucherReleaseResult> GetAvailableReleases(Customer customer, VoucherReleaseQuery query, DateTime now)
+        {
+            lock (_lock)
+            {
+                var releases = VoucherReleases
+                    .Where(r => (r.AgencyId == 0 || r.AgencyId == customer.AgencyId) && r.ReleaseStart <= now && now <= r.ReleaseEnd
+                        && (query.VoucherType == 0 || r.VoucherType == query.VoucherType))
+                    .OrderBy(r => r.ReleaseEnd)
+                    .Select(r =>
+                    {
+                        // A copy: the stored release is the same for every customer.
+                        var release = JsonConvert.DeserializeObject<VoucherReleaseResult>(JsonConvert.SerializeObject(r));
+                        release.Awarded = FindAward(customer, r.Id) != null;
+                        release.AwardStatus = GetVoucherAward(customer, r, now).AwardStatus;
+                        return release;
+                    })
+                    .ToList();
+                return GetPage(releases, query.Page, query.Size);
+            }
+        }
+
+        /// <summary>
+        /// Claims a voucher of the release for the customer: one each, while the release runs and vouchers remain.
+        /// Gives null, or why it cannot.
+        /// </summary>
+        public string ClaimVoucher(Customer customer, long releaseId, DateTime now)
+        {
+            lock (_lock)
+            {
+                var release = VoucherReleases.FirstOrDefault(r => r.Id == releaseId && (r.AgencyId == 0 || r.AgencyId == customer.AgencyId));
+                if (release == null || now < release.ReleaseStart || now > release.ReleaseEnd)
+                {
+                    return "This voucher cannot be claimed now.";
+                }
+                if (FindAward(customer, releaseId) != null)
+                {
+                    return "You have already claimed this voucher.";
+                }
+                if (release.AwardCount >= release.TotalCount)
+                {
+                    return "All the vouchers have been claimed.";
+                }
+                VoucherAwards.Add(new VoucherAwardTemplate
+                {
+                    Id = VoucherAwards.Select(a => a.Id).DefaultIfEmpty().Max() + 1,
+                    HeadCId = release.HeadCId,
+                    BranchCId = release.BranchCId,
+                    AgencyId = release.AgencyId,
+                    VoucherId = release.Id,
+                    ShopId = customer.Id,
+                    AwardTime = now,
+                    UsageStart = release.ValidityDays > 0 ? now : release.UsageStart,
+                    UsageEnd = release.ValidityDays > 0 ? now.Date.AddDays(release.ValidityDays) : release.UsageEnd,
+                    Status = EVoucherAwardStatus.Unused
+                });
+                release.AwardCount++;
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The release with the customer's voucher of it, if any; null if there is no such release.
+        /// </summary>
+        public VoucherAwardResult GetVoucherReleaseDetail(Customer customer, long releaseId, DateTime now)
+        {
+            lock (_lock)
+            {
+                var release = VoucherReleases.FirstOrDefault(r => r.Id == releaseId);
+                return release == null ? null : GetVoucherAward(customer, release, now);
+            }
+        }
+
+        /// <summary>
+        /// A page (from 0) of the customer's vouchers in the status asked (Expired: unused past their end), the
+        /// latest claimed first.
+        /// </summary>
+        public List<VoucherAwardResult> GetOwnedVouchers(Customer customer, VoucherAwardQuery query, DateTime now)
+        {
+            lock (_lock)
+            {
+                var vouchers = GetVoucherAwards(customer, now).Where(v => v.AwardStatus == query.Status).OrderByDescending(v => v.AwardTime);
+                return GetPage(vouchers, query.Page, query.Size).Entities;
+            }
+        }
+
+        public VoucherCountResult GetVoucherCount(Customer customer, DateTime now)
+        {
+            lock (_lock)
+            {
+                var vouchers = GetVoucherAwards(customer, now).ToList();
+                return new VoucherCountResult
+                {
+                    Unused = vouchers.Count(v => v.AwardStatus == EVoucherAwardStatus.Unused),
+                    Used = vouchers.Count(v => v.AwardStatus == EVoucherAwardStatus.Used),
+                    Expired = vouchers.Count(v => v.AwardStatus == EVoucherAwardStatus.Expired)
+                };
+            }
+        }
+
+        /// <summary>
+        /// A page (from 0) of the customer's unused vouchers that can be used now, for an order of the amount given:
+        /// each with how much the order lacks to reach its least amount (price spread), the usable ones first.
+        /// </summary>
+        public EntitySet<VoucherAwardResult> GetVoucherChooseSet(Customer customer, VoucherAwardQuery query, DateTime now)
+        {
+            lock (_lock)
+            {
+                var vouchers = GetVoucherAwards(customer, now)
+                    .Where(v => v.AwardStatus == EVoucherAwardStatus.Unused && v.UsageStart <= now)
+                    .ToList();
+                vouchers.ForEach(v => v.PriceSpread = Math.Max(0, v.OrderAmount - query.OrderAmount));
+                return GetPage(vouchers.OrderBy(v => v.PriceSpread).ThenByDescending(v => v.Value), query.Page, query.Size);
+            }
+        }
+
+        private IEnumerable<VoucherAwardResult> GetVoucherAwards(Customer customer, DateTime now)
+        {
+            return VoucherAwards
+                .Where(a => a.ShopId == customer.Id)
+                .Select(a => GetVoucherAward(customer, VoucherReleases.First(r => r.Id == a.VoucherId), now));
+        }
+
+        /// <summary>
+        /// The release as the customer's voucher: with the customer's claim of it, if any, and its status (unused
+        /// past its end: expired; not claimed: claimable, all claimed or expired).
+        /// </summary>
+        private VoucherAwardResult GetVoucherAward(Customer customer, VoucherReleaseResult release, DateTime now)
+        {
+            var award = FindAward(customer, release.Id);
+            var status = award == null
+                ? (release.AwardCount >= release.TotalCount ? EVoucherAwardStatus.ReceiveFinished : now > release.ReleaseEnd ? EVoucherAwardStatus.Expired : EVoucherAwardStatus.Unused)
+                : (award.Status == EVoucherAwardStatus.Unused && now > award.UsageEnd ? EVoucherAwardStatus.Expired : award.Status);
+            return new VoucherAwardResult
+            {
+                Id = award?.Id ?? 0,
+                HeadCId = release.HeadCId,
+                BranchCId = release.BranchCId,
+                AgencyId = release.AgencyId,
+                VoucherId = release.Id,
+                ShopId = customer.Id,
+                AwardTime = award?.AwardTime ?? default,
+                UsageStart = award?.UsageStart ?? release.UsageStart,
+                UsageEnd = award?.UsageEnd ?? release.UsageEnd,
+                UsageTime = award?.UsageTime ?? default,
+                OrderNumber = award?.OrderNumber ?? 0,
+                Status = status,
+                AwardStatus = status,
+                HasAward = award != null,
+                Value = release.Value,
+                OrderAmount = release.OrderAmount,
+                UseType = release.UseType,
+                VoucherTypeName = release.VoucherTypeName,
+                TotalCount = release.TotalCount,
+                AwardCount = release.AwardCount,
+                AgencyName = Agencies.FirstOrDefault(a => a.Id == release.AgencyId)?.Name,
+                Description = release.Description
+            };
+        }
+
+        private VoucherAwardTemplate FindAward(Customer customer, long releaseId)
+        {
+            return VoucherAwards.FirstOrDefault(a => a.ShopId == customer.Id && a.VoucherId == releaseId);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// The page of the items (pages count from 0; size 0 takes the default) and whether a next page exists.
+        /// </summary>
+        private static EntitySet<T> GetPage<T>(IEnumerable<T> items, int page, int size)
+        {
+            size = size > 0 ? size : DefaultPageSize;
+            var rows = items.Skip(Math.Max(page, 0) * size).Take(size + 1).ToList();
+            return new EntitySet<T> { Entities = rows.Take(size).ToList(), HasNextPage = rows.Count > size };
+        }
 
         private (Product Product, Sku Sku) FindSku(long skuId)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using ValleLia.Mobile.Forms.Services;
 using ValleLia.Mobile.Forms.ViewModels;
 using Xamarin.Essentials;
 using Velbetro.Shop.MobileApp.Localizations;

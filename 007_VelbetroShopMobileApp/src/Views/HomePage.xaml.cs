@@ -40,7 +40,7 @@ namespace Velbetro.Shop.MobileApp.Views
         }
         protected override void OnAppearing()
         {
-            if (App.Instance.LoginStatus != Enums.LoginStatus.LoggedOut)
+            if (App.Instance.LoginStatus != Seedwork.LoginStatus.LoggedOut)
                 _viewmodel?.Initialize();
         }
 

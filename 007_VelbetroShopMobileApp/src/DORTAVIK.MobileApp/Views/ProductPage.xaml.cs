@@ -3,7 +3,6 @@ using Velbetro.Shop.MobileApp.Data;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Velbetro.Shop.MobileApp.Request;
-using Rg.Plugins.Popup.Extensions;
 using Acr.UserDialogs;
 using System.Net.Http;
 using System.Linq.Expressions;
@@ -11,7 +10,6 @@ using Plugin.Geolocator;
 using ZXing;
 using ZXing.Common;
 using Newtonsoft.Json;
-using CarouselView.FormsPlugin.Abstractions;
 using Velbetro.Shop.Mobile.ExchangeData.Enums;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
@@ -37,6 +35,7 @@ namespace Velbetro.Shop.MobileApp.Views
             this.ClassId = "ProductPage";
             this.InitializeComponent();           
             zxingBarCode.BarcodeOptions.Hints.Add(EncodeHintType.CHARACTER_SET, "UTF-8");
+            BindingContext = new ViewModels.ProductViewModel(mallType, productId, skuId);
         }
     }
 }

@@ -1,4 +1,3 @@
-using Velbetro.Shop.Base.Exceptions;
 using System.Net;
 
 namespace Velbetro.Shop.MobileApp.Seedwork

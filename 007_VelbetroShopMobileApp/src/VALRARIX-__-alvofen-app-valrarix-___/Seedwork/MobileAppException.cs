@@ -1,5 +1,4 @@
 using System;
-using Velbetro.Shop.Base.Exceptions;
 
 namespace Velbetro.Shop.MobileApp.Seedwork
 {

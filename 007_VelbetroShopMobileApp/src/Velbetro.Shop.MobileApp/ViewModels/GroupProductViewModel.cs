@@ -12,7 +12,6 @@ using Velbetro.Shop.Mall.ExchangeData.Enums;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
 using Velbetro.Shop.Mobile.ExchangeData;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data;
-using Velbetro.Shop.MobileApp.Clients;
 using Velbetro.Shop.MobileApp.Helpers;
 using Velbetro.Shop.MobileApp.Request.Category;
 using Velbetro.Shop.MobileApp.Request.Product;

@@ -10,7 +10,6 @@ using Velbetro.Shop.MobileApp.Helpers;
 using Velbetro.Shop.MobileApp.Request.Cart;
 using Velbetro.Shop.MobileApp.Seedwork;
 using Velbetro.Shop.MobileApp.Views;
-using Velbetro.Shop.Response;
 using Rg.Plugins.Popup.Services;
 using ValleLia.Api.Client;
 using ValleLia.Mobile.Client;

@@ -5,7 +5,6 @@ using System.Windows.Input;
 using ValleLia.Mobile.Forms.Validations;
 using ValleLia.Mobile.Forms.ViewModels;
 using ValleLia.Xamarin.Controls;
-using ValleLia.Xamarin.Controls.Sync;
 using Xamarin.Forms;
 using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.Mall.ExchangeData.Enums;

@@ -7,19 +7,16 @@ using System.Collections.Generic;
 using ValleLia.Mobile.Forms;
 using Xamarin.Forms;
 using System.Collections.ObjectModel;
-using ValleLia.Extension;
 using ValleLia.Xamarin.Controls;
 using ValleLia.Api.Client;
 using ValleLia.Mobile.Forms.Validations;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
-using Velbetro.Shop.Mobile.ExchangeData.Models.Parameters;
 using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
 using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
 using Velbetro.Shop.MobileApp.Request.Favorite;
 using Velbetro.Shop.MobileApp.Request.Misosha;
 using Velbetro.Shop.MobileApp.Request.Product;
-using Velbetro.Shop.MobileApp.Services.Contracts;
 using Velbetro.Shop.MobileApp.Request.Cart;
 using Velbetro.Shop.WX.ExchangeData.Models.Results;
 using Velbetro.Shop.MobileApp.Handlers;
@@ -29,7 +26,6 @@ using Velbetro.Shop.MobileApp.Extensions;
 using Velbetro.Shop.MobileApp.Helpers;
 using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.MobileApp.Services;
-using Velbetro.Shop.Mobile.ExchangeData.Models.Results;
 
 namespace Velbetro.Shop.MobileApp.ViewModels
 {

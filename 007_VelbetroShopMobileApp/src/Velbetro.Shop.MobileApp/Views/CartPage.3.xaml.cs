@@ -5,8 +5,7 @@ namespace Velbetro.Shop.MobileApp.Views
 {
     public partial class CartPage : ValleLia.Xamarin.Controls.TabPage
     {
-        private sealed partial class cb
-        {
+        private DataTemplate CreateCartItemTemplate() => new DataTemplate(LoadDataTemplate);
             internal object LoadDataTemplate()
             {
                 var smallFontSize = Device.GetNamedSize(NamedSize.Small, typeof(Label));
@@ -102,7 +101,7 @@ namespace Velbetro.Shop.MobileApp.Views
                     Spacing = 0,
                 };
                 packageProducts.SetBinding(ValleLia.Xamarin.Controls.RepeatableStackLayout.ItemsSourceProperty, "PackageProductInfos");
-                packageProducts.SetValue(ValleLia.Xamarin.Controls.RepeatableStackLayout.ItemTemplateProperty, new DataTemplate(new cc { root = root }.LoadDataTemplate));
+                packageProducts.SetValue(ValleLia.Xamarin.Controls.RepeatableStackLayout.ItemTemplateProperty, CreateTextItemTemplate());
 
                 var packageProductsLayout = new StackLayout
                 {
@@ -493,6 +492,5 @@ namespace Velbetro.Shop.MobileApp.Views
                 }
                 return (string)((IMarkupExtension)localizer).ProvideValue(null);
             }
-        }
     }
 }

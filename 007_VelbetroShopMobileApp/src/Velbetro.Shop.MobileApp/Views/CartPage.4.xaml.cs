@@ -6,11 +6,6 @@ namespace Velbetro.Shop.MobileApp.Views
     [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class CartPage : TabPage
     {
-        public CartPage()
-        {
-            InitializeComponent();            
-        }
-
         private static DataTemplate CreateTextItemTemplate()
         {
             return new DataTemplate(() =>

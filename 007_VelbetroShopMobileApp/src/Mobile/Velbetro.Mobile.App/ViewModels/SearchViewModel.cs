@@ -6,7 +6,6 @@ using ValleLia.Api.Client;
 using ValleLia.Mobile.Client;
 using ValleLia.Mobile.Forms.ViewModels;
 using ValleLia.Mobile.Forms.Validations;
-using ValleLia.Mobile.Forms.Views;
 using Xamarin.Forms;
 using Velbetro.Shop.MobileApp.Handlers;
 using Velbetro.Shop.MobileApp.Localizations;

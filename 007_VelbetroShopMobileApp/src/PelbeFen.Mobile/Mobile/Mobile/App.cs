@@ -6,22 +6,15 @@ using System.Xml.Schema;
 using System.Linq;
 using Velbetro.Shop.MobileApp.Data;
 using Xamarin.Forms;
-using Velbetro.Shop.MobileApp.Views.Page;
-using Velbetro.Shop.MobileApp.UserInfos;
 using Velbetro.Shop.MobileApp.Informations;
 using Velbetro.Shop.MobileApp.Views;
-using Velbetro.Shop.MobileApp.WxIntegration;
-using Velbetro.Shop.MobileApp.Lunck;
 using ValleLia.Xamarin;
-using Velbetro.Shop.MobileApp.ShoppingCart;
-using Velbetro.Shop.MobileApp.Menus;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
 using Microsoft.AppCenter.Distribute;
 using Microsoft.AppCenter;
 using Xamarin.Forms.Xaml;
 using Acr.UserDialogs;
-using Velbetro.Shop.MobileApp.Account;
 
 namespace Velbetro.Shop.MobileApp
 {
@@ -64,7 +57,7 @@ namespace Velbetro.Shop.MobileApp
 
         void Whitelist()
         {
-            if (!string.IsNullOrEmpty(Xamarin.Forms.Application.Current.Properties["SaleRuleSetIds"].ToString()))
+            if (Xamarin.Forms.Application.Current.Properties.ContainsKey("SaleRuleSetIds") && !string.IsNullOrEmpty(Xamarin.Forms.Application.Current.Properties["SaleRuleSetIds"].ToString()))
             {
                 InformationConfig.WhitelistUserSaleRuleSetIdList = Xamarin.Forms.Application.Current.Properties["SaleRuleSetIds"].ToString().Split('|').ToList<string>();
             }

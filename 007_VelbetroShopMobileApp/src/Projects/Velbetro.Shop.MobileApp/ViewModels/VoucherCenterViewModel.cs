@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using ValleLia;
 using Acr.UserDialogs;
 using ValleLia.Api.Client;
 using ValleLia.Mobile.Client;
@@ -17,7 +18,6 @@ using Velbetro.Shop.MobileApp.Modles;
 using Velbetro.Shop.MobileApp.Request.Voucher;
 using Velbetro.Shop.MobileApp.Seedwork;
 using Velbetro.Shop.MobileApp.Views;
-using VelbeTro.Extensions;
 
 namespace Velbetro.Shop.MobileApp.ViewModels
 {

@@ -65,7 +65,7 @@ namespace Velbetro.Shop.MobileApp.Handlers
                 return;
             }
 
-            if (countIndex > 1 && page is LoginPage)
+            if (countIndex > 1 && page is LoginPage && App.Root?.CurrentPage.Navigation.NavigationStack.Any(p => p is LoginPage) != false)
             {
                 countIndex = 1;
                 return;

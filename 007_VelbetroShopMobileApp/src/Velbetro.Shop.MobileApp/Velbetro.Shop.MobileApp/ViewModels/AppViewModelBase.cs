@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Acr.UserDialogs;
 using ValleLia.Api.Client;
-using ValleLia.Mobile.Forms.Services;
 using ValleLia.Mobile.Forms.ViewModels;
 using ValleLia.Mobile.Forms.Validations;
 using Xamarin.Forms;
@@ -13,7 +12,6 @@ using Velbetro.Shop.Mobile.ExchangeData.Enums;
 using Velbetro.Shop.MobileApp.Handlers;
 using Velbetro.Shop.MobileApp.Helpers;
 using Velbetro.Shop.MobileApp.Localizations;
-using Velbetro.Shop.MobileApp.Models;
 using Velbetro.Shop.MobileApp.Seedwork;
 using Velbetro.Shop.MobileApp.Views;
 

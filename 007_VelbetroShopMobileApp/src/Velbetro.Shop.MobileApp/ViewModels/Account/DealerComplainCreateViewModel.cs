@@ -10,7 +10,6 @@ using Velbetro.Shop.MobileApp.Extensions;
 using Velbetro.Shop.MobileApp.Handlers;
 using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.MobileApp.Request.AgencyComplain;
-using Velbetro.Shop.MobileApp.Resources;
 using Velbetro.Shop.User.ExchangeData.Models.Parameters;
 
 namespace Velbetro.Shop.MobileApp.ViewModels

@@ -2,13 +2,11 @@ using System.Collections.Generic;
 using Acr.UserDialogs;
 using ValleLia.Mobile.Client;
 using ValleLia.Mobile.Forms.Validations;
-using ValleLia.Mobile.Localization;
 using Xamarin.Forms;
 using Velbetro.Shop.MobileApp.Extensions;
 using Velbetro.Shop.MobileApp.Handlers;
 using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.MobileApp.Request.AgencyComplain;
-using Velbetro.Shop.MobileApp.Resources;
 
 namespace Velbetro.Shop.MobileApp.ViewModels
 {

@@ -9,7 +9,6 @@ using Velbetro.Shop.MobileApp.Handlers;
 using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.MobileApp.Request.Account;
 using Velbetro.Shop.MobileApp.Rules;
-using Velbetro.Shop.WX.ExchangeData.Models.Http.Account;
 
 namespace Velbetro.Shop.MobileApp.ViewModels
 {

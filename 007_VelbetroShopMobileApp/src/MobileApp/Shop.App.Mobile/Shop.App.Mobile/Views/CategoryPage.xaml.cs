@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Velbetro.Shop.MobileApp.Services;
 using Velbetro.Shop.Mall.ExchangeData;
-using Velbetro.Shop.MobileApp.Common;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 
 

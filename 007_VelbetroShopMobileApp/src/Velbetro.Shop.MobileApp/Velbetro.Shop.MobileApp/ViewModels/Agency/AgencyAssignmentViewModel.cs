@@ -17,7 +17,6 @@ using Velbetro.Shop.MobileApp.Request.Agency;
 using Velbetro.Shop.MobileApp.Seedwork;
 using Velbetro.Shop.MobileApp.ViewModels;
 using Velbetro.Shop.MobileApp.Views;
-using Velbetro.Shop.User.ExchangeData.Models.Enums;
 using Velbetro.Shop.User.ExchangeData.Models.Parameters;
 using Velbetro.Shop.User.ExchangeData.Models.Results;
 using Velbetro.Shop.WX.ExchangeData.Models.Results;
@@ -53,6 +52,10 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         public CustomerInfoModel CustomerInfo { get; set; }
 
         public ObservableCollection<AgencyAssignmentResult> AgencyAssignmentList { get; set; }
+
+        public AgencyAssignmentViewModel() : this(null)
+        {
+        }
 
         public AgencyAssignmentViewModel(string keyword)
         {

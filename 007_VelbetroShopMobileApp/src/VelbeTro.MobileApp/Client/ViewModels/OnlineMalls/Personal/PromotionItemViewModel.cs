@@ -28,6 +28,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             set => SetProperty(ref _title, value);
         }
 
+        private Xamarin.Forms.Color _iconColor;
         public Xamarin.Forms.Color IconColor
         {
             get => _iconColor;

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using ValleLia.Api.Client;
 using ValleLia.Mobile.Client;
-using ValleLia.Mobile.Extensions;
 using ValleLia.Mobile.Forms.Validations;
 using Xamarin.Forms;
 using Velbetro.Shop.Mall.ExchangeData.Enums;

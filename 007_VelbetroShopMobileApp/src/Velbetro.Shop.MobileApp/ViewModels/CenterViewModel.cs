@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using ValleLia.Api.Client;
+using ValleLia.Mobile.Client;
+using ValleLia.Mobile.Forms.Validations;
+using Velbetro.Shop.Mobile.ExchangeData.User;
+using Velbetro.Shop.MobileApp.Extensions;
+using Velbetro.Shop.MobileApp.Handlers;
+using Velbetro.Shop.MobileApp.Helpers;
+using Velbetro.Shop.MobileApp.Localizations;
+using Velbetro.Shop.MobileApp.Request.Account;
+using Velbetro.Shop.MobileApp.Seedwork;
+using Velbetro.Shop.MobileApp.Views;
+using Xamarin.Forms;
+
+namespace Velbetro.Shop.MobileApp.ViewModels
+{
+    /// <summary>
+    /// The personal centre: who the user is (name, agency, channel, points), the menu of the user's pages and
+    /// logout. The menu holds the pages in the build (the others come with their pages in later issues).
+    /// </summary>
+    public class CenterViewModel : AppViewModelBase
+    {
+        private readonly IMobileClient _mobileClient;
+        private BuyerCenterViewModel _center;
+
+        public CenterViewModel()
+        {
+            _mobileClient = GetClient<AppClient>();
+        }
+
+        /// <summary>
+        /// Gets the user's centre information from the server (null until loaded).
+        /// </summary>
+        public BuyerCenterViewModel Center
+        {
+            get => _center;
+            private set => SetProperty(ref _center, value);
+        }
+
+        public ICommand GotoVoucherCenterCommand => new Command(async () => await NavigationHandler.PushAsync(new VoucherCenterPage()));
+
+        public ICommand GotoResetPasswordCommand => new Command(async () => await NavigationHandler.PushAsync(new ResetPasswordPage(MobileResources.ResetPassword)));
+
+        public ICommand LogoutCommand => new Command(async () =>
+        {
+            if (IsBusy)
+            {
+                return;
+            }
+
+            await _mobileClient.TryRequestAsync<ClientResponse>(this, new LogoutRequest(), response => Task.CompletedTask, busyIndicator: true);
+            await PropertyHelper.SetAppUserInfo(null);
+            await PropertyHelper.SetCustomerInfoAsync(null);
+            App.Instance.LoginStatus = LoginStatus.SignedOut;
+            TabViewModel.CartCountWrapper.Instance.Count = 0;
+            Center = null;
+            await NavigationHandler.SetMainPageToHome();
+        });
+
+        /// <summary>
+        /// Loads the user's centre information for the mall shown, and keeps it as the customer's information.
+        /// </summary>
+        public async Task InitAsync()
+        {
+            await _mobileClient.TryRequestAsync<ClientResponse<BuyerCenterViewModel>>(this, new CenterInfoRequest(GlobalSettings.MallType), async response =>
+            {
+                Center = response.Data;
+                await PropertyHelper.SetCustomerInfoAsync(ModelConverter.Convert(response.Data));
+            });
+        }
+
+        protected override void AddValidity(IList<IValidity> validities)
+        {
+        }
+    }
+}

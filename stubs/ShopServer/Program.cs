@@ -21,6 +21,7 @@ using Velbetro.Shop.Mobile.ExchangeData.Mall.Data;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data.Collections;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data.Shelfs;
 using Velbetro.Shop.Mobile.ExchangeData.User;
+using Velbetro.Shop.User.ExchangeData.Models.Parameters;
 using MobileGetSkuPromotionQuery = Velbetro.Shop.Mobile.ExchangeData.Mall.Data.GetSkuPromotionQuery;
 
 namespace ShopServer
@@ -69,6 +70,12 @@ namespace ShopServer
             MapForCustomer<object>(app, store, "/Account/GetAppUserInfo", (customer, _) => Ok(store.GetAppUserInfo(customer)));
             MapForCustomer<bool>(app, store, "/Account/GetCustomerBaseInfo", (customer, _) => Ok(store.GetCustomerBase(customer)));
             MapForCustomer<EMallType>(app, store, "/Customer/BuyerCenter", (customer, mallType) => Ok(store.GetBuyerCenter(customer, mallType)));
+            MapForCustomer<object>(app, store, "/Customer/GetAgencyAssignmentList", (customer, _) => Ok(store.GetAgencyAssignments(customer)));
+            MapForCustomer<CustomerLoginActiveQueryModel>(app, store, "/Customer/SwitchAgency", (customer, query) =>
+            {
+                var assignment = store.SwitchAgency(customer, query?.AgencyId ?? 0);
+                return assignment == null ? Fail("400", "The customer is not assigned to this agency.") : Ok(assignment);
+            });
 
             // Shelf and categories: a signed-in customer sees its agency's, a visitor the agency it names.
             Map<MallHomeShelfQuery>(app, "/Shelf/HomeShelf", (http, query) =>

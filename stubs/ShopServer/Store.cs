@@ -1,6 +1,6 @@
 // Part of the stand-in for the shop's back end (not in this code): its in-memory store, seeded from seed.json,
 // and the rules the endpoints compute with (sessions, categories, the home shelf, the cart and its promotions,
-// products and their lists, flash sales, favourites, searches, vouchers).
+// products and their lists, flash sales, favourites, searches, vouchers, agency assignments).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -51,7 +51,10 @@ namespace ShopServer
         public string Nick { get; set; }
         public string Mobile { get; set; }
         public string Address { get; set; }
+        /// <summary>The agency the customer buys from now, one of <see cref="AgencyIds"/>.</summary>
         public long AgencyId { get; set; }
+        /// <summary>The agencies the customer is assigned to.</summary>
+        public List<long> AgencyIds { get; set; } = new List<long>();
         public long ChannelId { get; set; }
         public int Credit { get; set; }
         public bool IsCod { get; set; }
@@ -296,6 +299,38 @@ namespace ShopServer
                 BranchCId = agency.BranchCId,
                 AgencyId = agency.Id
             };
+        }
+
+        /// <summary>
+        /// The agencies the customer is assigned to, each with the customer's account there.
+        /// </summary>
+        public List<AgencyAssignmentResult> GetAgencyAssignments(Customer customer)
+        {
+            return Agencies.Where(a => customer.AgencyIds.Contains(a.Id))
+                .Select(a => new AgencyAssignmentResult
+                {
+                    Id = customer.Id,
+                    AgencyId = a.Id,
+                    AgencyName = a.Name,
+                    HeadCId = a.HeadCId,
+                    BranchCId = a.BranchCId,
+                    ChannelId = customer.ChannelId
+                })
+                .ToList();
+        }
+
+        /// <summary>
+        /// Makes the agency the one the customer buys from (its shelf, categories, flash sales and vouchers);
+        /// null when the customer is not assigned to it.
+        /// </summary>
+        public AgencyAssignmentResult SwitchAgency(Customer customer, long agencyId)
+        {
+            var assignment = GetAgencyAssignments(customer).FirstOrDefault(a => a.AgencyId == agencyId);
+            if (assignment != null)
+            {
+                customer.AgencyId = agencyId;
+            }
+            return assignment;
         }
 
         /// <summary>

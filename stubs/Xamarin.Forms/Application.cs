@@ -126,6 +126,7 @@ namespace Xamarin.Forms
     static class PropertiesStore
     {
         static readonly JsonSerializerOptions s_options = new JsonSerializerOptions { IncludeFields = true };
+        static readonly object s_saveLock = new object();
 
         // XF_PROPERTIES_FILE, or a file in the user's local application data folder named after the app.
         public static string FilePath
@@ -195,10 +196,14 @@ namespace Xamarin.Forms
                 }
             }
             var path = FilePath;
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
-            var temp = path + ".tmp";
-            File.WriteAllText(temp, root.ToJsonString(new JsonSerializerOptions { WriteIndented = true }));
-            File.Move(temp, path, true);
+            // One writer at a time: saves from two threads share the .tmp file.
+            lock (s_saveLock)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+                var temp = path + ".tmp";
+                File.WriteAllText(temp, root.ToJsonString(new JsonSerializerOptions { WriteIndented = true }));
+                File.Move(temp, path, true);
+            }
         }
     }
 }

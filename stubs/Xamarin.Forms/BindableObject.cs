@@ -364,11 +364,12 @@ namespace Xamarin.Forms
                             entry.Binding?.OnContextChanged();
                 OnBindingContextChanged();
             }
-            OnPropertyChanged(property.PropertyName);
-            property.PropertyChanged?.Invoke(this, oldValue, newValue);
+            // TwoWay bindings push the new value to their source before the callbacks and events run.
             foreach (var entry in slot.Entries.ToArray())
                 if (entry.Binding != null && entry.Binding != origin)
                     entry.Binding.OnTargetChanged();
+            OnPropertyChanged(property.PropertyName);
+            property.PropertyChanged?.Invoke(this, oldValue, newValue);
         }
     }
 

@@ -21,13 +21,14 @@ namespace ValleLia.Xamarin.Controls
         }
 
         /// <summary>
-        /// Gets or sets whether the page is a tab, which the tab host shows and hides (the default). A page used
-        /// outside the tab host sets it false: it is then shown and hidden as it appears and disappears.
+        /// Gets or sets whether the page is a tab of the tab host (the default). A page used outside the tab host
+        /// sets it false. Either way the page is shown and hidden as it appears and disappears: the tab host makes
+        /// its tabs appear and disappear as they are shown and left.
         /// </summary>
         public bool Initializing { get; set; } = true;
 
         /// <summary>
-        /// Called when the page's tab is shown.
+        /// Called when the page is shown (its tab is shown, or it appears); a page that overrides OnAppearing calls it.
         /// </summary>
         public virtual Task OnShowing()
         {
@@ -35,7 +36,7 @@ namespace ValleLia.Xamarin.Controls
         }
 
         /// <summary>
-        /// Called when the page's tab is left.
+        /// Called when the page is hidden (its tab is left, or it disappears).
         /// </summary>
         public virtual Task OnHiding()
         {
@@ -45,19 +46,13 @@ namespace ValleLia.Xamarin.Controls
         protected override async void OnAppearing()
         {
             base.OnAppearing();
-            if (!Initializing)
-            {
-                await OnShowing();
-            }
+            await OnShowing();
         }
 
         protected override async void OnDisappearing()
         {
             base.OnDisappearing();
-            if (!Initializing)
-            {
-                await OnHiding();
-            }
+            await OnHiding();
         }
     }
 }

@@ -759,7 +759,11 @@ namespace Xamarin.Forms.Xaml
         {
             if (IsIgnored(element.Name.Namespace))
                 return null;
-            return XamlTypes.Find(element.Name.Namespace, element.Name.LocalName) ?? XamlTypes.Find(element.Name.Namespace, element.Name.LocalName + "Extension");
+            // An element X names the markup extension XExtension when there is one, else the type X.
+            var extension = XamlTypes.Find(element.Name.Namespace, element.Name.LocalName + "Extension");
+            if (extension != null && typeof(IMarkupExtension).IsAssignableFrom(extension))
+                return extension;
+            return XamlTypes.Find(element.Name.Namespace, element.Name.LocalName) ?? extension;
         }
 
         IEnumerable<XElement> ContentElements(XElement element) =>

@@ -1,0 +1,93 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using ShopServer;
+using ValleLia.Mobile.Forms;
+using Velbetro.Shop.MobileApp;
+using Velbetro.Shop.MobileApp.Request.Account;
+using Velbetro.Shop.MobileApp.Seedwork;
+using Velbetro.Shop.Tests.Requests;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xunit;
+
+namespace Velbetro.Shop.Tests.MobileApp
+{
+    /// <summary>
+    /// The app tests share the app's global state (Application.Current, the UI loop, dialogs, and the app's one
+    /// AppClient, which takes the server address on first use): they run one at a time against one server stand-in.
+    /// </summary>
+    [CollectionDefinition(Name, DisableParallelization = true)]
+    public sealed class AppCollection : ICollectionFixture<AppServer>
+    {
+        public const string Name = "App";
+    }
+
+    public sealed class AppServer : IAsyncLifetime
+    {
+        public ShopServerFixture Server { get; private set; }
+
+        public string PropertiesFile { get; } = Path.Combine(Path.GetTempPath(), $"velbetro-app-{Guid.NewGuid():N}.json");
+
+        public async Task InitializeAsync()
+        {
+            Server = await ShopServerFixture.StartAsync();
+            GlobalizationSettings.ClientApiSettings[GlobalizationSettings.CultureCode] = new ClientApiProfile(Server.Url, ShopServerApp.IdentityCookieName);
+            Environment.SetEnvironmentVariable("XF_PROPERTIES_FILE", PropertiesFile);
+        }
+
+        public async Task DisposeAsync()
+        {
+            File.Delete(PropertiesFile);
+            await Server.DisposeAsync();
+        }
+    }
+
+    /// <summary>
+    /// Starts the app as the console host does (nobody signed in) and drives it through the text screen.
+    /// </summary>
+    internal static class AppSession
+    {
+        public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
+
+        public static TextScreen Start(AppServer server)
+        {
+            UiLoop.Reset();
+            DialogHost.Reset();
+            OverlayStack.Clear();
+            File.Delete(server.PropertiesFile);
+            // As on a fresh install: the app's one client keeps no session of an earlier test.
+            ShopServerFixture.SendAsync(ApplicationManager.Current.GetClient<AppClient>(), new LogoutRequest()).GetAwaiter().GetResult();
+            CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = GlobalizationSettings.GetCulture();
+            UiLoop.Run(() => new App().SendStart());
+            var screen = new TextScreen();
+            screen.Execute("show");
+            return screen;
+        }
+
+        /// <summary>
+        /// Runs the command on the first item whose line on the screen holds <paramref name="item"/>.
+        /// </summary>
+        public static string Do(this TextScreen screen, string verb, string item, string text = null)
+        {
+            var line = screen.Render().Split('\n').First(l => l.Contains(item));
+            return screen.Execute($"{verb} {Regex.Match(line, @"\d+").Value} {text}");
+        }
+
+        public static TextScreen SignIn(this TextScreen screen, string password = "rahasia1")
+        {
+            screen.Do("tap", "[button] Log in");
+            screen.Do("type", "User name", "toko01");
+            screen.Do("type", "Password", password);
+            screen.Do("tap", "[button] Log in");
+            return screen;
+        }
+
+        public static T ViewModelOfTab<T>(int index) => (T)App.Root.Children[index].RootPage.BindingContext;
+
+        public static Page ShownPage => App.Root.CurrentPage.CurrentPage;
+    }
+}

@@ -10,6 +10,8 @@ namespace Velbetro.Shop.MobileApp.Request.Favorite {
 		public EMallType MallType { get; set; }
 
 		public GetProductCollectionRequest(long productId,EMallType mallType,bool isSwitchAgency) {
+			ProductId = productId;
+			MallType = mallType;
 			Data = new CollectionQuery() {
 				ProductId = productId,
 				MallType = mallType,

@@ -26,7 +26,7 @@ using MobileGetSkuPromotionQuery = Velbetro.Shop.Mobile.ExchangeData.Mall.Data.G
 
 namespace ShopServer
 {
-    public static class ShopServerApp
+    public static partial class ShopServerApp
     {
         public const string IdentityCookieName = ".YH.Mobile.Identity";
 

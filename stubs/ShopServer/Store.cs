@@ -155,7 +155,7 @@ namespace ShopServer
     /// <summary>
     /// The shop's data in memory. The lists are read from seed.json; sessions and cart changes live until the process ends.
     /// </summary>
-    public class Store
+    public partial class Store
     {
         private static readonly CultureInfo Culture = CultureInfo.GetCultureInfo("id-ID");
         private readonly Dictionary<string, long> _sessions = new Dictionary<string, long>();

@@ -23,6 +23,11 @@ namespace Acr.UserDialogs
     public static class UserDialogs
     {
         public static IUserDialogs Instance { get; } = new DialogHostUserDialogs();
+
+        // The activity the dialogs would show over; here they go through DialogHost, which needs none.
+        public static void Init(global::Android.App.Activity activity)
+        {
+        }
     }
 
     sealed class DialogHostUserDialogs : IUserDialogs

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.Json;
 using System.Text.Json.Nodes;
@@ -113,6 +114,21 @@ namespace Xamarin.Forms
         }
 
         public void SendResume() => OnResume();
+
+        // Stand-in: the back key as the platform hands it to the app: to the top modal page, else the main page and the
+        // page it shows (a tab); false when no page takes it.
+        public bool SendBackButtonPressed()
+        {
+            var root = ModalStack.Pages.LastOrDefault() ?? MainPage;
+            return root != null && SendBackButtonPressed(root);
+        }
+
+        static bool SendBackButtonPressed(Page page)
+        {
+            if (!(page is NavigationPage) && page is IPageContainer<Page> container && container.CurrentPage != null && SendBackButtonPressed(container.CurrentPage))
+                return true;
+            return page.SendBackButtonPressed();
+        }
 
         void OnResourcesValuesChanged(object sender, EventArgs e)
         {

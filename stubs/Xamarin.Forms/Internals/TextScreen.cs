@@ -1,7 +1,8 @@
 // Headless stand-in for Xamarin.Forms, written from the app's uses: the text screen, so that the app can
 // be used here. It shows the page on top (a popup, else the top modal page, else the main page, down
-// through tabs and navigation stacks) as numbered lines with their current values, and a pending dialog
-// above it; commands act as the user's taps and typing, on the UI loop.
+// through tabs and navigation stacks) as numbered lines with their current values, a pending dialog
+// above it, and the platform's lines (Android's notifications) below it; commands act as the user's taps
+// and typing, on the UI loop.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,7 +29,8 @@ namespace Xamarin.Forms.Internals
             Link,
             Tab,
             Refresh,
-            DialogButton
+            DialogButton,
+            Platform
         }
 
         sealed class Item
@@ -49,6 +51,9 @@ namespace Xamarin.Forms.Internals
         StringBuilder _text;
         int _historySeen;
         bool _rendered;
+
+        // The platform's stand-in (set by it when it runs the app): its lines below the page, and the back key.
+        public static IPlatformScreen Platform { get; set; }
 
         // How long the UI loop must stay quiet after a command before the screen is drawn (HTTP answers arrive meanwhile).
         public TimeSpan QuietTime { get; set; } = TimeSpan.FromMilliseconds(250);
@@ -127,11 +132,18 @@ namespace Xamarin.Forms.Internals
                 _text.AppendLine("! " + message);
             _messages.Clear();
             RenderNotices();
+            RenderPage();
+            RenderPlatform();
+            return _text.ToString();
+        }
+
+        void RenderPage()
+        {
             var page = ShownPage(out var tabs);
             if (page == null)
             {
                 _text.AppendLine("(no page)");
-                return _text.ToString();
+                return;
             }
             _text.AppendLine($"== {page.Title ?? page.GetType().Name} =={(page.IsBusy ? " (busy)" : "")}");
             var dialog = PendingDialog();
@@ -144,7 +156,7 @@ namespace Xamarin.Forms.Internals
                 foreach (var button in dialog.Buttons)
                     Add(Kind.DialogButton, null, button, "|   ", button);
                 _text.AppendLine("+-- (tap N answers, back dismisses)");
-                return _text.ToString();
+                return;
             }
             foreach (var (container, tab) in tabs)
                 Add(Kind.Tab, tab, container, "", $"[tab] {tab.Title ?? tab.GetType().Name}{(Current(container) == tab ? " *" : "")}");
@@ -152,7 +164,17 @@ namespace Xamarin.Forms.Internals
                 Add(Kind.Toolbar, toolbarItem, null, "", $"[toolbar] {toolbarItem.Text}{(toolbarItem.IsEnabled ? "" : " (disabled)")}");
             foreach (var child in page.LogicalChildren)
                 Walk(child, "", false);
-            return _text.ToString();
+        }
+
+        void RenderPlatform()
+        {
+            foreach (var line in Platform?.Lines() ?? Array.Empty<PlatformLine>())
+            {
+                if (line.Tap != null)
+                    Add(Kind.Platform, null, line.Tap, "", line.Text);
+                else
+                    _text.AppendLine(line.Text);
+            }
         }
 
         // ---- what is shown ----
@@ -374,6 +396,9 @@ namespace Xamarin.Forms.Internals
                 case Kind.Picker:
                     Pick(item, null);
                     break;
+                case Kind.Platform:
+                    ((Action)item.Data)();
+                    break;
                 case Kind.Input:
                     (item.Element as VisualElement)?.Focus();
                     _messages.Add("to fill it in: type N text");
@@ -432,13 +457,20 @@ namespace Xamarin.Forms.Internals
                 picker.SelectedIndex = index;
         }
 
-        // A dialog is dismissed; a popup is told of the back key and closed unless it handles it; else the pages go back.
+        // A dialog is dismissed; else the platform's stand-in takes the back key when it runs the app; else a popup is
+        // told of it and closed unless it handles it; else the pages go back.
         void Back()
         {
             var dialog = PendingDialog();
             if (dialog != null)
             {
                 dialog.Dismiss();
+                return;
+            }
+            if (Platform != null)
+            {
+                if (!Platform.SendBackPressed())
+                    _messages.Add("nothing to go back to");
                 return;
             }
             var popup = OverlayStack.Top;
@@ -448,16 +480,8 @@ namespace Xamarin.Forms.Internals
                     OverlayStack.Remove(popup);
                 return;
             }
-            var root = ModalStack.Pages.LastOrDefault() ?? Application.Current?.MainPage;
-            if (root == null || !Back(root))
+            if (Application.Current?.SendBackButtonPressed() != true)
                 _messages.Add("nothing to go back to");
-        }
-
-        static bool Back(Page page)
-        {
-            if (!(page is NavigationPage) && page is IPageContainer<Page> container && container.CurrentPage != null && Back(container.CurrentPage))
-                return true;
-            return page.SendBackButtonPressed();
         }
 
         void Do(Action action)

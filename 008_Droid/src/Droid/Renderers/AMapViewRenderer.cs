@@ -9,6 +9,7 @@ using Xamarin.Forms.Platform.Android;
 using Velbetro.Shop.MobileApp.Controls;
 using Velbetro.Shop.MobileApp.Modles;
 
+[assembly: ExportRenderer(typeof(Velbetro.Shop.MobileApp.Controls.AMapView), typeof(Velbetro.Shop.MobileApp.Droid.Renderers.AMapViewRenderer))]
 namespace Velbetro.Shop.MobileApp.Droid.Renderers
 {
     public class AMapViewRenderer : ViewRenderer<AMapView, Com.Amap.Api.Maps.MapView>

@@ -5,6 +5,7 @@ using Android.Widget;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Velbetro.Shop.MobileApp.Controls.BorderedDatePicker), typeof(Velbetro.Shop.MobileApp.Droid.Renderers.BorderedDatePickerRenderer))]
 namespace Velbetro.Shop.MobileApp.Droid.Renderers
 {
   public class BorderedDatePickerRenderer : DatePickerRenderer

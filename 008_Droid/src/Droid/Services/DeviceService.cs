@@ -2,6 +2,7 @@ using Android.App;
 using Android.Telephony;
 using Velbetro.Shop.MobileApp.Services;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Velbetro.Shop.MobileApp.Droid.Services.DeviceService))]
 namespace Velbetro.Shop.MobileApp.Droid.Services
 {
     public class DeviceService : IDeviceService

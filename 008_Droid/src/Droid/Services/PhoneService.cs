@@ -3,6 +3,7 @@ using Android.Content;
 using Android.Net;
 using Velbetro.Shop.MobileApp.Services;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Velbetro.Shop.MobileApp.Droid.Services.PhoneService))]
 namespace Velbetro.Shop.MobileApp.Droid.Services
 {
     public class PhoneService : IPhoneService

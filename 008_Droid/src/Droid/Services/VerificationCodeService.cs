@@ -6,6 +6,7 @@ using Android.Net;
 using Velbetro.Shop.MobileApp.Services;
 using System;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Velbetro.Shop.MobileApp.Droid.Services.VerificationCodeService))]
 namespace Velbetro.Shop.MobileApp.Droid.Services
 {
     public class VerificationCodeService : IVerificationCodeService

@@ -8,6 +8,7 @@ using Com.Tencent.MM.Opensdk.Openapi;
 using Velbetro.Shop.MobileApp.Data.Models;
 using Velbetro.Shop.MobileApp.Services;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Velbetro.Shop.MobileApp.Droid.Services.WechatService))]
 namespace Velbetro.Shop.MobileApp.Droid.Services
 {
     public class WechatService : IWechatService
@@ -107,7 +108,7 @@ namespace Velbetro.Shop.MobileApp.Droid.Services
                         break;
                 }
 
-                if (response.ErrCode != WechatErrorCode.Success)
+                if (response.ErrCode != WechatErrorCode.OK)
                 {
                     Toast.MakeText(Application.Context, response.ErrStr ?? response.ErrCode.GetDescription(), ToastLength.Short).Show();
                 }

@@ -1,6 +1,6 @@
 // Headless stand-in for Xam.Plugin.Media, written from the app's uses. There is no camera and no photo
-// album here: the camera is reported unavailable, and taking or picking a photo answers null, as when
-// the user cancels.
+// album here: the camera is reported unavailable and taking a photo answers null, as when the user cancels;
+// picking a photo picks the image file the setting VELBETRO_PHOTO names, else answers null as well.
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -81,7 +81,11 @@ namespace Plugin.Media
 
             public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options) => Task.FromResult<MediaFile>(null);
 
-            public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null) => Task.FromResult<MediaFile>(null);
+            public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null)
+            {
+                var path = Environment.GetEnvironmentVariable("VELBETRO_PHOTO");
+                return Task.FromResult(File.Exists(path) ? new MediaFile(Path.GetFullPath(path), () => File.OpenRead(path)) : null);
+            }
         }
     }
 }

@@ -172,6 +172,8 @@ namespace ShopServer
             MapForCustomer<VoucherAwardQuery>(app, store, "/Voucher/GetVoucherChooseSet", (customer, query) =>
                 Ok(store.GetVoucherChooseSet(customer, query ?? new VoucherAwardQuery(), DateTime.Now)));
 
+            MapTrades(app, store);
+
             return app;
         }
 

@@ -1,9 +1,11 @@
 // Headless stand-in for Xamarin.Forms.GoogleMaps, written from the app's uses: the map view. Nothing is
 // drawn; the map holds its pins, lines, style, settings and the region it was moved to, and
-// SendMapClicked lets the text screen or a test click it at a position.
+// SendMapClicked lets the text screen or a test click it at a position; Text shows the pins on the text screen.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
+using System.Linq;
 
 namespace Xamarin.Forms.GoogleMaps
 {
@@ -64,6 +66,10 @@ namespace Xamarin.Forms.GoogleMaps
                 OnPropertyChanged();
             }
         }
+
+        // The pins, each with its label and position, as the text screen shows the map.
+        public string Text => string.Join("; ", Pins.Where(p => p.IsVisible).Select(p =>
+            string.Format(CultureInfo.InvariantCulture, "{0} ({1:F5}, {2:F5})", p.Label, p.Position.Latitude, p.Position.Longitude)));
 
         public event EventHandler<MapClickedEventArgs> MapClicked;
 

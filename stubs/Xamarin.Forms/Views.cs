@@ -338,6 +338,11 @@ namespace Xamarin.Forms
         }
     }
 
+    // A text box of several lines.
+    public class Editor : InputView
+    {
+    }
+
     public class SearchBar : InputView
     {
         public static readonly BindableProperty SearchCommandProperty = BindableProperty.Create(nameof(SearchCommand), typeof(ICommand), typeof(SearchBar), null);

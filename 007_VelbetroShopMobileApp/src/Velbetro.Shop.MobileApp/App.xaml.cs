@@ -8,8 +8,8 @@ using Velbetro.Shop.MobileApp.Views;
 namespace Velbetro.Shop.MobileApp
 {
     /// <summary>
-    /// What the app's pages and its Android head ask of the app. (GotoOrderPageCommand and
-    /// GotoNotificationPageCommand, which open the order and notification lists, come with those pages in a later issue.)
+    /// What the app's pages and its Android head ask of the app. (GotoNotificationPageCommand, which opens the
+    /// notification list, comes with that page in a later issue.)
     /// </summary>
     public partial class App
     {
@@ -41,6 +41,14 @@ namespace Velbetro.Shop.MobileApp
         {
             LoginStatus = PropertyHelper.GetAppUserInfo() != null ? LoginStatus.SignedIn : LoginStatus.NotSignedIn;
             return Task.FromResult(LoginStatus == LoginStatus.SignedIn);
+        }
+
+        /// <summary>
+        /// Opens my orders on the tab of the filter: "WaitForDeliver", "Delivered", "TradeSuccess" or "All".
+        /// </summary>
+        public async Task GotoOrderPageCommand(string filter)
+        {
+            await NavigationHandler.PushAsync(new TradeListPage(filter));
         }
 
         /// <summary>

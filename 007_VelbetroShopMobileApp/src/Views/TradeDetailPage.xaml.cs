@@ -1,6 +1,5 @@
 using System;
 using FFImageLoading.Forms;
-using ValleLia.Mobile.Forms.Pages;
 using ValleLia.Xamarin.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -13,11 +12,6 @@ namespace Velbetro.Shop.MobileApp.Views
     {
 		
 		
-		public TradeDetailPage ()
-		{
-			InitializeComponent ();
-		}
-
 		private View CreateTradeProductView()
 		{
 			var root = new StackLayout();
@@ -53,7 +47,7 @@ namespace Velbetro.Shop.MobileApp.Views
 			var compositeProducts = new RepeatableStackLayout();
 			compositeProducts.SetBinding(VisualElement.IsVisibleProperty, "HasOrderCompositeProducts");
 			compositeProducts.SetBinding(RepeatableStackLayout.ItemsSourceProperty, "OrderCompositeProducts");
-			compositeProducts.SetValue(RepeatableStackLayout.ItemTemplateProperty, new DataTemplate(CreateCompositeProductView));
+			compositeProducts.SetValue(RepeatableStackLayout.ItemTemplateProperty, CreateCompositeProductTemplate());
 			infoLayout.Children.Add(compositeProducts);
 
 			grid.Children.Add(infoLayout);

@@ -1,14 +1,10 @@
 using System;
 using Velbetro.Shop.MobileApp.ViewModels;
 using Xamarin.Forms.Xaml;
-using ValleLia.Mobile.Responses;
-using ValleLia.Mobile.Requests;
 using Velbetro.Shop.MobileApp.Request;
-using Velbetro.Shop.ExchangeData.Data;
 using Xamarin.Forms;
 using Xamarin.Essentials;
 using System.Collections.Generic;
-using ValleLia.Mobile.Controls;
 using FFImageLoading.Forms;
 using Velbetro.Shop.MobileApp.Localizations;
 
@@ -17,13 +13,7 @@ namespace Velbetro.Shop.MobileApp.Views
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class TradeListPage : ContentPage
 	{
-		public TradeListPage()
-		{
-			InitializeComponent();
-        }
-
-        private sealed partial class TradeItemTemplate
-        {
+        private DataTemplate CreateTradeItemTemplate() => new DataTemplate(LoadDataTemplate);
             internal object LoadDataTemplate()
             {
                 var itemLayout = new StackLayout();
@@ -57,11 +47,7 @@ namespace Velbetro.Shop.MobileApp.Views
                 compositeProducts.SetBinding(VisualElement.IsVisibleProperty, new Binding("OrderCompositeProducts.Count",
                     converter: (IValueConverter)FindResource("NumberGreaterThanConverter"), converterParameter: "0"));
 
-                var compositeProductTemplate = new CompositeProductTemplate();
-                var compositeProductDataTemplate = new DataTemplate(compositeProductTemplate.LoadDataTemplate);
-                compositeProductTemplate.parentValues = WithParents(compositeProductDataTemplate, compositeProducts, productLayout, grid, itemLayout);
-                compositeProductTemplate.root = root;
-                compositeProducts.SetValue(ValleLia.Xamarin.Controls.RepeatableStackLayout.ItemTemplateProperty, compositeProductDataTemplate);
+                compositeProducts.SetValue(ValleLia.Xamarin.Controls.RepeatableStackLayout.ItemTemplateProperty, CreateCompositeProductTemplate());
                 productLayout.Children.Add(compositeProducts);
 
                 var giftFrame = new Frame
@@ -130,30 +116,15 @@ namespace Velbetro.Shop.MobileApp.Views
                 return itemLayout;
             }
 
-            private object[] WithParents(params object[] ancestors)
-            {
-                var values = new object[ancestors.Length + parentValues.Length];
-                ancestors.CopyTo(values, 0);
-                parentValues.CopyTo(values, ancestors.Length);
-                return values;
-            }
-
             private object FindResource(string key)
             {
                 object value;
-                var element = root as VisualElement;
+                var element = this;
                 if (element != null && element.Resources != null && element.Resources.TryGetValue(key, out value))
                     return value;
                 if (Application.Current != null && Application.Current.Resources != null && Application.Current.Resources.TryGetValue(key, out value))
                     return value;
                 throw new KeyNotFoundException($"StaticResource not found for key {key}");
             }
-
-            private static string Localize(string key)
-            {
-                var extension = new MobileLocalizerExtension { Text = key };
-                return (string)((IMarkupExtension)extension).ProvideValue(null);
-            }
-        }
     }
 }

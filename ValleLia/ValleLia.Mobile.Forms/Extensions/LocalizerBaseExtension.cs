@@ -20,7 +20,7 @@ namespace ValleLia.Mobile.Forms.Extensions
 
         protected abstract Lazy<ResourceManager> ResourceManager { get; }
 
-        object IMarkupExtension.ProvideValue(IServiceProvider serviceProvider)
+        public object ProvideValue(IServiceProvider serviceProvider)
         {
             if (Text == null)
             {

@@ -1,10 +1,8 @@
 using ValleLia.Api.Client;
 using ValleLia.Mobile;
-using ValleLia.Mobile.Rendering;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Velbetro.Shop.MobileApp.Constants;
 using Velbetro.Shop.MobileApp.ViewModels;
 
 namespace Velbetro.Shop.MobileApp.Views
@@ -12,19 +10,6 @@ namespace Velbetro.Shop.MobileApp.Views
     [XamlCompilation(XamlCompilationOptions.Compile)] 
     public partial class TradeDetailPage : ContentPage
     {
-        public TradeDetailPage()
-        {
-            InitializeComponent();
-            this.BindingContext = new TradeDetailViewModel();
-                        
-            TradeDetailWebView.HeightRequest = DeviceDisplay.MainDisplayInfo.Height / DeviceDisplay.MainDisplayInfo.Density - 80;
-
-            MessagingCenter.Instance.Subscribe<object, object>(this, MessagingCenterKeys.TradeDetailViewSourceLoaded, delegate
-            {
-                TradeDetailWebView.InvalidateMeasure();
-            });
-        }
-
         private DataTemplate CreateCompositeProductTemplate()
         {
             return new DataTemplate(() =>

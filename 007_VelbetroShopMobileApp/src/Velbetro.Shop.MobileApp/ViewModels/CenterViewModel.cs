@@ -39,6 +39,11 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             private set => SetProperty(ref _center, value);
         }
 
+        /// <summary>
+        /// Gets the command that opens my orders on the tab of its parameter ("All", "WaitPay", "WaitForDeliver", ...).
+        /// </summary>
+        public ICommand GotoTradeListCommand => new Command<string>(async filter => await App.Instance.GotoOrderPageCommand(filter));
+
         public ICommand GotoVoucherCenterCommand => new Command(async () => await NavigationHandler.PushAsync(new VoucherCenterPage()));
 
         public ICommand GotoResetPasswordCommand => new Command(async () => await NavigationHandler.PushAsync(new ResetPasswordPage(MobileResources.ResetPassword)));

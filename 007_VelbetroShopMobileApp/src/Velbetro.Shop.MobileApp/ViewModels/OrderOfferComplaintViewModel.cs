@@ -13,7 +13,6 @@ using ValleLia.Mobile.Client;
 using ValleLia.Mobile.Forms.Validations;
 using Xamarin.Forms;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
-using Velbetro.Shop.Mobile.ExchangeData.App;
 using Velbetro.Shop.Mobile.ExchangeData.User;
 using Velbetro.Shop.MobileApp.Extensions;
 using Velbetro.Shop.MobileApp.Handlers;

@@ -12,6 +12,8 @@ namespace Velbetro.Shop.MobileApp.Views
 {
 	public partial class TradeEvaluationPage : ContentPage
 	{
+		private TradeEvaluationPage TradeEvaluationEditPage;
+
 		private void InitializeComponent()
 		{
 			var nameScope = new NameScope();
@@ -112,7 +114,7 @@ namespace Velbetro.Shop.MobileApp.Views
 				Orientation = StackOrientation.Horizontal
 			};
 			var imagesList = new RepeatableStackLayout { HorizontalOptions = LayoutOptions.Start };
-			var imageTemplate = new DataTemplate();
+			var imageTemplate = CreateImageItemTemplate();
 			var complaintsSection = new StackLayout
 			{
 				BackgroundColor = (Color)GetResource("ControlBackgroundColor"),
@@ -125,7 +127,7 @@ namespace Velbetro.Shop.MobileApp.Views
 				VerticalOptions = LayoutOptions.FillAndExpand
 			};
 			var complaintsList = new RepeatableStackLayout { HorizontalOptions = LayoutOptions.FillAndExpand };
-			var complaintTemplate = new DataTemplate();
+			var complaintTemplate = CreateOptionItemTemplate();
 
 			evaluationSection.Children.Add(CreateSeparator());
 
@@ -221,16 +223,6 @@ namespace Velbetro.Shop.MobileApp.Views
 			// Images
 			imagesList.SetBinding(RepeatableStackLayout.ItemsSourceProperty, new Binding("Images"));
 			imagesList.SetValue(StackLayout.OrientationProperty, StackOrientation.Horizontal);
-			var imagesTemplateLoader = new ImagesTemplate
-			{
-				parentValues = new object[]
-				{
-					imageTemplate, imagesList, imagesLayout, imagesScrollView, imagesSection,
-					evaluationGrid, evaluationLayout, evaluationSection, contentLayout, scrollView, rootLayout, this
-				},
-				root = this
-			};
-			((IDataTemplate)imageTemplate).LoadTemplate = imagesTemplateLoader.LoadDataTemplate;
 			imagesList.SetValue(RepeatableStackLayout.ItemTemplateProperty, imageTemplate);
 			imagesLayout.Children.Add(imagesList);
 
@@ -320,16 +312,6 @@ namespace Velbetro.Shop.MobileApp.Views
 
 			complaintsList.SetBinding(IsVisibleProperty, new Binding("ShowComplaint"));
 			complaintsList.SetBinding(RepeatableStackLayout.ItemsSourceProperty, new Binding("Complaints"));
-			var complaintsTemplateLoader = new ComplaintsTemplate
-			{
-				parentValues = new object[]
-				{
-					complaintTemplate, complaintsList, complaintsLayout, complaintsSection,
-					contentLayout, scrollView, rootLayout, this
-				},
-				root = this
-			};
-			((IDataTemplate)complaintTemplate).LoadTemplate = complaintsTemplateLoader.LoadDataTemplate;
 			complaintsList.SetValue(RepeatableStackLayout.ItemTemplateProperty, complaintTemplate);
 			complaintsLayout.Children.Add(complaintsList);
 			complaintsSection.Children.Add(complaintsLayout);

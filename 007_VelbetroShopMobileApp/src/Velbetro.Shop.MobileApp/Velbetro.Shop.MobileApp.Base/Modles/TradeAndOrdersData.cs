@@ -3,6 +3,7 @@ using System;
 namespace Velbetro.Shop.MobileApp.Modles
 {
     using Velbetro.Shop.Mall.ExchangeData.Enums;
+    using TradeSellType = Velbetro.Shop.Transportation.ExchangeData.Enums.ETradeSellType;
 
     /// <summary>
     /// 订单与交易数据.

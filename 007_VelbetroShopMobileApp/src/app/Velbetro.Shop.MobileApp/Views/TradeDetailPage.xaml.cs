@@ -10,8 +10,7 @@ namespace Velbetro.Shop.MobileApp.Views
 {
     public partial class TradeDetailPage : ContentPage
     {
-        private sealed partial class ew
-        {
+        private DataTemplate CreateOrderTemplate() => new DataTemplate(LoadDataTemplate);
             internal object LoadDataTemplate()
             {
                 var currencyConverter = (IValueConverter)LookupResource("CurrencyConverter");
@@ -52,18 +51,7 @@ namespace Velbetro.Shop.MobileApp.Views
                 var compositeLayout = new RepeatableStackLayout();
                 compositeLayout.SetBinding(VisualElement.IsVisibleProperty, "HasOrderCompositeProducts");
                 compositeLayout.SetBinding(RepeatableStackLayout.ItemsSourceProperty, "OrderCompositeProducts");
-                var compositeLoader = new ex();
-                var compositeTemplate = new DataTemplate(compositeLoader.LoadDataTemplate);
-                object[] compositeParents = new object[parentValues.Length + 5];
-                Array.Copy(parentValues, 0, compositeParents, 5, parentValues.Length);
-                compositeParents[0] = compositeTemplate;
-                compositeParents[1] = compositeLayout;
-                compositeParents[2] = infoStack;
-                compositeParents[3] = productGrid;
-                compositeParents[4] = itemLayout;
-                compositeLoader.parentValues = compositeParents;
-                compositeLoader.root = root;
-                compositeLayout.SetValue(RepeatableStackLayout.ItemTemplateProperty, compositeTemplate);
+                compositeLayout.SetValue(RepeatableStackLayout.ItemTemplateProperty, CreateCompositeProductTemplate());
                 infoStack.Children.Add(compositeLayout);
 
                 var giftFrame = new Frame
@@ -230,28 +218,5 @@ namespace Velbetro.Shop.MobileApp.Views
                 itemLayout.Children.Add(summaryStack);
                 return itemLayout;
             }
-
-            private object LookupResource(string key)
-            {
-                foreach (object parent in parentValues)
-                {
-                    if (parent is IResourcesProvider provider && provider.IsResourcesCreated && provider.Resources.TryGetValue(key, out object value))
-                    {
-                        return value;
-                    }
-                }
-                if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out object appValue))
-                {
-                    return appValue;
-                }
-                throw new KeyNotFoundException(key);
-            }
-
-            private static string Localize(string key)
-            {
-                var localizer = new MobileLocalizerExtension { Text = key };
-                return (string)((global::Xamarin.Forms.Xaml.IMarkupExtension)localizer).ProvideValue(null);
-            }
-        }
     }
 }

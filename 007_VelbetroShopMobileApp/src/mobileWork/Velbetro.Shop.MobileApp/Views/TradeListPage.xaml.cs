@@ -15,6 +15,7 @@ namespace Velbetro.Shop.MobileApp.Views
         {
             ClassId = "TradeListPage";
             InitializeComponent();
+            Resources["IntegralTemplate"] = CreateTradeItemTemplate();
             _viewmodel = (TradeListViewModel)BindingContext;
             _viewmodel.FilterType = filterType;
         }

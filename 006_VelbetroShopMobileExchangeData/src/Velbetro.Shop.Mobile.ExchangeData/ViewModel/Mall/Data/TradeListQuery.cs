@@ -7,7 +7,7 @@ namespace Velbetro.Shop.Mobile.ExchangeData.Mall.Data
     /// </summary>
     public class TradeListQuery : PageSort
     {
-        public string TradeId { get; set; }
+        public long TradeId { get; set; }
 
         public string ProductName { get; set; }
 

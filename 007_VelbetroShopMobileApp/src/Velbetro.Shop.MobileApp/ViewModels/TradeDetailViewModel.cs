@@ -44,8 +44,14 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         {
             _mobileClient = GetClient<AppClient>();
             IsSwitchAgency = PropertyHelper.GetAppUserInfo()?.IsSwitchAgency ?? false;
-            // Back from the order's evaluation, the order shows what it became.
-            MessagingCenter.Subscribe<TradeEvaluationPage>(this, "CompleteOrderSuccess", async sender => await LoadAsync(_tradeId));
+            // Once the order is evaluated, it shows what it became.
+            MessagingCenter.Subscribe<TradeEvaluationViewModel>(this, "EvaluateSuccess", async sender =>
+            {
+                if (sender.Trade?.Trade.Id == _tradeId)
+                {
+                    await LoadAsync(_tradeId);
+                }
+            });
         }
 
         public bool IsSwitchAgency { get; set; }

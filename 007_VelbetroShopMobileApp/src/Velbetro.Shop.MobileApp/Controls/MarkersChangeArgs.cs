@@ -5,7 +5,7 @@ using Velbetro.Shop.MobileApp.Modles;
 namespace Velbetro.Shop.MobileApp.Controls
 {
     /// <summary>
-    /// The markers a map shows now, when its marker list changes.
+    /// The markers a map view shows now.
     /// </summary>
     public class MarkersChangeArgs : EventArgs
     {

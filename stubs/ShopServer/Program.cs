@@ -171,6 +171,7 @@ namespace ShopServer
             MapForCustomer<object>(app, store, "/Voucher/GetShopVoucherCount", (customer, _) => Ok(store.GetVoucherCount(customer, DateTime.Now)));
             MapForCustomer<VoucherAwardQuery>(app, store, "/Voucher/GetVoucherChooseSet", (customer, query) =>
                 Ok(store.GetVoucherChooseSet(customer, query ?? new VoucherAwardQuery(), DateTime.Now)));
+            MapShopping(app, store);
 
             return app;
         }

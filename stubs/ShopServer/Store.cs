@@ -1079,14 +1079,15 @@ namespace ShopServer
         }
 
         /// <summary>
-        /// The release with the customer's voucher of it, if any; null if there is no such release.
+        /// The release with the customer's voucher of it, if any, and the products or groups it is for; null if there
+        /// is no such release.
         /// </summary>
         public VoucherAwardResult GetVoucherReleaseDetail(Customer customer, long releaseId, DateTime now)
         {
             lock (_lock)
             {
                 var release = VoucherReleases.FirstOrDefault(r => r.Id == releaseId);
-                return release == null ? null : GetVoucherAward(customer, release, now);
+                return release == null ? null : WithScope(GetVoucherAward(customer, release, now));
             }
         }
 

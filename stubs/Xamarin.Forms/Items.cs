@@ -425,8 +425,13 @@ namespace Xamarin.Forms
     {
         public static readonly BindableProperty IsEnabledProperty = BindableProperty.Create(nameof(IsEnabled), typeof(bool), typeof(Cell), true);
 
+        IList<MenuItem> _contextActions;
+
         public bool IsEnabled { get => (bool)GetValue(IsEnabledProperty); set => SetValue(IsEnabledProperty, value); }
         public double Height { get; set; } = -1;
+
+        // The actions a long press on the row offers (the text screen lists them under the row); they follow its binding context.
+        public IList<MenuItem> ContextActions => _contextActions ??= new AttachedList<MenuItem>(AddDependent, RemoveDependent);
 
         public event EventHandler Tapped;
         public event EventHandler Appearing;

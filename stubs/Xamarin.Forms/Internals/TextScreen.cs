@@ -276,6 +276,8 @@ namespace Xamarin.Forms.Internals
                 var texts = Texts(child);
                 Add(Kind.Row, view, rows.Items[index], indent, "[row] " + (texts.Length > 0 ? texts : rows.Items[index]?.ToString()));
                 WalkChildren(child, indent + "    ", true);
+                foreach (var action in (child as Cell)?.ContextActions ?? new MenuItem[0])
+                    Add(Kind.Toolbar, action, null, indent + "    ", $"[action] {action.Text}");
             }
         }
 
@@ -507,9 +509,10 @@ namespace Xamarin.Forms.Internals
             return recognizers?.OfType<TapGestureRecognizer>().FirstOrDefault();
         }
 
-        // A Command on a view that is no button (the app's own tappable controls).
+        // A Command on a view that is no button (the app's own tappable controls; not a layout of several views, whose
+        // command its own buttons run).
         static ICommand CommandOf(Element element) =>
-            element is View && FindBindable(element, "Command") is BindableProperty property && property.ReturnType == typeof(ICommand)
+            element is View && !(element is Layout<View>) && FindBindable(element, "Command") is BindableProperty property && property.ReturnType == typeof(ICommand)
                 ? (ICommand)element.GetValue(property) : null;
 
         static BindableProperty FindBindable(Element element, string name)

@@ -35,6 +35,10 @@ namespace Velbetro.Shop.MobileApp.Views
             this.ClassId = "ProductPage";
             this.InitializeComponent();           
             zxingBarCode.BarcodeOptions.Hints.Add(EncodeHintType.CHARACTER_SET, "UTF-8");
+            ImagesLayout.ItemTemplate = CreateImageTemplate();
+            TagsLayout.ItemTemplate = CreateTagTemplate();
+            SkuPromotionsLayout.ItemTemplate = OrderPromotionsLayout.ItemTemplate = CreatePromotionTemplate();
+            SkusLayout.ItemTemplate = CreateSkuTemplate();
             BindingContext = new ViewModels.ProductViewModel(mallType, productId, skuId);
         }
     }

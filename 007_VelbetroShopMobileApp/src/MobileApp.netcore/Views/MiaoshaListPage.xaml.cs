@@ -1,6 +1,8 @@
+using ValleLia.Xamarin.Forms;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Velbetro.Shop.User.ExchangeData.Model;
 
 namespace Velbetro.Shop.MobileApp.Views
 {

@@ -18,10 +18,7 @@ namespace Velbetro.Shop.MobileApp.Views
 
         private static readonly Color TabHighlightColor = Color.FromHex("#EE0077");
 
-        public MiaoshaListPage()
-        {
-            InitializeComponent();
-        }
+        private MiaoshaListPage MiaoshaListView;
 
         private void InitializeComponent()
         {
@@ -215,13 +212,7 @@ namespace Velbetro.Shop.MobileApp.Views
             headerGrid.Children.Add(headerStack);
             listView.Header = headerGrid;
 
-            var itemTemplate = new DataTemplate();
-            var itemTemplateLoader = new ProductItemTemplate
-            {
-                parentValues = new object[] { itemTemplate, listView, contentStack, rootLayout, this },
-                root = this
-            };
-            ((Xamarin.Forms.Internals.IDataTemplate)itemTemplate).LoadTemplate = itemTemplateLoader.LoadDataTemplate;
+            var itemTemplate = CreateProductItemTemplate();
             listView.ItemTemplate = itemTemplate;
 
             // List footer: notices shown when there is nothing on sale

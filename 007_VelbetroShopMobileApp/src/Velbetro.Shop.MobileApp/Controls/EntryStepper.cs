@@ -16,6 +16,7 @@ namespace Velbetro.Shop.MobileApp.Controls
             propertyChanged: (b, o, n) => ((EntryStepper)b)._entry.Text = ((int)n).ToString(CultureInfo.InvariantCulture));
         public static readonly BindableProperty RangeProperty = BindableProperty.Create(nameof(Range), typeof(DoubleRange), typeof(EntryStepper), null);
         public static readonly BindableProperty CommandProperty = BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(EntryStepper), null);
+        public static readonly BindableProperty IncrementProperty = BindableProperty.Create(nameof(Increment), typeof(double), typeof(EntryStepper), 1d);
 
         private readonly Entry _entry = new Entry { Text = "0", Keyboard = Keyboard.Numeric, WidthRequest = 50 };
 
@@ -47,7 +48,11 @@ namespace Velbetro.Shop.MobileApp.Controls
             set => SetValue(CommandProperty, value);
         }
 
-        public double Increment { get; set; } = 1;
+        public double Increment
+        {
+            get => (double)GetValue(IncrementProperty);
+            set => SetValue(IncrementProperty, value);
+        }
 
         /// <summary>
         /// Gets or sets whether the entry takes the focus on the keyboard's tab key.

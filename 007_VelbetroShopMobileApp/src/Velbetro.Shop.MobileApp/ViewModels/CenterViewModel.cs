@@ -41,6 +41,12 @@ namespace Velbetro.Shop.MobileApp.ViewModels
 
         public ICommand GotoVoucherCenterCommand => new Command(async () => await NavigationHandler.PushAsync(new VoucherCenterPage()));
 
+        public ICommand GotoVoucherCouponCommand => new Command(async () => await NavigationHandler.PushAsync(new VoucherCouponPage()));
+
+        public ICommand GotoFavoriteCommand => new Command(async () => await NavigationHandler.PushAsync(new FavoritePage()));
+
+        public ICommand GotoPurchaseHistoryCommand => new Command(async () => await NavigationHandler.PushAsync(new PurchaseHistoryPage()));
+
         public ICommand GotoResetPasswordCommand => new Command(async () => await NavigationHandler.PushAsync(new ResetPasswordPage(MobileResources.ResetPassword)));
 
         public ICommand LogoutCommand => new Command(async () =>

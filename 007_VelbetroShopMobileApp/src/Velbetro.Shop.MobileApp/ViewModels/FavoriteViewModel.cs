@@ -103,6 +103,13 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                 await GetOrderPromotionDataAsync();
         });
 
+        public ICommand RefreshCommand => new Command(async () =>
+        {
+            _pageIndex = 0;
+            ProductCollection.Clear();
+            await GetFavoriteItemsAsync();
+        });
+
         public ICommand LoadMoreCommand => new Command(
             async () =>
             {

@@ -1,5 +1,4 @@
 using System;
-using ValleLia.Mobile.Forms.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Velbetro.Shop.MobileApp.Localizations;
@@ -15,16 +14,6 @@ namespace Velbetro.Shop.MobileApp.Views
 		#endregion
 
 		#region 构造函数
-		public VoucherCenterPage()
-        {
-            InitializeComponent();
-
-            // 设定下拉刷新
-            this.ViewCellsListView.IsPullToRefreshEnabled = true;
-            this.ViewCellsListView.VisibleItemCount = 10;
-            // 新版本
-            this.ViewCellsListView.ItemTemplate = this.LoadDataTemplate();
-        }
 		/// <summary>
 		/// 获取正常模式
 		/// </summary>
@@ -38,6 +27,11 @@ namespace Velbetro.Shop.MobileApp.Views
 		#endregion
 
 		#region 模板
+		private static string Localize(string key)
+        {
+            return (string)((IMarkupExtension)new MobileLocalizerExtension { Text = key }).ProvideValue(null);
+        }
+
 		private static T WithBinding<T>(T target, BindableProperty property, BindingBase binding) where T : BindableObject
         {
             target.SetBinding(property, binding);
@@ -134,7 +128,7 @@ namespace Velbetro.Shop.MobileApp.Views
                             HorizontalOptions = LayoutOptions.StartAndExpand,
                             VerticalOptions = LayoutOptions.StartAndExpand,
                             Margin = new Thickness(0,0,0,-2),
-                        }, Label.TextProperty, new Binding("Value", BindingMode.Default, new Shop.MobileApp.Converter.CurrencyConverter(), "1")),
+                        }, Label.TextProperty, new Binding("Value", BindingMode.Default, new Converters.CurrencyConverter(), "1")),
                         WithBinding(new Label()
                         {
                             FontSize = 16,
@@ -198,11 +192,11 @@ namespace Velbetro.Shop.MobileApp.Views
                     {
                         Spans =
                         {
-                            new Span{Text="VoucherValidity".I18n()},
+                            new Span{Text=Localize("VoucherValidity")},
                             new Span{Text=": "},
-                            WithBinding(new Span(), Span.TextProperty, new Binding("UsageStart", BindingMode.Default, new Shop.MobileApp.Converter.DateTimeConverter(), "DateFormat".I18n())),
+                            WithBinding(new Span(), Span.TextProperty, new Binding("UsageStart", BindingMode.Default, new ValleLia.Mobile.Forms.Converters.DateTimeConverter(), Localize("DateFormat"))),
                             new Span{Text=" to "},
-                            WithBinding(new Span(), Span.TextProperty, new Binding("UsageEnd", BindingMode.Default, new Shop.MobileApp.Converter.DateTimeConverter(), "DateFormat".I18n())),
+                            WithBinding(new Span(), Span.TextProperty, new Binding("UsageEnd", BindingMode.Default, new ValleLia.Mobile.Forms.Converters.DateTimeConverter(), Localize("DateFormat"))),
                         },
                     }
                 };
@@ -227,11 +221,11 @@ namespace Velbetro.Shop.MobileApp.Views
                     },
                     Content = new Label()
                     {
-                        Text = "VoucherNowUse".I18n(),
+                        Text = Localize("VoucherNowUse"),
                         Style = Application.Current.Resources["LabelTextColor"] as Style,
                         BackgroundColor = Color.Transparent
                     }
-                }, VisualElement.IsVisibleProperty, new Binding("IsHasAward", BindingMode.TwoWay, new Shop.MobileApp.Converter.BooleanInverseConverter()));
+                }, VisualElement.IsVisibleProperty, new Binding("IsHasAward", BindingMode.TwoWay, new ValleLia.Mobile.Forms.Converters.BooleanInverseConverter()));
                 // 未领取
                 Frame frame2 = WithBinding(new Frame
                 {
@@ -249,7 +243,7 @@ namespace Velbetro.Shop.MobileApp.Views
                     },
                     Content = new Label()
                     {
-                        Text = "VoucherNowTake".I18n(),
+                        Text = Localize("VoucherNowTake"),
                         Style = Application.Current.Resources["LabelTextColor"] as Style,
                         TextColor = new Color(255d/255, 255d/255, 255d/255, 255d/255),
                         BackgroundColor = new Color(255d/255, 85d/255, 0, 255d/255)
@@ -355,7 +349,7 @@ namespace Velbetro.Shop.MobileApp.Views
                             HorizontalOptions = LayoutOptions.StartAndExpand,
                             VerticalOptions = LayoutOptions.StartAndExpand,
                             Margin = new Thickness(0,0,0,-2),
-                        }, Label.TextProperty, new Binding("Value", BindingMode.Default, new Shop.MobileApp.Converter.CurrencyConverter(), "1")),
+                        }, Label.TextProperty, new Binding("Value", BindingMode.Default, new Converters.CurrencyConverter(), "1")),
                         WithBinding(new Label()
                         {
                             FontSize = 16,
@@ -413,11 +407,11 @@ namespace Velbetro.Shop.MobileApp.Views
                     {
                         Spans =
                         {
-                            new Span{Text="VoucherValidity".I18n()},
+                            new Span{Text=Localize("VoucherValidity")},
                             new Span{Text=": "},
-                            WithBinding(new Span(), Span.TextProperty, new Binding("UsageStart", BindingMode.Default, new Shop.MobileApp.Converter.DateTimeConverter(), "DateFormat".I18n())),
+                            WithBinding(new Span(), Span.TextProperty, new Binding("UsageStart", BindingMode.Default, new ValleLia.Mobile.Forms.Converters.DateTimeConverter(), Localize("DateFormat"))),
                             new Span{Text=" to "},
-                            WithBinding(new Span(), Span.TextProperty, new Binding("UsageEnd", BindingMode.Default, new Shop.MobileApp.Converter.DateTimeConverter(), "DateFormat".I18n())),
+                            WithBinding(new Span(), Span.TextProperty, new Binding("UsageEnd", BindingMode.Default, new ValleLia.Mobile.Forms.Converters.DateTimeConverter(), Localize("DateFormat"))),
                         },
                     }
                 };
@@ -442,7 +436,7 @@ namespace Velbetro.Shop.MobileApp.Views
                             VerticalOptions = LayoutOptions.CenterAndExpand,
                             Content = new Label()
                             {
-                                Text = "VoucherNoneTake".I18n(),
+                                Text = Localize("VoucherNoneTake"),
                                 Style = Application.Current.Resources["LabelTextColor"] as Style,
                                 TextColor = new Color(255d/255, 85d/255, 0, 255d/255),
                                 BackgroundColor = Color.Transparent,
@@ -459,7 +453,7 @@ namespace Velbetro.Shop.MobileApp.Views
                         new ColumnDefinition{Width = GridLength.Star},
                         new ColumnDefinition{Width = GridLength.Auto}
                     }
-                }, VisualElement.IsVisibleProperty, new Binding("IsNoneVoucher", BindingMode.Default, new Shop.MobileApp.Converter.BooleanInverseConverter()));
+                }, VisualElement.IsVisibleProperty, new Binding("IsNoneVoucher", BindingMode.Default, new ValleLia.Mobile.Forms.Converters.BooleanInverseConverter()));
                 noneGrid.Children.Add(noneContentGrid, 0, 0);
                 noneGrid.Children.Add(noneTakeStackLayout, 1, 0);
                 #endregion

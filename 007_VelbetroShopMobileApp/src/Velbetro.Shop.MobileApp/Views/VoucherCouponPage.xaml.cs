@@ -1,6 +1,5 @@
 using ValleLia.Mobile.Forms.Behaviors;
 using ValleLia.Mobile.Forms.ViewModels;
-using ValleLia.Mobile.Forms.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
@@ -22,7 +21,9 @@ namespace Velbetro.Shop.MobileApp.Views
         public VoucherCouponPage()
         {
             InitializeComponent();
-            
+            BtnUnused.Command = CreateTabCommand(Mall.ExchangeData.Enums.EVoucherAwardStatus.Unused);
+            BtnUsed.Command = CreateTabCommand(Mall.ExchangeData.Enums.EVoucherAwardStatus.Used);
+            BtnInvalide.Command = CreateTabCommand(Mall.ExchangeData.Enums.EVoucherAwardStatus.Expired);
         }
 
         private static string Localize(string key)
@@ -142,13 +143,7 @@ namespace Velbetro.Shop.MobileApp.Views
             itemAppearingBehavior.SetBinding(EventToCommandBehavior.CommandProperty, new Binding("LoadDataCommand"));
             listView.Behaviors.Add(itemAppearingBehavior);
 
-            var itemTemplate = new DataTemplate();
-            var templateLoader = new VoucherItemTemplate
-            {
-                parentValues = new object[] { itemTemplate, listView, rootLayout, this },
-                root = this
-            };
-            ((IDataTemplate)itemTemplate).LoadTemplate = templateLoader.LoadDataTemplate;
+            var itemTemplate = CreateVoucherItemTemplate();
             listView.ItemTemplate = itemTemplate;
 
             var footer = new StackLayout();

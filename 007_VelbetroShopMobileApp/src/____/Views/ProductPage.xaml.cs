@@ -4,7 +4,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Velbetro.Shop.MobileApp.CommandParameters;
 using Velbetro.Shop.MobileApp.Controls;
 using Velbetro.Shop.MobileApp.Extensions;
 using Velbetro.Shop.MobileApp.Helpers;
@@ -17,11 +16,6 @@ namespace Velbetro.Shop.MobileApp.Views
 	public partial class ProductPage : ContentPage
 	{
 		#region 构造
-
-		public ProductPage()
-		{
-			InitializeComponent();
-		}
 
 		#endregion
 

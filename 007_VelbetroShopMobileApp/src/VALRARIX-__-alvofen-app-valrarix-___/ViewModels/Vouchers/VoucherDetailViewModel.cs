@@ -6,7 +6,6 @@ using ValleLia.Api.Client;
 using ValleLia.Mobile.Client;
 using ValleLia.Mobile.Forms.Validations;
 using Xamarin.Forms;
-using Velbetro.Shop.Base.Dtos.Pagings;
 using Velbetro.Shop.MobileApp.Data;
 using Velbetro.Shop.MobileApp.Handlers;
 using Velbetro.Shop.MobileApp.Helpers;
@@ -15,16 +14,12 @@ using Velbetro.Shop.MobileApp.Modles;
 using Velbetro.Shop.MobileApp.Request.Voucher;
 using Velbetro.Shop.MobileApp.Seedwork;
 using Velbetro.Shop.MobileApp.Views;
-using Velbetro.Shop.MobileApp.Views.Voucher;
-using Velbetro.Shop.MobileApp.Views.Voucher.Coupons;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
 using Velbetro.Shop.Mobile.ExchangeData;
-using Velbetro.Shop.Mobile.ExchangeData.Models.Parameters;
 using Velbetro.Shop.User.ExchangeData.Models;
 using Velbetro.Shop.User.ExchangeData.Models.Results;
 using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
-using Velbetro.Shop.MobileApp.Views.Shops.Page_Index.ChildPages;
 
 namespace Velbetro.Shop.MobileApp.ViewModels
 {
@@ -330,7 +325,6 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         }
         protected override void AddValidity(IList<IValidity> validities)
         {
-            throw new NotImplementedException();
         }
     }
 }

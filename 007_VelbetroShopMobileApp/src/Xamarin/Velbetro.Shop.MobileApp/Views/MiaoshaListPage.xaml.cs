@@ -11,32 +11,9 @@ namespace Velbetro.Shop.MobileApp.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MiaoshaListPage : ValleLia.Xamarin.Controls.TabPage
     {
-        public static readonly BindableProperty FilterTypesProperty = BindableProperty.Create(nameof(FilterTypes), typeof(IEnumerable<string>), typeof(MiaoshaListPage), null, propertyChanged: FilterTypesChanged);
-
-        private static void FilterTypesChanged(BindableObject bindable, object oldValue, object newValue)
+        private DataTemplate CreateProductItemTemplate()
         {
-            if (newValue is IEnumerable<string> id)
-            {
-                MiaoshaListPage mlp = (MiaoshaListPage)bindable;
-                mlp.tabHeader.FontSize = 12;
-                mlp.tabHeader.Items = id.Select(ip => MobileLocalizer.Instance.GetString(ip)).ToArray();
-                if (1 < id.Count())
-                    mlp.tabHeader.VisibleTabs = new int[] { 0, 1 };
-                else
-                    mlp.tabHeader.VisibleTabs = new int[] { 0 };
-            }
-        }
-
-        public IEnumerable<string> FilterTypes
-        {
-            get => (IEnumerable<string>)GetValue(FilterTypesProperty);
-            set => SetValue(FilterTypesProperty, value);
-        }
-
-        public MiaoshaListPage()
-        {
-            InitializeComponent();
-            listView.ItemTemplate = new DataTemplate(() =>
+            return new DataTemplate(() =>
             {
                 var stepper = new Controls.EntryStepper
                 {

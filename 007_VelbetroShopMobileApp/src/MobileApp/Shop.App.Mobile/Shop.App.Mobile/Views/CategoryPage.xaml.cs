@@ -18,6 +18,7 @@ namespace Velbetro.Shop.MobileApp.Views
             ClassId = "VoucherCenterPage";
 
             InitializeComponent();
+            this.ViewCellsListView.ItemTemplate = this.LoadDataTemplate();
             this.viewModel = (VoucherCenterViewModel)BindingContext;
         }
     }

@@ -77,10 +77,10 @@ namespace Velbetro.Shop.Tests.MobileApp
             return screen.Execute($"{verb} {Regex.Match(line, @"\d+").Value} {text}");
         }
 
-        public static TextScreen SignIn(this TextScreen screen, string password = "rahasia1")
+        public static TextScreen SignIn(this TextScreen screen, string password = "rahasia1", string userName = "toko01")
         {
             screen.Do("tap", "[button] Log in");
-            screen.Do("type", "User name", "toko01");
+            screen.Do("type", "User name", userName);
             screen.Do("type", "Password", password);
             screen.Do("tap", "[button] Log in");
             return screen;
@@ -89,5 +89,7 @@ namespace Velbetro.Shop.Tests.MobileApp
         public static T ViewModelOfTab<T>(int index) => (T)App.Root.Children[index].RootPage.BindingContext;
 
         public static Page ShownPage => App.Root.CurrentPage.CurrentPage;
+
+        public static T ShownViewModel<T>() => (T)ShownPage.BindingContext;
     }
 }

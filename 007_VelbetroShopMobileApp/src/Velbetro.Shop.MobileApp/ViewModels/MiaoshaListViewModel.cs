@@ -91,10 +91,6 @@ namespace Velbetro.Shop.MobileApp.ViewModels
 
         public ICommand SwitchCommand => new Command<string>(async filterType =>
         {
-            if (IsBusy || filterType == FilterType)
-            {
-                return;
-            }
             _miaoshaId = null;
             FilterType = filterType;
             await LoadAsync();

@@ -718,7 +718,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                         }
                     }
                     var skuIds = productDetail.Skus.Select(t => t.BaseInfo.Id).ToList();
-                    await Task.Run(async () => GetProductMiaoshaInfoAsync(skuIds));
+                    await Task.Run(async () => await GetProductMiaoshaInfoAsync(skuIds));
                     var skus = new List<SkuViewModel>();
                     foreach (SkuInfoResult skuInfo in productDetail.Skus)
                     {

@@ -28,7 +28,8 @@ namespace Velbetro.Shop.MobileApp.Controls
             _check.SetBinding(CheckBox.CheckedProperty, nameof(ProductItemViewModel.Selected));
             var name = new Label();
             name.SetBinding(Label.TextProperty, nameof(ProductItemViewModel.Name));
-            var price = new Label { TextColor = Color.FromHex("#FF5500") };
+            var price = new Label();
+            price.SetDynamicResource(Label.TextColorProperty, "TradeOrderPriceColor");
             price.SetBinding(Label.TextProperty, nameof(ProductItemViewModel.PriceRange));
             var unSale = new Label { TextColor = Color.Gray, FontSize = 12 };
             unSale.SetBinding(Label.TextProperty, nameof(ProductItemViewModel.UnSaleMessage));

@@ -95,6 +95,11 @@ namespace ShopServer
         private const int StatusClosed = -1;
 
         public List<Trade> Trades { get; set; } = new List<Trade>();
+
+        /// <summary>What customers bought: the lines of their orders, but those of closed orders and of orders being confirmed.</summary>
+        public IEnumerable<HistoryBuy> HistoryBuys => Trades
+            .Where(t => t.Status != StatusClosed && t.Status != StatusBeingConfirmed)
+            .SelectMany(t => t.Lines.Select(l => new HistoryBuy { CustomerId = t.CustomerId, SkuId = l.SkuId, Count = l.Count, Time = t.CreateTime }));
         /// <summary>The evaluations of orders; Imgs holds the ids of their photos (UploadedImage), '|'-separated.</summary>
         public List<EvaluationInfo> Evaluations { get; set; } = new List<EvaluationInfo>();
         public List<UploadedImage> UploadedImages { get; set; } = new List<UploadedImage>();

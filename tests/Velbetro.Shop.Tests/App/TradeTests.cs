@@ -61,9 +61,9 @@ namespace Velbetro.Shop.Tests.MobileApp
 
             screen.Do("tap", "[button] Load more");
             Assert.True(UiLoop.RunUntil(() => list.TradeCollection.Count > 0 && !firstPage.Contains(list.TradeCollection[0].Trade.Id), AppSession.Timeout));
-            screen.Do("tap", "[tap] To pay");
+            screen.Do("tap", " To pay (");
 
-            Assert.Contains($"[tap] To pay | {list.WaitPayCount}", screen.Render());
+            Assert.Contains($" To pay ({list.WaitPayCount})", screen.Render());
             Assert.Equal(list.WaitPayCount, list.TradeCollection.Count);
             Assert.All(list.TradeCollection, t => Assert.Equal(1, t.Trade.TradeStatus));
             Assert.False(list.HasNext);

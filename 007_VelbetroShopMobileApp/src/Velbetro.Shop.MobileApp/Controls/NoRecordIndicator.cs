@@ -3,13 +3,15 @@ using Xamarin.Forms;
 namespace Velbetro.Shop.MobileApp.Controls
 {
     /// <summary>
-    /// Says that a list has no records (its Text), in place of the empty list.
+    /// The notice at the foot of an empty list (e.g. "No records"), centred and grey.
     /// </summary>
     public class NoRecordIndicator : Label
     {
         public NoRecordIndicator()
         {
-            HorizontalOptions = LayoutOptions.Center;
+            HorizontalTextAlignment = TextAlignment.Center;
+            TextColor = Color.Gray;
+            Margin = new Thickness(20);
         }
     }
 }

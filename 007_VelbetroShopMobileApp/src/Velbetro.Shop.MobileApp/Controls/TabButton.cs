@@ -4,25 +4,33 @@ using Xamarin.Forms;
 namespace Velbetro.Shop.MobileApp.Controls
 {
     /// <summary>
-    /// A tab of a page's row of tabs: its icon (a glyph of the icon font), its title and, when above zero, a badge
-    /// with a count. <see cref="IsCurrent"/> marks the tab shown. Shown as "Title" with the badge's count beside it.
+    /// A tab of a page's tab row: its icon, its title and, when above 0, its badge (a count); the current tab is
+    /// bold. A tap runs <see cref="Command"/> (or the tap gesture the page gives it).
     /// </summary>
-    public class TabButton : ContentView
+    public class TabButton : Label
     {
-        public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof(Title), typeof(string), typeof(TabButton), null);
-        public static readonly BindableProperty IconTextProperty = BindableProperty.Create(nameof(IconText), typeof(string), typeof(TabButton), null);
-        public static readonly BindableProperty BadgeProperty = BindableProperty.Create(nameof(Badge), typeof(int), typeof(TabButton), 0,
-            propertyChanged: (b, o, n) => ((TabButton)b).ShowBadge());
-        public static readonly BindableProperty IsCurrentProperty = BindableProperty.Create(nameof(IsCurrent), typeof(bool), typeof(TabButton), false);
-        public static readonly BindableProperty ValueFontSizeProperty = BindableProperty.Create(nameof(ValueFontSize), typeof(double), typeof(TabButton), 14d);
-        public static readonly BindableProperty CommandProperty = BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(TabButton), null);
+        public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof(Title), typeof(string), typeof(TabButton), null,
+            propertyChanged: (b, o, n) => ((TabButton)b)._title.Text = (string)n);
+        public static readonly BindableProperty IconTextProperty = BindableProperty.Create(nameof(IconText), typeof(string), typeof(TabButton), null,
+            propertyChanged: (b, o, n) => ((TabButton)b)._icon.Text = n + " ");
+        public static readonly BindableProperty BadgeProperty = BindableProperty.Create(nameof(Badge), typeof(int), typeof(TabButton), 0, BindingMode.TwoWay,
+            propertyChanged: (b, o, n) => ((TabButton)b)._badge.Text = (int)n > 0 ? $" ({n})" : null);
+        public static readonly BindableProperty IsCurrentProperty = BindableProperty.Create(nameof(IsCurrent), typeof(bool), typeof(TabButton), false,
+            propertyChanged: (b, o, n) => ((TabButton)b).FontAttributes = (bool)n ? FontAttributes.Bold : FontAttributes.None);
+        public static readonly BindableProperty CommandProperty = BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(TabButton), null,
+            propertyChanged: (b, o, n) => ((TabButton)b).OnCommandChanged());
         public static readonly BindableProperty CommandParameterProperty = BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(TabButton), null);
 
-        private readonly Label _badge = new Label { IsVisible = false };
+        private readonly Span _icon = new Span();
+        private readonly Span _title = new Span();
+        private readonly Span _badge = new Span { TextColor = Color.Red };
+        private TapGestureRecognizer _tap;
 
         public TabButton()
         {
-            Content = _badge;
+            HorizontalTextAlignment = TextAlignment.Center;
+            VerticalTextAlignment = TextAlignment.Center;
+            FormattedText = new FormattedString { Spans = { _icon, _title, _badge } };
         }
 
         public string Title
@@ -49,12 +57,6 @@ namespace Velbetro.Shop.MobileApp.Controls
             set => SetValue(IsCurrentProperty, value);
         }
 
-        public double ValueFontSize
-        {
-            get => (double)GetValue(ValueFontSizeProperty);
-            set => SetValue(ValueFontSizeProperty, value);
-        }
-
         public ICommand Command
         {
             get => (ICommand)GetValue(CommandProperty);
@@ -67,10 +69,31 @@ namespace Velbetro.Shop.MobileApp.Controls
             set => SetValue(CommandParameterProperty, value);
         }
 
-        private void ShowBadge()
+        // A tab with a command runs it when tapped (without one, the page gives it a tap gesture of its own).
+        private void OnCommandChanged()
         {
-            _badge.Text = Badge.ToString();
-            _badge.IsVisible = Badge > 0;
+            if (_tap != null || Command == null)
+            {
+                return;
+            }
+            _tap = new TapGestureRecognizer();
+            _tap.Tapped += (sender, e) =>
+            {
+                if (Command?.CanExecute(CommandParameter) == true)
+                {
+                    Command.Execute(CommandParameter);
+                }
+            };
+            GestureRecognizers.Add(_tap);
+        }
+
+        /// <summary>
+        /// Gets or sets the font size of the badge.
+        /// </summary>
+        public double ValueFontSize
+        {
+            get => _badge.FontSize;
+            set => _badge.FontSize = value;
         }
     }
 }

@@ -1,6 +1,7 @@
 // Headless stand-in for SegmentedControl.FormsPlugin, written from the app's uses: a row of options of
 // which one is selected. Each option carries a tap gesture (so the text screen numbers it and a tap
-// selects it); selecting another segment raises ValueChanged. Nothing is drawn.
+// selects it); selecting another segment raises ValueChanged, and so does setting up the control (as its renderer
+// reports the segment it starts on, once the page is built). Nothing is drawn.
 using System;
 using Xamarin.Forms;
 
@@ -40,6 +41,11 @@ namespace SegmentedControl.FormsPlugin.Abstractions
     // The options are its Children (its XAML content).
     public class SegmentedControl : Layout<SegmentedControlOption>
     {
+        public SegmentedControl()
+        {
+            Device.BeginInvokeOnMainThread(() => ValueChanged?.Invoke(this, new ValueChangedEventArgs(SelectedSegment)));
+        }
+
         public static readonly BindableProperty TintColorProperty =
             BindableProperty.Create(nameof(TintColor), typeof(Color), typeof(SegmentedControl), Color.Default);
         public static readonly BindableProperty SelectedTextColorProperty =

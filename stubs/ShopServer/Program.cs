@@ -173,6 +173,9 @@ namespace ShopServer
                 Ok(store.GetVoucherChooseSet(customer, query ?? new VoucherAwardQuery(), DateTime.Now)));
 
             MapTrades(app, store);
+            MapRewards(app, store);
+            MapMessages(app, store);
+            MapComplaints(app, store);
 
             return app;
         }

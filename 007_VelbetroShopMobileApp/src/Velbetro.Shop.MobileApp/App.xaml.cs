@@ -8,8 +8,7 @@ using Velbetro.Shop.MobileApp.Views;
 namespace Velbetro.Shop.MobileApp
 {
     /// <summary>
-    /// What the app's pages and its Android head ask of the app. (GotoNotificationPageCommand, which opens the
-    /// notification list, comes with that page in a later issue.)
+    /// What the app's pages and its Android head ask of the app.
     /// </summary>
     public partial class App
     {
@@ -49,6 +48,14 @@ namespace Velbetro.Shop.MobileApp
         public async Task GotoOrderPageCommand(string filter)
         {
             await NavigationHandler.PushAsync(new TradeListPage(filter));
+        }
+
+        /// <summary>
+        /// Opens the history of the push messages the customer was sent.
+        /// </summary>
+        public async Task GotoNotificationPageCommand()
+        {
+            await NavigationHandler.PushAsync(new NotificationListPage());
         }
 
         /// <summary>

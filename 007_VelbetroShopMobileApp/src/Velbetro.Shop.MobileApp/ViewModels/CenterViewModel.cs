@@ -48,6 +48,16 @@ namespace Velbetro.Shop.MobileApp.ViewModels
 
         public ICommand GotoResetPasswordCommand => new Command(async () => await NavigationHandler.PushAsync(new ResetPasswordPage(MobileResources.ResetPassword)));
 
+        public ICommand GotoRewardCommand => new Command(async () => await NavigationHandler.PushAsync(new RewardPage()));
+
+        public ICommand GotoPointCommand => new Command(async () => await NavigationHandler.PushAsync(new PointPage()));
+
+        public ICommand GotoNoticeListCommand => new Command(async () => await NavigationHandler.PushAsync(new NoticeListPage()));
+
+        public ICommand GotoNotificationListCommand => new Command(async () => await App.Instance.GotoNotificationPageCommand());
+
+        public ICommand GotoDealerComplainCommand => new Command(async () => await NavigationHandler.PushAsync(new DealerComplainListPage()));
+
         public ICommand LogoutCommand => new Command(async () =>
         {
             if (IsBusy)

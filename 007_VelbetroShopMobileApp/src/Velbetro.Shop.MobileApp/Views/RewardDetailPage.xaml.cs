@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using ValleLia.Mobile.Forms.ViewModels;
-using ValleLia.Xamarin.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Velbetro.Shop.MobileApp.Controls;
 using Velbetro.Shop.MobileApp.Localizations;
-using Velbetro.Shop.User.ExchangeData.Output.Reward;
-using Velbetro.Shop.User.Request.Collections;
-using Velbetro.Shop.User.Request.Income;
 
 namespace Velbetro.Shop.MobileApp.Views
 {
@@ -17,36 +13,6 @@ namespace Velbetro.Shop.MobileApp.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RewardDetailPage : ContentPage
     {
-        public SaleRewardModel SaleReward { get; set; }
-
-        public List<SaleRewardModel.Types> ProductRewards { set; get; }
-
-        public List<SaleRewardModel.Types> NotProductRewards { set; get; }
-
-        public bool IsProduct { set; get; }
-
-        public RewardDetailPage(bool isProduct, List<SaleRewardModel.Types> productRewards, List<SaleRewardModel.Types> notProductRewards, SaleRewardModel saleReward)
-        {
-            InitializeComponent();
-            this.SaleReward = saleReward;
-            this.IsProduct = isProduct;
-            this.ProductRewards = productRewards;
-            this.NotProductRewards = notProductRewards;
-            if (IsProduct)
-            {
-                Title = $" {SaleReward.GainTarget} % {MobileLocalizer.Current.RewardDetailPage_Title_ReceiveAll}";
-            }
-            else
-            {
-                Title = $" {SaleReward.GainTarget} % {MobileLocalizer.Current.RewardDetailPage_Title_TargetReward}";
-            }
-            NaviBackView.CloseAction = MobileViewModel.ClosePopupPage;
-            RegisterFunction<INavigationRequired>((u) =>
-            {
-                (this as RewardDetailPage).RightButton = u.RightBarButtonItem;
-            });
-        }
-
         /// <summary>
         /// 奖励规则列表项
         /// </summary>
@@ -98,7 +64,7 @@ namespace Velbetro.Shop.MobileApp.Views
                 limitCurrencyLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.IsAccumulationProduct",
                     converter: (IValueConverter)GetStaticResource("BooleanInverseConverter"), source: pageRef));
                 limitCurrencyLabel.SetBinding(Label.TextProperty, new Binding("LimitMoney",
-                    converter: (IValueConverter)GetStaticResource("CurrencyConverter"), converterParameter: ""));
+                    converter: (IValueConverter)GetStaticResource("CurrencyConverter")));
                 targetGrid.Children.Add(limitCurrencyLabel);
 
                 var reachedTag = new TagView

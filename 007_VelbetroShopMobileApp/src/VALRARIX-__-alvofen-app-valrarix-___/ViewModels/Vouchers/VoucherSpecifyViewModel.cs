@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ValleLia.Mobile.Forms.Validations;
-using Velbetro.Shop.Mobile.ExchangeData.Models.Parameters;
 
 namespace Velbetro.Shop.MobileApp.ViewModels
 {
@@ -9,7 +8,6 @@ namespace Velbetro.Shop.MobileApp.ViewModels
     {
         protected override void AddValidity(IList<IValidity> validities)
         {
-            throw new NotImplementedException();
         }        
     }
 }

@@ -1,9 +1,6 @@
 using System.Web;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Velbetro.Shop.DotNet.Core.Cache;
-using Velbetro.Shop.DotNet.Core.Dependency;
-using Velbetro.Shop.DotNet.Core.Extension;
 using Velbetro.Shop.Mobile.ExchangeData;
 using Velbetro.Shop.MobileApp.Request;
 using ZXing.Net.Mobile.Forms;
@@ -14,12 +11,6 @@ namespace Velbetro.Shop.MobileApp.Views
     public partial class RewardDetailPage : ContentPage
     {
         private string rewardKey = string.Format("RewardKey{0}", string.Empty);
-
-        public RewardDetailPage()
-        {
-            InitializeComponent();
-            this.pageRef.BindingContext = Singleton<UserAllInfo>.Instance;
-        }
 
         private DataTemplate CreateSkuNameTemplate()
         {

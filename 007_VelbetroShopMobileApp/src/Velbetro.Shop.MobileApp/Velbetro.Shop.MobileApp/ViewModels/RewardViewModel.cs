@@ -173,15 +173,15 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         private async Task GetAccumulationCountAsync()
         {
             await _mobileClient.TryRequestAsync<ClientResponse<AccumulationCountResult>>(
-            args: new GetAccumulationCountRequest(),
-            response: async response =>
+            request: new GetAccumulationCountRequest(),
+            success: async response =>
             {
                 CountInfo = response.Data;
                 OnPropertyChanged(nameof(TotalRewardCount));
 
                 await Task.CompletedTask;
             },
-            exception: async exception =>
+            errorHandler: async exception =>
             {
                 await HandleClientExceptionAsync(exception);
             }

@@ -18,6 +18,12 @@ namespace Velbetro.Shop.MobileApp.ViewModels
     {
         private readonly IMobileClient _client;
 
+        public DealerComplainCreateViewModel()
+        {
+            _client = GetClient<AppClient>();
+            Content = new ValidatableObject<string>(new IsNotNullOrEmptyRule<string> { ValidationMessage = MobileResources.EmptyInvalidTip });
+        }
+
         #region 视图属性
 
         public ValidatableObject<string> Content { get; set; }

@@ -38,7 +38,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         {
             if (args != null)
             {
-                var result = ((args as ItemTappedEventArgs)!)!.Item as NotificationDetailViewModel;
+                var result = ((args as ItemTappedEventArgs)!).Item as NotificationDetailViewModel;
                 await NavigationHandler.PushAsync(new TradeDetailPage(result!.TradeId), true);
             }
         });

@@ -16,7 +16,6 @@ using ValleLia.Mobile.Forms.ViewModels;
 using Velbetro.Shop.MobileApp.Request;
 using ValleLia.Mobile.Forms.Validations;
 using Velbetro.Shop.Mobile.ExchangeData.Filters;
-using ValleLia.Api.Client.Requests;
 
 namespace Velbetro.Shop.MobileApp.ViewModels
 {
@@ -152,10 +151,10 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             switch (FilterType)
             {
                 case PointFilterType.Award:
-                    filter.Type = ECreditType.Award;
+                    filter.Type = ECreditType.Reward;
                     break;
                 case PointFilterType.Cost:
-                    filter.Type = ECreditType.Cost;
+                    filter.Type = ECreditType.Deduction;
                     break;
                 case PointFilterType.All:
                     break;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Velbetro.Shop.Mall.ExchangeData.Enums;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data.Accumulations;
 using ValleLia.Api.Client;
@@ -12,6 +13,10 @@ namespace Velbetro.Shop.MobileApp.Request.Reward {
 
 		public RewardListRequest(AccumulationListQuery query){
 			Data = query;
+		}
+
+		public RewardListRequest(EAccumulationCustomerStatus status, int pageIndex, int pageSize)
+			: this(new AccumulationListQuery { Status = status, Page = pageIndex, Size = pageSize }){
 		}
 	}
 }

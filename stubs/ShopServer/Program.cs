@@ -174,6 +174,9 @@ namespace ShopServer
             MapShopping(app, store);
 
             MapTrades(app, store);
+            MapRewards(app, store);
+            MapMessages(app, store);
+            MapComplaints(app, store);
 
             return app;
         }

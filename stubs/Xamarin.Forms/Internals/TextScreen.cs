@@ -45,6 +45,8 @@ namespace Xamarin.Forms.Internals
 
         static readonly Regex s_links = new Regex(@"<a\s[^>]*href\s*=\s*[""']([^""']+)[""'][^>]*>(.*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex s_tags = new Regex(@"<[^>]+>|\s+", RegexOptions.Singleline);
+        // The glyphs of an icon font (the private use area), which a text screen cannot show.
+        static readonly Regex s_iconGlyphs = new Regex(@"[\uE000-\uF8FF]\s*");
 
         readonly List<Item> _items = new List<Item>();
         readonly List<string> _messages = new List<string>();
@@ -576,8 +578,10 @@ namespace Xamarin.Forms.Internals
 
         static string Selected(Picker picker) => picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : null;
 
-        // The text an element shows itself (not its children's).
-        static string OwnText(Element element)
+        // The text an element shows itself (not its children's), without icon glyphs.
+        static string OwnText(Element element) => ShownText(element) is string text ? s_iconGlyphs.Replace(text, "") : null;
+
+        static string ShownText(Element element)
         {
             switch (element)
             {

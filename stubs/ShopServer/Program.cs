@@ -10,6 +10,7 @@ using System;
 using System.IO;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using ValleLia.Data;
@@ -42,8 +43,10 @@ namespace ShopServer
         {
             var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
             builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
-            var app = builder.Build();
             var store = Store.Load(Path.Combine(AppContext.BaseDirectory, "seed.json"));
+            // The store is the app's service too, so that a test in this process may act as Xendit on it (Store.PayInvoice).
+            builder.Services.AddSingleton(store);
+            var app = builder.Build();
 
             // Account
             Map<UserAccountQuery>(app, "/Account/Login", (http, query) =>
@@ -172,6 +175,7 @@ namespace ShopServer
             MapForCustomer<VoucherAwardQuery>(app, store, "/Voucher/GetVoucherChooseSet", (customer, query) =>
                 Ok(store.GetVoucherChooseSet(customer, query ?? new VoucherAwardQuery(), DateTime.Now)));
             MapShopping(app, store);
+            MapCheckout(app, store);
 
             MapTrades(app, store);
 

@@ -1,7 +1,7 @@
 // Part of the stand-in for the shop's back end (not in this code): the customers' orders (trades) and the rules
 // of "my orders": the list by status with its counts and pages, an order's details computed from its lines and
 // products, the status changes a customer may make (each only from its status), a new Xendit invoice for an
-// unpaid order (never paid here), evaluations kept with their photos, and the positions of a delivery.
+// unpaid order (unpaid here, but by a test's own call), evaluations kept with their photos, and the positions of a delivery.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,10 +36,21 @@ namespace ShopServer
         public bool IsCod { get; set; }
         public string ReceiverName { get; set; }
         public string ReceiverPhone { get; set; }
+        public string ReceiverProvince { get; set; }
+        public string ReceiverCity { get; set; }
+        public string ReceiverZone { get; set; }
         public string ReceiverAddress { get; set; }
         public string Memo { get; set; }
-        /// <summary>The Xendit invoice the order waits to be paid by, if any (never paid here).</summary>
+        /// <summary>The Xendit invoice the order waits to be paid by, if any (unpaid here, but by a test's own call).</summary>
         public string XenditInvoiceId { get; set; }
+        public bool XenditInvoicePaid { get; set; }
+        /// <summary>Xendit's fee for the channel the order is paid through.</summary>
+        public decimal AdditionalFee { get; set; }
+        /// <summary>What the voucher used takes off the order.</summary>
+        public decimal CouponCut { get; set; }
+        /// <summary>The agency's bank account the order is paid to by transfer, and the terms of payment, if any.</summary>
+        public long BankAccountId { get; set; }
+        public long CreditPeriodId { get; set; }
         public List<TradeLine> Lines { get; set; } = new List<TradeLine>();
         /// <summary>The delivery, once the order is on its way.</summary>
         public TradeDelivery Delivery { get; set; }
@@ -372,6 +383,8 @@ namespace ShopServer
                 IsDeliveredOrder = trade.Status == StatusDelivered || trade.Status == StatusComplete
             };
             var invoice = trade.XenditInvoiceId != null && trade.Status == StatusWaitPay;
+            var bankAccount = AgencyBankAccounts.FirstOrDefault(a => a.Id == trade.BankAccountId);
+            var creditPeriod = AgencyCreditPeriods.FirstOrDefault(p => p.Id == trade.CreditPeriodId);
             result.Trade = new TradeResult
             {
                 Id = trade.Id,
@@ -389,21 +402,31 @@ namespace ShopServer
                 CloseTime = trade.CloseTime,
                 ReceiverName = trade.ReceiverName,
                 ReceiverPhone = trade.ReceiverPhone,
+                ReceiverProvince = trade.ReceiverProvince,
+                ReceiverCity = trade.ReceiverCity,
+                ReceiverZone = trade.ReceiverZone,
                 ReceiverAddress = trade.ReceiverAddress,
                 BuyerMemo = trade.Memo,
+                BankName = bankAccount?.Bank,
+                BankAccount = bankAccount?.AccountId,
+                BankAccountName = bankAccount?.Name,
+                TOPName = creditPeriod?.Name,
+                TOPDays = creditPeriod?.Days ?? 0,
                 DeliveryMan = trade.Delivery?.DriverName,
                 IsCOD = trade.IsCod,
                 XenditInvoiceId = trade.XenditInvoiceId,
-                XenditInvoiceStatusName = invoice ? "PENDING" : null,
-                XenditPaymentChannelName = invoice ? "Xendit" : null,
+                XenditInvoiceStatusName = trade.XenditInvoicePaid ? InvoicePaid : invoice ? InvoicePending : null,
+                XenditPaymentChannelName = invoice || trade.XenditInvoicePaid ? "Xendit" : null,
                 TradeExpand = new TradeExpandResult
                 {
                     TradeId = trade.Id,
                     GoodsPrice = goodsPrice,
                     DeliveryPrice = trade.DeliveryPrice,
                     FullCut = trade.MoneyOff,
+                    CouponCutPrice = trade.CouponCut,
+                    AdditionalFee = trade.AdditionalFee,
                     ProductCount = orders.Sum(o => o.ProductCount),
-                    TotalPrice = points ? trade.DeliveryPrice : goodsPrice - orderDiscount - trade.MoneyOff + trade.DeliveryPrice
+                    TotalPrice = points ? trade.DeliveryPrice : goodsPrice - orderDiscount - trade.MoneyOff - trade.CouponCut + trade.DeliveryPrice
                 }
             };
             return result;

@@ -58,6 +58,10 @@ namespace ShopServer
         public long ChannelId { get; set; }
         public int Credit { get; set; }
         public bool IsCod { get; set; }
+        /// <summary>Pays online (Xendit), by bank transfer, or on terms of payment (the agency's credit period).</summary>
+        public bool IsNonTop { get; set; }
+        public bool IsBankTransfer { get; set; }
+        public long CreditPeriodId { get; set; }
         public List<long> ReadNoticeIds { get; set; } = new List<long>();
         /// <summary>The keywords the customer searched, the latest first.</summary>
         public List<string> SearchLog { get; set; } = new List<string>();
@@ -270,6 +274,9 @@ namespace ShopServer
                 UserName = customer.UserName,
                 Mobile = customer.Mobile,
                 IsCOD = customer.IsCod,
+                IsNonTOP = customer.IsNonTop,
+                IsBankTransfer = customer.IsBankTransfer,
+                CreditPeriodId = customer.CreditPeriodId,
                 ChannelName = GetChannel(customer).Name,
                 AgencyName = agency.Name,
                 SalesmanName = agency.SalesmanName,

@@ -50,6 +50,9 @@ namespace Xamarin.Forms
                     RemoveLogicalChild(old);
                 }
                 _mainPage = value;
+                // The window the phone gives the root page: 360 x 640 (a 1080 x 1920 screen at density 3).
+                value.SetValue(VisualElement.WidthProperty, 360d);
+                value.SetValue(VisualElement.HeightProperty, 640d);
                 InsertLogicalChild(0, value);
                 OnPropertyChanged();
                 value.SendAppearing();

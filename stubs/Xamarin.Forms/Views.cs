@@ -659,7 +659,12 @@ namespace Xamarin.Forms
             {
                 ((WebView)b).RemoveDependent(o as WebViewSource);
                 ((WebView)b).AddDependent(n as WebViewSource);
+                if (n is UrlWebViewSource page)
+                    ((WebView)b).Load(page.Url);
             });
+
+        static readonly System.Net.Http.HttpClient s_http = new System.Net.Http.HttpClient();
+        string _loading;
 
         public WebViewSource Source { get => (WebViewSource)GetValue(SourceProperty); set => SetValue(SourceProperty, value); }
         public bool CanGoBack => false;
@@ -694,8 +699,39 @@ namespace Xamarin.Forms
             Navigating?.Invoke(this, navigating);
             if (navigating.Cancel)
                 return false;
-            Navigated?.Invoke(this, new WebNavigatedEventArgs(WebNavigationEvent.NewPage, navigating.Source, url, WebNavigationResult.Success));
+            if (IsWebAddress(url))
+                Load(url);
+            else
+                Navigated?.Invoke(this, new WebNavigatedEventArgs(WebNavigationEvent.NewPage, navigating.Source, url, WebNavigationResult.Success));
             return true;
+        }
+
+        // Stand-in: the HTML of the web page shown (a URL source or a link followed), once loaded; null meanwhile.
+        public string PageHtml { get; private set; }
+
+        static bool IsWebAddress(string url) => Uri.TryCreate(url, UriKind.Absolute, out var uri) && (uri.Scheme == "http" || uri.Scheme == "https");
+
+        // Loads the web page (GET; no script runs), then raises Navigated, as a browser does once the page is in.
+        async void Load(string url)
+        {
+            PageHtml = null;
+            _loading = url;
+            if (!IsWebAddress(url))
+                return;
+            string html = null;
+            try
+            {
+                html = await s_http.GetStringAsync(url);
+            }
+            catch (System.Net.Http.HttpRequestException)
+            {
+            }
+            if (_loading != url)
+                return;
+            PageHtml = html;
+            OnPropertyChanged(nameof(PageHtml));
+            Navigated?.Invoke(this, new WebNavigatedEventArgs(WebNavigationEvent.NewPage, new UrlWebViewSource { Url = url }, url,
+                html == null ? WebNavigationResult.Failure : WebNavigationResult.Success));
         }
     }
 }

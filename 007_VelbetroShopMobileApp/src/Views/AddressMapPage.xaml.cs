@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using Xamarin.Essentials;
 using Plugin.Geolocator;
-using Rg.Plugins.Popup.Extensions;
 using ValleLia.Mobile.Forms.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.GoogleMaps;

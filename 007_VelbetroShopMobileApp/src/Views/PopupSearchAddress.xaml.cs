@@ -1,4 +1,3 @@
-using CarouselView.FormsPlugin.Abstractions;
 using Rg.Plugins.Popup.Animations;
 using Rg.Plugins.Popup.Pages;
 using System;

@@ -319,7 +319,20 @@ namespace Xamarin.Forms.Internals
                     break;
                 case UrlWebViewSource page:
                     Add(Kind.Link, web, page.Url, indent, "[web] " + page.Url);
+                    if (web.PageHtml != null)
+                        WalkHtml(web, web.PageHtml, indent + "    ");
                     break;
+            }
+        }
+
+        // A web page's text, then its links.
+        void WalkHtml(WebView web, string html, string indent)
+        {
+            _text.AppendLine(indent + Shorten(Plain(s_links.Replace(html, ""))));
+            foreach (Match match in s_links.Matches(html))
+            {
+                var url = WebUtility.HtmlDecode(match.Groups[1].Value);
+                Add(Kind.Link, web, url, indent, $"[link] {Plain(match.Groups[2].Value)} -> {url}");
             }
         }
 

@@ -13,6 +13,7 @@ namespace Velbetro.Shop.MobileApp.Controls
         public static readonly BindableProperty CheckedProperty = BindableProperty.Create(nameof(Checked), typeof(bool), typeof(CheckBox), false, BindingMode.TwoWay,
             propertyChanged: (b, o, n) => ((CheckBox)b)._mark.Text = (bool)n ? "☑" : "☐");
         public static readonly BindableProperty ChangedCommandProperty = BindableProperty.Create(nameof(ChangedCommand), typeof(ICommand), typeof(CheckBox), null);
+        public static readonly BindableProperty CommandParameterProperty = BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(CheckBox), null);
 
         private readonly Label _mark = new Label { Text = "☐" };
 
@@ -44,6 +45,15 @@ namespace Velbetro.Shop.MobileApp.Controls
         {
             get => (ICommand)GetValue(ChangedCommandProperty);
             set => SetValue(ChangedCommandProperty, value);
+        }
+
+        /// <summary>
+        /// Gets or sets what the check box stands for (e.g. the id of the row it is on), for its handlers.
+        /// </summary>
+        public object CommandParameter
+        {
+            get => GetValue(CommandParameterProperty);
+            set => SetValue(CommandParameterProperty, value);
         }
     }
 }

@@ -13,9 +13,11 @@ using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data;
 using Velbetro.Shop.MobileApp.Extensions;
+using Velbetro.Shop.MobileApp.Handlers;
 using Velbetro.Shop.MobileApp.Helpers;
 using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.MobileApp.Request.Cart;
+using Velbetro.Shop.MobileApp.Views;
 using Xamarin.Forms;
 
 namespace Velbetro.Shop.MobileApp.ViewModels
@@ -23,7 +25,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
     /// <summary>
     /// The cart: its lines by mall (the cash mall's, the points mall's), checked to be ordered; the promotions
     /// and the total of the checked lines, which are all of one mall; quantities changed and lines removed on the
-    /// server. Checkout (PlaceOrderRequest, then ConfirmTradePage) comes with ConfirmTradePage in a later issue.
+    /// server; the checked lines placed as an order, which is then confirmed (ConfirmTradePage).
     /// </summary>
     public class CartViewModel : TabViewModel
     {
@@ -117,6 +119,25 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             }
 
             await _mobileClient.TryRequestAsync<ClientResponse>(this, new RemoveCartProductsRequest(model), async response => await InitAsync(), busyIndicator: true);
+        });
+
+        /// <summary>
+        /// Places the checked lines as an order (they leave the cart) and opens it to be confirmed.
+        /// </summary>
+        public ICommand SettleCommand => new Command(async () =>
+        {
+            var checkedLines = CartGroups.SelectMany(group => group).Where(line => line.IsChecked).ToList();
+            if (checkedLines.Count == 0)
+            {
+                await DialogService.AlertAsync(MobileResources.PleaseSelectProducts);
+                return;
+            }
+
+            await _mobileClient.TryRequestAsync<ClientResponse<long>>(this, new PlaceOrderRequest(GetProducts(checkedLines)), async response =>
+            {
+                await InitAsync();
+                await NavigationHandler.PushAsync(new ConfirmTradePage(response.Data));
+            }, busyIndicator: true);
         });
 
         /// <summary>
@@ -276,14 +297,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             }
 
             var mallType = checkedLines[0].MallType;
-            var products = new AddProductToCar
-            {
-                BuyType = mallType == EMallType.Point ? BuyType.Retail : BuyType.Wholesale,
-                IsSwitchAgency = PropertyHelper.GetAppUserInfo()?.IsSwitchAgency ?? false
-            };
-            products.AddProductToCarDetails.AddRange(checkedLines.Select(line => new AddProductToCarDetail { ProductId = line.ProductId, SkuId = line.SkuId, Count = line.Quantity }));
-
-            await _mobileClient.TryRequestAsync<ClientResponse<ShoppingCarProm>>(this, new MatchPromotionRequest(products), response =>
+            await _mobileClient.TryRequestAsync<ClientResponse<ShoppingCarProm>>(this, new MatchPromotionRequest(GetProducts(checkedLines)), response =>
             {
                 foreach (var line in checkedLines)
                 {
@@ -295,6 +309,20 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                 TotalPrice = FormatPrice(response.Data.FinalTotalPrice, mallType);
                 return Task.CompletedTask;
             });
+        }
+
+        /// <summary>
+        /// The SKUs and quantities of the lines (all of one mall), as the server takes them.
+        /// </summary>
+        private static AddProductToCar GetProducts(List<ProductSkuViewModel> lines)
+        {
+            var products = new AddProductToCar
+            {
+                BuyType = lines[0].MallType == EMallType.Point ? BuyType.Retail : BuyType.Wholesale,
+                IsSwitchAgency = PropertyHelper.GetAppUserInfo()?.IsSwitchAgency ?? false
+            };
+            products.AddProductToCarDetails.AddRange(lines.Select(line => new AddProductToCarDetail { ProductId = line.ProductId, SkuId = line.SkuId, Count = line.Quantity }));
+            return products;
         }
 
         private static void ShowPromotions(ProductSkuViewModel line, ProductMatchedPromotionResultl matched)

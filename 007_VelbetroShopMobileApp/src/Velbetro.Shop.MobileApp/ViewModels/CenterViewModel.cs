@@ -52,6 +52,8 @@ namespace Velbetro.Shop.MobileApp.ViewModels
 
         public ICommand GotoPurchaseHistoryCommand => new Command(async () => await NavigationHandler.PushAsync(new PurchaseHistoryPage()));
 
+        public ICommand GotoCustomerAddressCommand => new Command(async () => await NavigationHandler.PushAsync(new AddressCenterPage()));
+
         public ICommand GotoResetPasswordCommand => new Command(async () => await NavigationHandler.PushAsync(new ResetPasswordPage(MobileResources.ResetPassword)));
 
         public ICommand LogoutCommand => new Command(async () =>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using ValleLia;
@@ -16,6 +17,7 @@ using Velbetro.Shop.MobileApp.Extensions;
 using Velbetro.Shop.MobileApp.Handlers;
 using Velbetro.Shop.MobileApp.Helpers;
 using Velbetro.Shop.MobileApp.Localizations;
+using Velbetro.Shop.MobileApp.Request.Cart;
 using Velbetro.Shop.MobileApp.Request.Misosha;
 using Velbetro.Shop.MobileApp.Seedwork;
 using Velbetro.Shop.MobileApp.Views;
@@ -26,7 +28,8 @@ namespace Velbetro.Shop.MobileApp.ViewModels
     /// <summary>
     /// The flash sale page: the flash sale of the tab shown (Underway: the one running now, Pending: the next to
     /// start, Next: the one after it) or the one asked for, the countdown to its end (running) or start, and its
-    /// products, each chosen with a quantity within what remains and the limit per customer.
+    /// products, each chosen with a quantity within what remains and the limit per customer; the chosen ones are
+    /// bought as an order of their own (ConfirmTradePage).
     /// </summary>
     public class MiaoshaListViewModel : AppViewModelBase
     {
@@ -102,6 +105,24 @@ namespace Velbetro.Shop.MobileApp.ViewModels
 
         public ICommand GotoProductDetailCommand => new Command<long>(async productId =>
             await NavigationHandler.PushAsync(new ProductPage(EMallType.Group, productId)));
+
+        /// <summary>
+        /// Places the chosen products, in their quantities, as an order at the flash-sale price and opens it to be confirmed.
+        /// </summary>
+        public ICommand AddToCartCommand => new Command(async () =>
+        {
+            var products = new AddProductToCar { BuyType = BuyType.Wholesale, IsSwitchAgency = PropertyHelper.GetAppUserInfo()?.IsSwitchAgency ?? false };
+            products.AddProductToCarDetails.AddRange(ProductCollection.Where(item => item.Selected)
+                .Select(item => new AddProductToCarDetail { ProductId = item.ProductId, SkuId = item.SkuId, Count = item.BuyCount }));
+            if (products.AddProductToCarDetails.Count == 0)
+            {
+                await DialogService.AlertAsync(MobileResources.PleaseSelectProducts);
+                return;
+            }
+
+            await _mobileClient.TryRequestAsync<ClientResponse<long>>(this, new PlaceOrderMiaoshaRequest(products), async response =>
+                await NavigationHandler.PushAsync(new ConfirmTradePage(response.Data)), busyIndicator: true);
+        });
 
         /// <summary>
         /// Shows the flash sale <paramref name="id"/> (on the tab of its state), or without one the one under way.

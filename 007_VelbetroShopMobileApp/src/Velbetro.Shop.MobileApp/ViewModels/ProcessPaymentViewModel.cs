@@ -12,12 +12,9 @@ using Velbetro.Shop.MobileApp.Helpers;
 using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.MobileApp.Modles;
 using Velbetro.Shop.MobileApp.Request.Account;
-using Velbetro.Shop.MobileApp.Request.ShoppingCart;
 using Velbetro.Shop.MobileApp.Request.Trade;
 using Velbetro.Shop.MobileApp.Views;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data;
-using Velbetro.Shop.Mobile.ExchangeData.Mall.Results;
-using Velbetro.Shop.Mobile.ExchangeData.User.Results;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
 using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
@@ -625,6 +622,9 @@ namespace Velbetro.Shop.MobileApp.ViewModels
 
         public long AwardId { get => awardId; set => SetProperty(ref awardId, value); }
         private long awardId;
+
+        private Color backgroundSelectedPayment, backgroundPayment, backgroundCreditCard, backgroundEWallet, backgroundEWalletShopeepay, backgroundVirtualAccount, backgroundQRCode,
+            backgroundSelectedCreditCard, backgroundSelectedEWallet, backgroundSelectedEWalletShopeepay, backgroundSelectedVirtualAccount, backgroundSelectedQRCode;
 
         public Color BackgroundSelectedPayment { get => backgroundSelectedPayment; set => SetProperty(ref backgroundSelectedPayment, value); }
         public Color BackgroundPayment { get => backgroundPayment; set => SetProperty(ref backgroundPayment, value); }

@@ -115,7 +115,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         });
 
         /// <summary>
-        /// Gets the command that asks for a new Xendit invoice of the unpaid order.
+        /// Gets the command that asks for a new Xendit invoice of the unpaid order and opens it to be paid.
         /// </summary>
         public ICommand RePayCommand => new Command(async () =>
         {
@@ -133,7 +133,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                     return;
                 }
 
-                await LoadAsync(_tradeId);
+                await NavigationHandler.PushAsync(new XenditInvoicesPage(response.Data.Data.XenditInvoicesURL, _tradeId));
             }, busyIndicator: true);
         });
 

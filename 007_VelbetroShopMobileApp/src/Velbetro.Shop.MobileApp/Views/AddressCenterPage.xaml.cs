@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 using Velbetro.Shop.MobileApp.Controls;
 using Velbetro.Shop.MobileApp.Handlers;
 using Velbetro.Shop.MobileApp.Localizations;
-using Velbetro.Shop.MobileApp.UtilityCore.Extensions;
 using Velbetro.Shop.MobileApp.ViewModels;
 using Velbetro.Shop.User.ExchangeData.Models.Results;
 

@@ -4,7 +4,7 @@ namespace Velbetro.Shop.MobileApp.Views {
     
     public partial class ConfirmTradePage : global::Xamarin.Forms.ContentPage {
         
-        private object LoadDataTemplate() {
+        private object CreateCompositeProductView() {
 
             
             Label w_ = new Label();

@@ -1,32 +1,14 @@
 using System;
 using System.Collections.Generic;
-using ValleLia.Api.Client.Requests;
-using ValleLia.Api.Client.Responses;
-using ValleLia.Mobile.Forms.Controls;
-using ValleLia.Mobile.Forms.Messages.ListMessages;
 using ValleLia.Mobile.Forms.ViewModels;
 using ValleLia.Xamarin.Controls;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Velbetro.Shop.Base.Internals;
-using Velbetro.Shop.Component;
-using Velbetro.Shop.MobileApp.Actions;
-using Velbetro.Shop.MobileApp.Actions.ActionTradePayment;
 using Velbetro.Shop.MobileApp.Controls;
 using Velbetro.Shop.MobileApp.Extensions;
 using Velbetro.Shop.MobileApp.Localizations;
-using Velbetro.Shop.MobileApp.Messages.ListMessages;
-using Velbetro.Shop.MobileApp.Models;
-using Velbetro.Shop.MobileApp.Services.SystemInformationService;
-using Velbetro.Shop.Mobile.ExchangeData.Request.PageRequest.TradePaymentPage;
-using Velbetro.Shop.MobileApp.Request.MessageRequest.Page.TradePaymentPage;
-using Velbetro.Shop.MobileAppException;
-using Velbetro.Shop.User.WXPlatform.AppPayment;
 using ZXing.Net.Mobile.Forms;
-using static Velbetro.Shop.MobileApp.Controls.PageView.ListMessageView;
-using static Velbetro.Shop.MobileApp.Controls.PageView.PayService;
-using static Velbetro.Shop.MobileApp.Controls.PageView.PayView;
 using WX = Velbetro.Shop.WX.ExchangeData;
 
 namespace Velbetro.Shop.MobileApp.Views
@@ -34,11 +16,6 @@ namespace Velbetro.Shop.MobileApp.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class ProcessPaymentPage : ContentPage
 	{       
-        public ProcessPaymentPage()
-		{
-			InitializeComponent ();
-		}
-
         private DataTemplate CreateReceiverAddressTemplate()
         {
             return new DataTemplate(() =>

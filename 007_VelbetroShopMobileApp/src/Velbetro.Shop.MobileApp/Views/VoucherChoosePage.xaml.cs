@@ -6,10 +6,5 @@ namespace Velbetro.Shop.MobileApp.Views {
     public partial class VoucherChoosePage : global::Xamarin.Forms.ContentPage {
         [GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
         private global::Xamarin.Forms.ContentPage voucherChoosePage;
-        
-        private void __InitComponentRuntime() {
-            global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(global::Velbetro.Shop.MobileApp.Views.VoucherChoosePage));
-            voucherChoosePage = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.ContentPage>(this, "voucherChoosePage");
-        }
     }
 }

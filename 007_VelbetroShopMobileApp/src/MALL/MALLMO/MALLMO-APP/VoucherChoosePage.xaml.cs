@@ -11,11 +11,6 @@ namespace Velbetro.Shop.MobileApp.Views
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class VoucherChoosePage : ContentPage
 	{
-		public VoucherChoosePage ()
-		{
-			InitializeComponent ();
-		}
-
 		private void InitializeComponent ()
 		{
 			voucherChoosePage = this;
@@ -68,11 +63,7 @@ namespace Velbetro.Shop.MobileApp.Views
 			loadMoreBehavior.SetBinding (EventToCommandBehavior.CommandProperty, new Binding ("LoadDataCommand"));
 			listView.Behaviors.Add (loadMoreBehavior);
 
-			var itemTemplateLoader = new VoucherItemTemplate ();
-			var itemTemplate = new DataTemplate (itemTemplateLoader.LoadDataTemplate);
-			itemTemplateLoader.parentValues = new object[] { itemTemplate, listView, content, this };
-			itemTemplateLoader.root = this;
-			listView.ItemTemplate = itemTemplate;
+			listView.ItemTemplate = CreateVoucherTemplate ();
 
 			var footer = new StackLayout {
 				BackgroundColor = Color.Transparent,

@@ -12,23 +12,12 @@ using ValleLia.Mobile.Forms.Validations;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.GoogleMaps;
-using Velbetro.Shop.MobileApp.Base;
 using Velbetro.Shop.MobileApp.Handlers;
 using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.MobileApp.Modles;
-using Velbetro.Shop.MobileApp.Request.AppConfig;
-using Velbetro.Shop.MobileApp.Request.Catalog;
-using Velbetro.Shop.MobileApp.Request.Customer;
-using Velbetro.Shop.MobileApp.Request.Message;
 using Velbetro.Shop.MobileApp.Request.Search;
-using Velbetro.Shop.MobileApp.Request.Security;
-using Velbetro.Shop.MobileApp.Request.Seller;
 using Velbetro.Shop.MobileApp.Seedwork;
 using Velbetro.Shop.MobileApp.Views;
-using Velbetro.Shop.MobileApp.Views.Customer;
-using Velbetro.Shop.User.ExchangeData.Models.ConfigInfos;
-using Velbetro.Shop.User.ExchangeData.Models.Queries;
-using Velbetro.Shop.User.ExchangeData.Queries;
 
 namespace Velbetro.Shop.MobileApp.ViewModels
 {

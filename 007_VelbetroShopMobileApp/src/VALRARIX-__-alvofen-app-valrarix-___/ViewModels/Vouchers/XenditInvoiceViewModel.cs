@@ -10,7 +10,6 @@ using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
 using Velbetro.Shop.MobileApp.Extensions;
 using Velbetro.Shop.MobileApp.Localizations;
-using Velbetro.Shop.MobileApp.Request.Payment;
 using Velbetro.Shop.MobileApp.Request.Trade;
 using Velbetro.Shop.User.ExchangeData.Models.Results;
 
@@ -25,6 +24,11 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             client = GetClient<AppClient>();
         }
 
+        /// <summary>
+        /// Gets the order as the last check of its payment found it.
+        /// </summary>
+        public TradeAndOrders Trade { get; private set; }
+
         public async Task CheckProceedPaymentTradeAsync(long tradeId)
         {
             try
@@ -34,7 +38,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                 var request = new CheckProceedTradeRequest(tradeId);
                 await client.TryRequestAsync(this, request, success =>
                 {
-                    var result = success.Data;
+                    Trade = success.Data;
                     return Task.CompletedTask;
                 }, fails =>
                 {

@@ -6,7 +6,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.MobileApp.ViewModels;
-using Velbetro.Shop.Mobile.ExchangeData.OrderCertificate;
 
 namespace Velbetro.Shop.MobileApp.Views
 {

@@ -3,7 +3,6 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using ValleLia.Mobile.Forms.Views;
 using Velbetro.Shop.MobileApp.Localizations;
 
 namespace Velbetro.Shop.MobileApp.Views
@@ -219,11 +218,6 @@ namespace Velbetro.Shop.MobileApp.Views
             text.Spans.Add(valueSpan);
             label.FormattedText = text;
             return label;
-        }
-
-        private static string Localize(string key)
-        {
-            return (string)((IMarkupExtension)new MobileLocalizerExtension { Text = key }).ProvideValue(null);
         }
 
         private T GetResource<T>(string key)

@@ -47,9 +47,10 @@ namespace ShopServer
                 return Answer(error, () => Ok(position));
             });
 
-            MapForCustomer<List<UploadFileInfo>>(app, store, "/Common/MutipulUploadImg", (customer, files) =>
+            // Also a visitor's, who registers with photos.
+            Map<List<UploadFileInfo>>(app, "/Common/MutipulUploadImg", (http, files) =>
             {
-                var images = store.UploadImages(customer, files);
+                var images = store.UploadImages(GetCustomer(store, http), files);
                 return images == null ? Fail("400", "An image could not be read.") : Ok(images);
             });
             MapForCustomer<EvaluationInfo>(app, store, "/Customer/EvaluatePost", (customer, evaluation) =>

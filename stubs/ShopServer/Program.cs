@@ -10,6 +10,7 @@ using System;
 using System.IO;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using ValleLia.Data;
@@ -42,8 +43,9 @@ namespace ShopServer
         {
             var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
             builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
-            var app = builder.Build();
             var store = Store.Load(Path.Combine(AppContext.BaseDirectory, "seed.json"));
+            builder.Services.AddSingleton(store);
+            var app = builder.Build();
 
             // Account
             Map<UserAccountQuery>(app, "/Account/Login", (http, query) =>
@@ -173,6 +175,7 @@ namespace ShopServer
                 Ok(store.GetVoucherChooseSet(customer, query ?? new VoucherAwardQuery(), DateTime.Now)));
 
             MapTrades(app, store);
+            MapAccounts(app, store);
 
             return app;
         }

@@ -236,7 +236,7 @@ namespace ShopServer
         }
 
         /// <summary>
-        /// Keeps the customer's images (base64); gives their ids, or null when one cannot be read.
+        /// Keeps the images (base64) of the customer, or of a visitor (null) who registers; gives their ids, or null when one cannot be read.
         /// </summary>
         public List<UploadFileResult> UploadImages(Customer customer, List<UploadFileInfo> files)
         {
@@ -256,7 +256,7 @@ namespace ShopServer
             {
                 return files.Select((file, i) =>
                 {
-                    var image = new UploadedImage { Id = UploadedImages.Select(m => m.Id).DefaultIfEmpty().Max() + 1, CustomerId = customer.Id, FileName = file.FileName, Content = contents[i] };
+                    var image = new UploadedImage { Id = UploadedImages.Select(m => m.Id).DefaultIfEmpty().Max() + 1, CustomerId = customer?.Id ?? 0, FileName = file.FileName, Content = contents[i] };
                     UploadedImages.Add(image);
                     return new UploadFileResult { FileName = image.FileName, FileResourceId = image.Id };
                 }).ToList();

@@ -294,6 +294,8 @@ namespace ShopServer
                 SalesmanName = agency.SalesmanName,
                 SalesmanMobile = agency.SalesmanMobile,
                 IsShop = true,
+                IsSalesman = IsStaff(customer, "Salesman"),
+                IsAgencyManager = IsStaff(customer, "AgencyManager"),
                 EnableCreditMall = agency.EnableCreditMall,
                 HeadCId = agency.HeadCId,
                 BranchCId = agency.BranchCId,

@@ -355,10 +355,11 @@ namespace Xamarin.Forms.Internals
                         ((ImageButton)item.Element).SendClicked();
                     break;
                 case Kind.Tap:
-                    var recognizer = TapRecognizer(item.Element);
-                    if (recognizer != null)
+                    // Every tap recognizer of the view takes the tap (e.g. a check box's own and the page's).
+                    var recognizers = TapRecognizers(item.Element).ToList();
+                    foreach (var recognizer in recognizers)
                         recognizer.SendTapped(item.Element as View);
-                    else
+                    if (recognizers.Count == 0)
                         Execute(CommandOf(item.Element), item.Element);
                     break;
                 case Kind.Row:
@@ -525,10 +526,12 @@ namespace Xamarin.Forms.Internals
 
         // ---- reading elements ----
 
-        static TapGestureRecognizer TapRecognizer(Element element)
+        static TapGestureRecognizer TapRecognizer(Element element) => TapRecognizers(element).FirstOrDefault();
+
+        static IEnumerable<TapGestureRecognizer> TapRecognizers(Element element)
         {
             var recognizers = element is View view ? view.GestureRecognizers : (element as GestureElement)?.GestureRecognizers;
-            return recognizers?.OfType<TapGestureRecognizer>().FirstOrDefault();
+            return recognizers?.OfType<TapGestureRecognizer>() ?? Enumerable.Empty<TapGestureRecognizer>();
         }
 
         // A Command on a view that is no button (the app's own tappable controls).

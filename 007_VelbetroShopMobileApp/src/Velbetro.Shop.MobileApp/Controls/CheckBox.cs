@@ -6,7 +6,8 @@ namespace Velbetro.Shop.MobileApp.Controls
 {
     /// <summary>
     /// A check box: a tap turns <see cref="Checked"/> over, then raises <see cref="CheckChanged"/> and runs
-    /// <see cref="ChangedCommand"/>. Setting Checked from code or a binding does neither. Shown as ☑ or ☐.
+    /// <see cref="ChangedCommand"/>. Setting Checked from code or a binding does neither. Shown as ☑ or ☐, in
+    /// <see cref="TextColor"/> within a border of <see cref="BorderColor"/>.
     /// </summary>
     public class CheckBox : ContentView
     {
@@ -38,6 +39,20 @@ namespace Velbetro.Shop.MobileApp.Controls
         {
             get => (bool)GetValue(CheckedProperty);
             set => SetValue(CheckedProperty, value);
+        }
+
+        public bool IsChecked
+        {
+            get => Checked;
+            set => Checked = value;
+        }
+
+        public Color BorderColor { get; set; }
+
+        public Color TextColor
+        {
+            get => _mark.TextColor;
+            set => _mark.TextColor = value;
         }
 
         public ICommand ChangedCommand

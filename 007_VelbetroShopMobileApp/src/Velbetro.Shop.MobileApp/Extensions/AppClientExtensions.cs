@@ -27,7 +27,8 @@ namespace Velbetro.Shop.MobileApp.Extensions
             }
         }
 
-        public static async Task TryRequestAsync<TResponse>(this IMobileClient mobileClient, AppViewModelBase viewModel, IClientRequest<TResponse> request, Func<TResponse, Task> success, Func<TResponse, Task> fail = null, Func<TResponse, Task> complete = null,bool ? busyIndicator=null) where TResponse : ClientResponse
+        // isNeedPWDValid: set by the requests of registering by user name, sent before any login; each handles its failure itself.
+        public static async Task TryRequestAsync<TResponse>(this IMobileClient mobileClient, AppViewModelBase viewModel, IClientRequest<TResponse> request, Func<TResponse, Task> success, Func<TResponse, Task> fail = null, Func<TResponse, Task> complete = null,bool ? busyIndicator=null, bool isNeedPWDValid = false) where TResponse : ClientResponse
         {
             if (mobileClient == null)
             {

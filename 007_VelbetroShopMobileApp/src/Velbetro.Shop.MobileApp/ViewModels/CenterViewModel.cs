@@ -48,6 +48,20 @@ namespace Velbetro.Shop.MobileApp.ViewModels
 
         public ICommand GotoResetPasswordCommand => new Command(async () => await NavigationHandler.PushAsync(new ResetPasswordPage(MobileResources.ResetPassword)));
 
+        public ICommand GotoChangePasswordCommand => new Command(async () => await NavigationHandler.PushAsync(new ChangePasswordPage()));
+
+        public ICommand GotoAgencyAssignmentCommand => new Command(async () => await NavigationHandler.PushAsync(new AgencyAssignmentPage()));
+
+        /// <summary>
+        /// Gets the command that opens a salesman's register QR code (offered to salesmen).
+        /// </summary>
+        public ICommand GotoSalesmanQrcodeCommand => new Command(async () => await NavigationHandler.PushAsync(new SalesmanQrcodePage()));
+
+        /// <summary>
+        /// Gets the command that opens the agency's recommend QR codes (offered to agency managers).
+        /// </summary>
+        public ICommand GotoAgencyQrcodeCommand => new Command(async () => await NavigationHandler.PushAsync(new AgencyQrcodePage()));
+
         public ICommand LogoutCommand => new Command(async () =>
         {
             if (IsBusy)

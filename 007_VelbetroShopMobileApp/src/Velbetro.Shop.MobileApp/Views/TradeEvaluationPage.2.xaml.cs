@@ -269,7 +269,7 @@ namespace Velbetro.Shop.MobileApp.Views
 				Placeholder = Localize("TradeEvaluationPage_EvaluationContentPlaceHolder"),
 				VerticalOptions = LayoutOptions.FillAndExpand
 			};
-			contentEditor.SetBinding(Editor.TextProperty, new Binding("Content"));
+			contentEditor.SetBinding(ExtEditor.TextProperty, new Binding("Content"));
 			editorBorder.Children.Add(contentEditor);
 			evaluationGrid.Children.Add(editorBorder, 0, 8);
 

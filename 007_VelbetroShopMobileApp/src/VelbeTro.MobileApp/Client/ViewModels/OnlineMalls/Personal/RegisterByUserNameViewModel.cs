@@ -4,7 +4,6 @@ using System.Windows.Input;
 using Acr.UserDialogs;
 using ValleLia.Api.Client;
 using ValleLia.Mobile.Client;
-using ValleLia.Mobile.Extensions;
 using ValleLia.Mobile.Forms.Validations;
 using ValleLia.Mobile.Forms.ViewModels;
 using Xamarin.Forms;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Input;
-using ValleLia.Mobile.Extensions;
 using ValleLia.Mobile.Forms.Validations;
 using ValleLia.Mobile.Forms.ViewModels;
 using Xamarin.Forms;

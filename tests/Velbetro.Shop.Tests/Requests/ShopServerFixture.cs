@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
 using ShopServer;
 using ValleLia.Api.Client;
 using ValleLia.Mobile.Client;
@@ -26,6 +27,11 @@ namespace Velbetro.Shop.Tests.Requests
         /// Gets the server address, e.g. http://127.0.0.1:41234.
         /// </summary>
         public string Url { get; }
+
+        /// <summary>
+        /// Gets the server's store (e.g. the SMS it sent).
+        /// </summary>
+        public Store Store => _app.Services.GetRequiredService<Store>();
 
         public static async Task<ShopServerFixture> StartAsync()
         {

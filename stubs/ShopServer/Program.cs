@@ -181,6 +181,7 @@ namespace ShopServer
             MapRewards(app, store);
             MapMessages(app, store);
             MapComplaints(app, store);
+            MapAccounts(app, store);
 
             return app;
         }

@@ -29,7 +29,7 @@ namespace Velbetro.Shop.Tests.Requests
         public string Url { get; }
 
         /// <summary>
-        /// Gets the server's store, on which a test may do what no endpoint does (e.g. pay a Xendit invoice).
+        /// Gets the server's store, on which a test may read what no endpoint answers (the SMS it sent) or do what no endpoint does (pay a Xendit invoice).
         /// </summary>
         public Store Store => _app.Services.GetRequiredService<Store>();
 

@@ -18,7 +18,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
 {
     /// <summary>
     /// The personal centre: who the user is (name, agency, channel, points), the menu of the user's pages and
-    /// logout. The menu holds the pages in the build (the others come with their pages in later issues).
+    /// logout.
     /// </summary>
     public class CenterViewModel : AppViewModelBase
     {

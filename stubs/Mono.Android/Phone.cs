@@ -91,6 +91,18 @@ namespace Android.Internals
             });
         }
 
+        // The app is installed afresh (between tests): its task, its notifications and its channels are gone.
+        public static void Reset()
+        {
+            lock (s_lock)
+            {
+                s_task.Clear();
+                s_notifications.Clear();
+                s_channels.Clear();
+            }
+            s_foreground = false;
+        }
+
         // The back key goes to the activity on top (on the UI loop); false when no activity of the app is on the screen.
         public static bool BackPressed()
         {

@@ -2,7 +2,7 @@
 // be used here. It shows the page on top (a popup, else the top modal page, else the main page, down
 // through tabs and navigation stacks) as numbered lines with their current values, a pending dialog
 // above it, and the platform's lines (Android's notifications) below it; commands act as the user's taps
-// and typing, on the UI loop.
+// and typing, on the UI loop, and the host adds its own (the device's events).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -57,14 +57,19 @@ namespace Xamarin.Forms.Internals
         // The platform's stand-in (set by it when it runs the app): its lines below the page, and the back key.
         public static IPlatformScreen Platform { get; set; }
 
+        // The host's own commands (the device's events, such as an SMS arriving): each is given the rest of its line.
+        public IDictionary<string, Action<string>> Commands { get; } = new Dictionary<string, Action<string>>();
+
         // How long the UI loop must stay quiet after a command before the screen is drawn (HTTP answers arrive meanwhile).
         public TimeSpan QuietTime { get; set; } = TimeSpan.FromMilliseconds(250);
         public TimeSpan Timeout { get; set; } = TimeSpan.FromSeconds(30);
 
         // Reads commands until "quit" or the end of input, writing the screen after each.
-        public static void Run(TextReader input, TextWriter output)
+        public static void Run(TextReader input, TextWriter output, IDictionary<string, Action<string>> commands = null)
         {
             var screen = new TextScreen();
+            foreach (var command in commands ?? new Dictionary<string, Action<string>>())
+                screen.Commands.Add(command);
             screen.Settle();
             output.Write(screen.Render());
             while (true)
@@ -93,7 +98,7 @@ namespace Xamarin.Forms.Internals
             {
                 case "help":
                 case "?":
-                    return HelpText;
+                    return Help();
                 case "show":
                 case "":
                     Settle();
@@ -118,11 +123,16 @@ namespace Xamarin.Forms.Internals
                         Do(() => Enter(item));
                     break;
                 default:
-                    _messages.Add($"unknown command '{verb}'. {HelpText.TrimEnd()}");
+                    if (Commands.TryGetValue(verb, out var hostCommand))
+                        Do(() => hostCommand((command ?? "").Trim().Substring(parts[0].Length).Trim()));
+                    else
+                        _messages.Add($"unknown command '{verb}'. {Help().TrimEnd()}");
                     break;
             }
             return Render();
         }
+
+        string Help() => Commands.Count == 0 ? HelpText : $"{HelpText.TrimEnd()} | {string.Join(" | ", Commands.Keys)}\n";
 
         // The screen as text; numbers what can be acted on (the numbers hold until the next Render).
         public string Render()

@@ -140,6 +140,21 @@ namespace Xamarin.Forms
                 Rebuild(false);
         }
 
+        // The source's items; read again when the app's worker thread changes it meanwhile (its change posts a rebuild too).
+        static List<object> Snapshot(IEnumerable source)
+        {
+            while (true)
+            {
+                try
+                {
+                    return source.Cast<object>().ToList();
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
+        }
+
         void Rebuild(bool recreate)
         {
             var oldItems = new List<object>(_items);
@@ -148,7 +163,7 @@ namespace Xamarin.Forms
             _items.Clear();
             _views.Clear();
             if (_source != null)
-                foreach (var item in _source.Cast<object>().ToList())
+                foreach (var item in Snapshot(_source))
                 {
                     int reuse = recreate ? -1 : oldItems.FindIndex(o => Equals(o, item));
                     Element view;

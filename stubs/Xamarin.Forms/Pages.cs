@@ -180,6 +180,7 @@ namespace Xamarin.Forms
         public static readonly BindableProperty BarTextColorProperty = BindableProperty.Create(nameof(BarTextColor), typeof(Color), typeof(NavigationPage), Color.Default);
 
         readonly List<Page> _stack = new List<Page>();
+        Task _navigating = Task.CompletedTask;
 
         public NavigationPage()
         {
@@ -208,7 +209,7 @@ namespace Xamarin.Forms
         public Task PushAsync(Page page) => PushAsync(page, true);
 
         // The page on top disappears, then the pushed one appears (when this navigation page is showing).
-        public Task PushAsync(Page page, bool animated)
+        public Task PushAsync(Page page, bool animated) => Navigate(() =>
         {
             var previous = CurrentPage;
             Push(page);
@@ -217,31 +218,20 @@ namespace Xamarin.Forms
                 previous?.SendDisappearing();
                 page.SendAppearing();
             }
-            return Task.CompletedTask;
-        }
+            return page;
+        }, false);
 
         public Task<Page> PopAsync() => PopAsync(true);
 
-        public Task<Page> PopAsync(bool animated)
-        {
-            if (_stack.Count <= 1)
-                return Task.FromResult<Page>(null);
-            var popped = CurrentPage;
-            Remove(popped);
-            if (HasAppeared)
-            {
-                popped.SendDisappearing();
-                CurrentPage.SendAppearing();
-            }
-            return Task.FromResult(popped);
-        }
+        // As on a device, the pop completes (the page leaves the stack) after the current turn of the UI loop.
+        public Task<Page> PopAsync(bool animated) => Navigate(Pop, true);
 
         public Task PopToRootAsync() => PopToRootAsync(true);
 
-        public Task PopToRootAsync(bool animated)
+        public Task PopToRootAsync(bool animated) => Navigate(() =>
         {
             if (_stack.Count <= 1)
-                return Task.CompletedTask;
+                return null;
             var top = CurrentPage;
             foreach (var page in _stack.Skip(1).ToList())
                 Remove(page);
@@ -250,7 +240,44 @@ namespace Xamarin.Forms
                 top.SendDisappearing();
                 CurrentPage.SendAppearing();
             }
-            return Task.CompletedTask;
+            return top;
+        }, true);
+
+        // The navigations run one after the other, in the order they were asked for; a push with none before it at once.
+        async Task<Page> Navigate(Func<Page> navigation, bool nextTurn)
+        {
+            var previous = _navigating;
+            var done = new TaskCompletionSource<bool>();
+            _navigating = done.Task;
+            try
+            {
+                await previous;
+                if (nextTurn)
+                {
+                    var turn = new TaskCompletionSource<bool>();
+                    UiLoop.Post(() => turn.SetResult(true));
+                    await turn.Task;
+                }
+                return navigation();
+            }
+            finally
+            {
+                done.SetResult(true);
+            }
+        }
+
+        Page Pop()
+        {
+            if (_stack.Count <= 1)
+                return null;
+            var popped = CurrentPage;
+            Remove(popped);
+            if (HasAppeared)
+            {
+                popped.SendDisappearing();
+                CurrentPage.SendAppearing();
+            }
+            return popped;
         }
 
         internal void InsertPageBefore(Page page, Page before)
@@ -270,7 +297,7 @@ namespace Xamarin.Forms
             {
                 if (_stack.Count <= 1)
                     throw new InvalidOperationException("Cannot remove root page when it is also the currently displayed page.");
-                PopAsync(false);
+                Pop();
                 return;
             }
             if (!_stack.Contains(page))

@@ -29,7 +29,6 @@ namespace Velbetro.Shop.MobileApp
         /// </summary>
         public void Restart()
         {
-            NavigationHandler.isRestartApp = true;
             MainPage = new WelcomePage();
         }
 

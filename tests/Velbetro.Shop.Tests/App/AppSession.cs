@@ -4,9 +4,11 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
+using Android.Internals;
 using ShopServer;
 using ValleLia.Mobile.Forms;
 using Velbetro.Shop.MobileApp;
+using Velbetro.Shop.MobileApp.Droid;
 using Velbetro.Shop.MobileApp.Request.Account;
 using Velbetro.Shop.MobileApp.Seedwork;
 using Velbetro.Shop.Tests.Requests;
@@ -42,16 +44,21 @@ namespace Velbetro.Shop.Tests.MobileApp
         public async Task DisposeAsync()
         {
             File.Delete(PropertiesFile);
+            File.Delete(AppSession.NotifyDataFile);
             await Server.DisposeAsync();
         }
     }
 
     /// <summary>
-    /// Starts the app as the console host does (nobody signed in) and drives it through the text screen.
+    /// Starts the app as the console host does, through its Android head (nobody signed in, no push data kept), and
+    /// drives it through the text screen.
     /// </summary>
     internal static class AppSession
     {
         public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
+
+        // Where the Android head keeps the data of the last push message (the app never deletes it).
+        public static string NotifyDataFile => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "NotifyData.txt");
 
         public static TextScreen Start(AppServer server)
         {
@@ -62,7 +69,9 @@ namespace Velbetro.Shop.Tests.MobileApp
             // As on a fresh install: the app's one client keeps no session of an earlier test.
             ShopServerFixture.SendAsync(ApplicationManager.Current.GetClient<AppClient>(), new LogoutRequest()).GetAwaiter().GetResult();
             CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = GlobalizationSettings.GetCulture();
-            UiLoop.Run(() => new App().SendStart());
+            Phone.Reset();
+            Phone.Launch(typeof(SplashActivity).Assembly);
+            File.Delete(NotifyDataFile);
             var screen = new TextScreen();
             screen.Execute("show");
             return screen;

@@ -57,7 +57,7 @@ namespace Velbetro.Shop.Tests.MobileApp
     {
         public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
 
-        // Where the Android head keeps the data of the last push message (the app never deletes it).
+        // Where the Android head keeps the data of the last push message (until the next one; opening it leaves it).
         public static string NotifyDataFile => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "NotifyData.txt");
 
         public static TextScreen Start(AppServer server)

@@ -1,5 +1,3 @@
-using Xamarin.Forms;
-
 namespace Velbetro.Shop.MobileApp.Controls
 {
     /// <summary>

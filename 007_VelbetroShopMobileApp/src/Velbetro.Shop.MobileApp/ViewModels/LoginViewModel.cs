@@ -145,8 +145,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                 SalesmanId = Read("salesmanId"),
                 ChannelId = Read("channelId"),
                 DeliveryShopId = Read("deliveryShopId"),
-                AgencyId = Read("agencyId"),
-                Ts = values.TryGetValue("t", out var ts) && double.TryParse(ts, out var time) ? time : 0
+                AgencyId = Read("agencyId")
             };
             return model.SalesmanId == 0 || model.AgencyId == 0 ? null : model;
         }

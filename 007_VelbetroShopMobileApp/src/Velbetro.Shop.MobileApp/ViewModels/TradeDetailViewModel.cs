@@ -33,7 +33,6 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         private const int StatusDelivered = 3;
         private const int StatusSuccess = 0;
         private const int EvaluationStatusWaiting = 1;
-        private const int PointsSellType = 1;
 
         private readonly IMobileClient _mobileClient;
         private TradeAndOrders _trade;
@@ -79,7 +78,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             private set => SetProperty(ref _orders, value);
         }
 
-        public bool IsPointsTrade => Trade?.Trade.TradeSellType == PointsSellType;
+        public bool IsPointsTrade => Trade?.Trade.TradeSellType == (int)Velbetro.Shop.Transportation.ExchangeData.Enums.ETradeSellType.Integral;
 
         /// <summary>
         /// Gets what the order costs: its points, or its price.

@@ -60,7 +60,6 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         
         protected override void AddValidity(IList<IValidity> validities)
         {
-            throw new NotImplementedException();
         }
     }
 }

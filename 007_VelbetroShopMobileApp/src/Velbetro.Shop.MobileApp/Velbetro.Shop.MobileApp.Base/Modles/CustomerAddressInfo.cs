@@ -1,5 +1,4 @@
-using System.ComponentModel;
-using System.Runtime.CompilerServices;
+using ValleLia.Mobile.Forms;
 
 namespace Velbetro.Shop.MobileApp.Modles
 {
@@ -7,12 +6,10 @@ namespace Velbetro.Shop.MobileApp.Modles
     /// An address found on the map or by a search, before it is kept in the address book: its parts, its position,
     /// and how it shows in the search's list (chosen or not).
     /// </summary>
-    public class CustomerAddressInfo : INotifyPropertyChanged
+    public class CustomerAddressInfo : ExtendedBindableObject
     {
         private string _textColorSelected;
         private string _backgroundSelected;
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
         /// The address's place in the search's list.
@@ -47,15 +44,6 @@ namespace Velbetro.Shop.MobileApp.Modles
         {
             get => _backgroundSelected;
             set => SetProperty(ref _backgroundSelected, value);
-        }
-
-        private void SetProperty(ref string field, string value, [CallerMemberName] string propertyName = null)
-        {
-            if (field != value)
-            {
-                field = value;
-                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-            }
         }
     }
 }

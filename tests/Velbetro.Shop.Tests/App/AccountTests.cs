@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using System.Linq;
 using Velbetro.Shop.MobileApp;
 using Velbetro.Shop.MobileApp.Helpers;
 using Velbetro.Shop.MobileApp.Localizations;
@@ -36,7 +33,7 @@ namespace Velbetro.Shop.Tests.MobileApp
             screen.Do("type", "[entry] Password", "rahasia9");
             screen.Do("type", "[entry] Confirm password", "rahasia9");
             screen.Do("tap", "[button] Next");
-            var form = (RegisterViewModel)AppSession.ShownPage.BindingContext;
+            var form = AppSession.ShownViewModel<RegisterViewModel>();
             Assert.True(UiLoop.RunUntil(() => form.AllCompany.Count > 0 && form.OrgUnitViewModels.Count > 0, AppSession.Timeout));
             screen.Execute("show");
             return form;
@@ -49,45 +46,27 @@ namespace Velbetro.Shop.Tests.MobileApp
             return DialogHost.Current.Message;
         }
 
-        private static void SignIn(TextScreen screen, string userName, string password)
-        {
-            screen.Do("type", "[entry] User name", userName);
-            screen.Do("type", "[entry] Password", password);
-            screen.Do("tap", "[button] Log in");
-            Assert.True(UiLoop.RunUntil(() => App.Instance.LoginStatus == LoginStatus.SignedIn, AppSession.Timeout));
-        }
-
         [Fact]
         public void Register_AddsAShopThatLogsIn()
         {
-            var photo = Path.Combine(Path.GetTempPath(), $"velbetro-photo-{Guid.NewGuid():N}.jpg");
-            File.WriteAllBytes(photo, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 });
-            Environment.SetEnvironmentVariable("VELBETRO_PHOTO", photo);
-            try
-            {
-                var screen = AppSession.Start(_server);
-                var form = OpenRegisterForm(screen, "081377700011");
-                screen.Do("type", "[entry] Shop name", "Toko Maju Jaya");
-                screen.Do("pick", "[picker] Department", "Warung");
-                screen.Do("type", "[entry] Province", "DKI Jakarta");
-                screen.Do("type", "[entry] City", "Jakarta Pusat");
-                UiLoop.Run(() => form.SelectEshopImageCommand.Execute(null));
-                UiLoop.Run(() => form.SelectShopImageCommand.Execute(null));
-                Assert.True(UiLoop.RunUntil(() => form.Eshop.Items.Count == 1 && form.ShopPics.Count == 1, AppSession.Timeout));
+            var screen = AppSession.Start(_server);
+            var form = OpenRegisterForm(screen, "081377700011");
+            screen.Do("type", "[entry] Shop name", "Toko Maju Jaya");
+            screen.Do("pick", "[picker] Department", "Warung");
+            screen.Do("type", "[entry] Province", "DKI Jakarta");
+            screen.Do("type", "[entry] City", "Jakarta Pusat");
+            UiLoop.Run(() => form.SelectEshopImageCommand.Execute(null));
+            UiLoop.Run(() => form.SelectShopImageCommand.Execute(null));
+            Assert.True(UiLoop.RunUntil(() => form.Eshop.Items.Count == 1 && form.ShopPics.Count == 1, AppSession.Timeout));
 
-                Assert.Equal(MobileResources.Shop_RegisterPage_Message_Success, Register(screen));
-                screen.Execute("tap 1");
-                Assert.True(UiLoop.RunUntil(() => AppSession.ShownPage is LoginPage, AppSession.Timeout));
-                SignIn(screen, "081377700011", "rahasia9");
+            Assert.Equal(MobileResources.Shop_RegisterPage_Message_Success, Register(screen));
+            screen.Execute("tap 1");
+            Assert.True(UiLoop.RunUntil(() => AppSession.ShownPage is LoginPage, AppSession.Timeout));
+            screen.LogIn("rahasia9", "081377700011");
+            Assert.True(UiLoop.RunUntil(() => App.Instance.LoginStatus == LoginStatus.SignedIn, AppSession.Timeout));
 
-                var user = PropertyHelper.GetAppUserInfo();
-                Assert.Equal(("081377700011", "Toko Maju Jaya", 2001L), (user.Mobile, user.Nick, user.AgencyId));
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("VELBETRO_PHOTO", null);
-                File.Delete(photo);
-            }
+            var user = PropertyHelper.GetAppUserInfo();
+            Assert.Equal(("081377700011", "Toko Maju Jaya", 2001L), (user.Mobile, user.Nick, user.AgencyId));
         }
 
         [Fact]
@@ -136,11 +115,10 @@ namespace Velbetro.Shop.Tests.MobileApp
         public void RegisterByQrCode_TakesTheSalesmansShopTypeAndAgency()
         {
             var screen = AppSession.Start(_server);
-            screen.Do("tap", "[button] Log in");
-            SignIn(screen, "sales01", "rahasia3");
+            screen.SignIn("rahasia3", "sales01");
             screen.Do("tap", "[tab] Me");
             screen.Do("tap", "[tap] Register QR code");
-            var qrCode = (SalesmanQrcodeViewModel)AppSession.ShownPage.BindingContext;
+            var qrCode = AppSession.ShownViewModel<SalesmanQrcodeViewModel>();
             Assert.True(UiLoop.RunUntil(() => qrCode.DeliveryShopCollection.Count == 2 && qrCode.ShopTypeCollection.Count == 3, AppSession.Timeout));
             screen.Do("pick", "[picker] Shop type", "Minimarket");
             screen.Do("pick", "[picker] Channel", "Toko Kelontong");
@@ -170,7 +148,7 @@ namespace Velbetro.Shop.Tests.MobileApp
             screen.Do("type", "[entry] Confirm password", "rahasia9");
             screen.Do("tap", "[button] Next");
 
-            var form = (RegisterViewModel)AppSession.ShownPage.BindingContext;
+            var form = AppSession.ShownViewModel<RegisterViewModel>();
             Assert.True(UiLoop.RunUntil(() => form.SelectedCompany != null && form.SelectedOrgUnit?.Value == "Minimarket", AppSession.Timeout));
             Assert.Equal((1003L, 2001L, 5001L), (form.ScanCodeRegisterModel.SalesmanId, form.SelectedCompany.AgencyId, form.SelectedOutletBroker.Block.DeliveryShopId));
         }
@@ -179,13 +157,7 @@ namespace Velbetro.Shop.Tests.MobileApp
         public void ResetPassword_WithTheSmsCodeTheServerSent()
         {
             var screen = AppSession.Start(_server);
-            screen.Do("tap", "[button] Log in");
-            screen.Do("tap", "[button] Forgot password?");
-            screen.Do("type", "[entry] Please enter the user name", "warung02");
-            screen.Do("type", "[entry] Mobile number", "082134567890");
-            screen.Do("tap", "[button] Get code");
-            Assert.True(UiLoop.RunUntil(() => _server.Server.Store.SentSms.Any(s => s.Mobile == "082134567890"), AppSession.Timeout));
-            var sms = _server.Server.Store.SentSms.Last(s => s.Mobile == "082134567890");
+            var sms = screen.RequestResetCode(_server, "warung02", "082134567890");
             Assert.Contains(sms.Code, sms.Text);
             screen.Do("type", "[entry] New password:", "ganti123");
             screen.Do("type", "[entry] New password again", "ganti123");
@@ -201,18 +173,18 @@ namespace Velbetro.Shop.Tests.MobileApp
             Assert.Equal(MobileResources.ResetPasswordOk, DialogHost.Current.Message);
             screen.Execute("tap 1");
             Assert.True(UiLoop.RunUntil(() => AppSession.ShownPage is LoginPage, AppSession.Timeout));
-            SignIn(screen, "warung02", "ganti123");
+            screen.LogIn("ganti123", "warung02");
+            Assert.True(UiLoop.RunUntil(() => App.Instance.LoginStatus == LoginStatus.SignedIn, AppSession.Timeout));
         }
 
         [Fact]
         public void ChangePassword_FromTheCentre()
         {
             var screen = AppSession.Start(_server);
-            screen.Do("tap", "[button] Log in");
-            SignIn(screen, "agen01", "rahasia4");
+            screen.SignIn("rahasia4", "agen01");
             screen.Do("tap", "[tab] Me");
             screen.Do("tap", "[tap] Change password");
-            var change = (ChangePasswordViewModel)AppSession.ShownPage.BindingContext;
+            var change = AppSession.ShownViewModel<ChangePasswordViewModel>();
             Assert.True(UiLoop.RunUntil(() => change.UserName == "agen01", AppSession.Timeout));
             screen.Do("type", "[entry] Current password", "rahasia4");
             screen.Do("type", "[entry] New password:", "ganti456");

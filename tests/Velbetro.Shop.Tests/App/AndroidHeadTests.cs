@@ -34,13 +34,15 @@ namespace Velbetro.Shop.Tests.MobileApp
         }
 
         [Fact]
-        public void Launch_SplashStartsMainActivity_WhichShowsTheTabHost()
+        public void Launch_SplashStartsMainActivity_WhichShowsTheTabHost_WithTheHomeShelf()
         {
             AppSession.Start(_server);
 
             Assert.IsType<MainActivity>(Assert.Single(Phone.Activities));
             Assert.Same(App.Root, Application.Current.MainPage);
-            Assert.Equal(4, App.Root.Children.Count);
+            Assert.Equal(new[] { typeof(HomePage), typeof(CategoryPage), typeof(CartPage), typeof(CenterPage) },
+                App.Root.Children.Select(tab => tab.RootPage.GetType()));
+            Assert.Contains("/Shelf/ShowGroupProduct?groupId=10", AppSession.ViewModelOfTab<HomeViewModel>(0).Html);
         }
 
         [Theory]
@@ -79,13 +81,7 @@ namespace Velbetro.Shop.Tests.MobileApp
         public void ResetPassword_AnSmsWithTheCode_FillsTheCodeField_OnlyOnce()
         {
             var screen = AppSession.Start(_server);
-            screen.Do("tap", "[button] Log in");
-            screen.Do("tap", "[button] Forgot password?");
-            screen.Do("type", "[entry] Please enter the user name", "toko01");
-            screen.Do("type", "[entry] Mobile number", "081298765432");
-            screen.Do("tap", "[button] Get code");
-            Assert.True(UiLoop.RunUntil(() => _server.Server.Store.SentSms.Any(s => s.Mobile == "081298765432"), AppSession.Timeout));
-            var sms = _server.Server.Store.SentSms.Last(s => s.Mobile == "081298765432");
+            var sms = screen.RequestResetCode(_server, "toko01", "081298765432");
 
             Phone.ReceiveSms("VELBETRO", sms.Text);
             screen.Execute("show");

@@ -5,34 +5,11 @@ using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.MobileApp.Seedwork;
 using Velbetro.Shop.MobileApp.ViewModels;
 using Velbetro.Shop.MobileApp.Views;
-using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
 
 namespace Velbetro.Shop.Tests.MobileApp
 {
-    [Collection(AppCollection.Name)]
-    public class AppTests
-    {
-        private readonly AppServer _server;
-
-        public AppTests(AppServer server)
-        {
-            _server = server;
-        }
-
-        [Fact]
-        public void Start_ReachesTheTabHost_WithTheHomeShelf()
-        {
-            AppSession.Start(_server);
-
-            Assert.Same(App.Root, Application.Current.MainPage);
-            Assert.Equal(new[] { typeof(HomePage), typeof(CategoryPage), typeof(CartPage), typeof(CenterPage) },
-                App.Root.Children.Select(tab => tab.RootPage.GetType()));
-            Assert.Contains("/Shelf/ShowGroupProduct?groupId=10", AppSession.ViewModelOfTab<HomeViewModel>(0).Html);
-        }
-    }
-
     [Collection(AppCollection.Name)]
     public class LoginViewModelTests
     {
@@ -72,25 +49,6 @@ namespace Velbetro.Shop.Tests.MobileApp
             Assert.Equal("Wrong user name or password.", DialogHost.Current?.Message);
             Assert.IsType<LoginPage>(AppSession.ShownPage);
             Assert.NotEqual(LoginStatus.SignedIn, App.Instance.LoginStatus);
-        }
-    }
-
-    [Collection(AppCollection.Name)]
-    public class HomePageTests
-    {
-        private readonly AppServer _server;
-
-        public HomePageTests(AppServer server)
-        {
-            _server = server;
-        }
-
-        [Fact]
-        public void ShelfLink_OpensItsPage()
-        {
-            AppSession.Start(_server).Do("tap", "[link] Minuman");
-
-            Assert.Equal("Minuman", Assert.IsType<GroupProductPage>(AppSession.ShownPage).Title);
         }
     }
 

@@ -1,15 +1,11 @@
 using System.Linq;
-using ValleLia.Api.Client;
-using ValleLia.Mobile.Forms;
 using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
-using Velbetro.Shop.MobileApp;
 using Velbetro.Shop.MobileApp.Extensions;
 using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.MobileApp.Request.Cart;
 using Velbetro.Shop.MobileApp.Request.Voucher;
 using Velbetro.Shop.MobileApp.ViewModels;
 using Velbetro.Shop.MobileApp.Views;
-using Velbetro.Shop.Tests.Requests;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
@@ -35,9 +31,6 @@ namespace Velbetro.Shop.Tests.MobileApp
             _server = server;
         }
 
-        private static void Send<TResponse>(IClientRequest<TResponse> request) where TResponse : ClientResponse =>
-            ShopServerFixture.SendAsync(ApplicationManager.Current.GetClient<AppClient>(), request).GetAwaiter().GetResult();
-
         /// <summary>
         /// Puts a Kopi carton in the cart, checks its line alone and confirms it as an order; gives the cart's total
         /// of the line and the order once loaded.
@@ -46,7 +39,7 @@ namespace Velbetro.Shop.Tests.MobileApp
         {
             var products = new AddProductToCar();
             products.AddProductToCarDetails.Add(new AddProductToCarDetail { ProductId = KopiProductId, SkuId = KopiCartonSkuId, Count = 1 });
-            Send(new AddProductsToCarRequest(products));
+            AppSession.Send(new AddProductsToCarRequest(products));
             screen.Do("tap", "[tab] Cart");
             var cart = AppSession.ViewModelOfTab<CartViewModel>(2);
             Assert.True(UiLoop.RunUntil(() => cart.CartGroups.SelectMany(group => group).Any(l => l.SkuId == KopiCartonSkuId), AppSession.Timeout));
@@ -106,7 +99,7 @@ namespace Velbetro.Shop.Tests.MobileApp
         public void VoucherChosen_LowersTheOrdersTotal()
         {
             var screen = AppSession.Start(_server).SignIn();
-            Send(new CreateVoucherAwardRequest(new VoucherAwardParameter { VoucherId = KopiVoucherId }));
+            AppSession.Send(new CreateVoucherAwardRequest(new VoucherAwardParameter { VoucherId = KopiVoucherId }));
             var (_, order) = PlaceOrder(screen);
             var total = order.TotalPrice;
 
@@ -125,7 +118,7 @@ namespace Velbetro.Shop.Tests.MobileApp
         public void VoucherBelowItsLeastAmount_CannotBeChosen_AndTheServerRefusesIt()
         {
             var screen = AppSession.Start(_server).SignIn();
-            Send(new CreateVoucherAwardRequest(new VoucherAwardParameter { VoucherId = ShopVoucherId }));
+            AppSession.Send(new CreateVoucherAwardRequest(new VoucherAwardParameter { VoucherId = ShopVoucherId }));
             var (_, order) = PlaceOrder(screen);
             var total = order.TotalPrice;
 
@@ -197,7 +190,7 @@ namespace Velbetro.Shop.Tests.MobileApp
             screen.Do("tap", "[button] Pay");
 
             var invoicePage = Assert.IsType<XenditInvoicesPage>(AppSession.ShownPage);
-            var invoice = (XenditInvoiceViewModel)invoicePage.BindingContext;
+            var invoice = AppSession.ShownViewModel<XenditInvoiceViewModel>();
             Assert.True(UiLoop.RunUntil(() => invoice.Trade != null && !invoice.IsBusy, AppSession.Timeout));
             Assert.Contains("Status: UNPAID", screen.Render());
             Assert.Equal((1, "PENDING"), (invoice.Trade.Trade.TradeStatus, invoice.Trade.Trade.XenditInvoiceStatusName));

@@ -24,9 +24,9 @@ namespace Velbetro.Shop.Tests.MobileApp
             var screen = AppSession.Start(_server).SignIn();
             screen.Do("tap", "[tab] Me");
             screen.Do("tap", $"[tap] {MobileResources.DealerComplain}");
-            var list = (DealerComplainListViewModel)AppSession.ShownPage.BindingContext;
+            var list = AppSession.ShownViewModel<DealerComplainListViewModel>();
             screen.Do("tap", $"[toolbar] {MobileResources.New}");
-            var create = (DealerComplainCreateViewModel)AppSession.ShownPage.BindingContext;
+            var create = AppSession.ShownViewModel<DealerComplainCreateViewModel>();
 
             screen.Do("tap", $"[button] {MobileResources.Submit}");
             Assert.Contains(MobileResources.EmptyInvalidTip, screen.Execute("show"));

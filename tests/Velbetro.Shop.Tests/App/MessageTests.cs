@@ -24,7 +24,7 @@ namespace Velbetro.Shop.Tests.MobileApp
             var screen = AppSession.Start(_server).SignIn();
             screen.Do("tap", "[tab] Me");
             screen.Do("tap", $"[tap] {MobileResources.Notice}");
-            var notices = (NoticeListViewModel)AppSession.ShownPage.BindingContext;
+            var notices = AppSession.ShownViewModel<NoticeListViewModel>();
             Assert.True(UiLoop.RunUntil(() => notices.Notices.Count == 3, AppSession.Timeout));
             Assert.Equal(2, notices.Notices.Count(n => n.IsNew));
 
@@ -49,7 +49,7 @@ namespace Velbetro.Shop.Tests.MobileApp
 
             UiLoop.Run(() => { _ = App.Instance.GotoNotificationPageCommand(); });
             Assert.IsType<NotificationListPage>(AppSession.ShownPage);
-            var messages = (NotificationListViewModel)AppSession.ShownPage.BindingContext;
+            var messages = AppSession.ShownViewModel<NotificationListViewModel>();
             Assert.True(UiLoop.RunUntil(() => messages.Notices.Count == 3 && !messages.IsBusy, AppSession.Timeout));
             Assert.Equal(new long[] { 5003, 5004, 5006 }, messages.Notices.Select(n => n.TradeId));
             Assert.Equal(new[] { true, true, false }, messages.Notices.Select(n => n.IsDelivery));
@@ -57,7 +57,7 @@ namespace Velbetro.Shop.Tests.MobileApp
 
             screen.Execute("show");
             screen.Do("tap", "[Order ID: 5004]");
-            var order = (TradeDetailViewModel)AppSession.ShownPage.BindingContext;
+            var order = AppSession.ShownViewModel<TradeDetailViewModel>();
             Assert.True(UiLoop.RunUntil(() => order.Trade != null, AppSession.Timeout));
             Assert.Equal(5004, order.Trade.Trade.Id);
         }

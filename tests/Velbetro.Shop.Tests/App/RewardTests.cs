@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Velbetro.Shop.Mall.ExchangeData.Enums;
 using Velbetro.Shop.Mobile.ExchangeData.Filters;
 using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.MobileApp.ViewModels;
@@ -28,7 +27,7 @@ namespace Velbetro.Shop.Tests.MobileApp
             var screen = AppSession.Start(server).SignIn();
             screen.Do("tap", "[tab] Me");
             screen.Do("tap", MobileResources.CenterPage_MenuText_PurchaseReward);
-            var rewards = (RewardViewModel)AppSession.ShownPage.BindingContext;
+            var rewards = AppSession.ShownViewModel<RewardViewModel>();
             Assert.True(UiLoop.RunUntil(() => rewards.CountInfo != null && rewards.RewardCollection.Count == rewards.TotalRewardCount, AppSession.Timeout));
             return (screen, rewards);
         }
@@ -62,7 +61,7 @@ namespace Velbetro.Shop.Tests.MobileApp
             Assert.True(UiLoop.RunUntil(() => rewards.RewardCollection.Any(r => r.FinishText == MobileResources.AccumulationCustomerStatus_Finish), AppSession.Timeout));
             screen.Execute("show");
             screen.Do("tap", "[row] Hadiah Belanja Minuman | 09/11/2026");
-            var detail = (RewardDetailViewModel)AppSession.ShownPage.BindingContext;
+            var detail = AppSession.ShownViewModel<RewardDetailViewModel>();
             Assert.True(UiLoop.RunUntil(() => detail.Rules.Count == 2, AppSession.Timeout));
 
             Assert.Equal(130500m, detail.AnalysisInfo.AccumulationPrice);
@@ -71,7 +70,7 @@ namespace Velbetro.Shop.Tests.MobileApp
             Assert.Equal(MobileResources.RewardEnd, detail.AccumulationGiftRemainDaysTip);
             Assert.Contains("Teh Sariwangi Celup Kotak 25 kantong", screen.Execute("show"));
             screen.Do("tap", $"[button] {MobileResources.RewardDetailPage_ButtonText_GiftTrade}");
-            var order = (TradeDetailViewModel)AppSession.ShownPage.BindingContext;
+            var order = AppSession.ShownViewModel<TradeDetailViewModel>();
             Assert.True(UiLoop.RunUntil(() => order.Trade != null, AppSession.Timeout));
             Assert.Equal(5013, order.Trade.Trade.Id);
         }
@@ -82,7 +81,7 @@ namespace Velbetro.Shop.Tests.MobileApp
             var screen = AppSession.Start(_server).SignIn();
             screen.Do("tap", "[tab] Me");
             screen.Do("tap", $"[tap] {MobileResources.Points}");
-            var points = (PointViewModel)AppSession.ShownPage.BindingContext;
+            var points = AppSession.ShownViewModel<PointViewModel>();
             Assert.True(UiLoop.RunUntil(() => points.PointCollection.Count == 5 && !points.IsBusy, AppSession.Timeout));
             Assert.Equal((1250, 1600), (points.AvailablePoint, points.TotalPoint));
 

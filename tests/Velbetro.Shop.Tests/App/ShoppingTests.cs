@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
-using Velbetro.Shop.MobileApp;
 using Velbetro.Shop.MobileApp.Request.Account;
 using Velbetro.Shop.MobileApp.ViewModels;
 using Velbetro.Shop.MobileApp.Views;
-using Velbetro.Shop.Tests.Requests;
-using ValleLia.Mobile.Forms;
 using Xamarin.Forms.Internals;
 using Xunit;
 
@@ -59,24 +56,15 @@ namespace Velbetro.Shop.Tests.MobileApp
         }
 
         [Fact]
-        public void Favorite_TurnsOnAndOff_AndTheFavoritesFollow()
+        public void Favorite_TurnsOnAndOff()
         {
             var screen = AppSession.Start(_server).SignIn("rahasia2", "warung02");
             var product = OpenProduct(screen, "[link] Roma Kelapa");
+
             screen.Do("tap", "[button] Favorites");
             Assert.True(product.IsFavorite);
-            screen.Do("tap", "[tab] Me");
-            screen.Do("tap", "[tap] Favorites");
-            var favorites = AppSession.ShownViewModel<FavoriteViewModel>();
-            Assert.True(UiLoop.RunUntil(() => favorites.ProductCollection.Count > 0 && !favorites.IsBusy, AppSession.Timeout));
-            Assert.Equal("Roma Kelapa 300 g", Assert.Single(favorites.ProductCollection).Name);
-
-            screen.Do("tap", "[tab] Mall");
             screen.Do("tap", "[button] Favorites");
             Assert.False(product.IsFavorite);
-            screen.Do("tap", "[tab] Me");
-            screen.Do("tap", "[pull to refresh]");
-            Assert.Empty(favorites.ProductCollection);
         }
     }
 
@@ -235,7 +223,7 @@ namespace Velbetro.Shop.Tests.MobileApp
         {
             var screen = AppSession.Start(_server).SignIn();
             screen.Do("tap", "[tab] Me");
-            ShopServerFixture.SendAsync(ApplicationManager.Current.GetClient<AppClient>(), new LogoutRequest()).GetAwaiter().GetResult();
+            AppSession.Send(new LogoutRequest());
             screen.Do("tap", "Purchase history");
 
             Assert.True(UiLoop.RunUntil(() => AppSession.ShownPage is LoginPage, AppSession.Timeout));

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
@@ -25,12 +23,12 @@ namespace Velbetro.Shop.Tests.MobileApp
         }
 
         /// <summary>
-        /// Signs in and opens my orders on the tab of the filter, as the Android head does; gives the list once loaded.
+        /// Opens my orders on the tab of the filter, as the Android head does; gives the list once loaded.
         /// </summary>
         private TradeListViewModel OpenOrders(TextScreen screen, string filter)
         {
             UiLoop.Run(() => { _ = App.Instance.GotoOrderPageCommand(filter); });
-            var list = (TradeListViewModel)AppSession.ShownPage.BindingContext;
+            var list = AppSession.ShownViewModel<TradeListViewModel>();
             Assert.True(UiLoop.RunUntil(() => list.ShowFooter && list.TradeCollection.Count > 0, AppSession.Timeout));
             screen.Execute("show");
             return list;
@@ -43,7 +41,7 @@ namespace Velbetro.Shop.Tests.MobileApp
         {
             var line = screen.Render().Split('\n').First(l => l.Contains("[tap]") && l.Contains($"{list.TradeCollection[0].Trade.Id:D8}"));
             screen.Execute($"tap {Regex.Match(line, @"\d+").Value}");
-            var detail = (TradeDetailViewModel)AppSession.ShownPage.BindingContext;
+            var detail = AppSession.ShownViewModel<TradeDetailViewModel>();
             Assert.True(UiLoop.RunUntil(() => detail.Trade != null && !detail.IsBusy, AppSession.Timeout));
             screen.Execute("show");
             return detail;
@@ -55,7 +53,7 @@ namespace Velbetro.Shop.Tests.MobileApp
             var screen = AppSession.Start(_server).SignIn();
             screen.Do("tap", "[tab] Me");
             screen.Do("tap", "[tap] My orders");
-            var list = (TradeListViewModel)AppSession.ShownPage.BindingContext;
+            var list = AppSession.ShownViewModel<TradeListViewModel>();
             Assert.True(UiLoop.RunUntil(() => list.ShowFooter && list.TradeCollection.Count == 10, AppSession.Timeout));
             var firstPage = list.TradeCollection.Select(t => t.Trade.Id).ToList();
 
@@ -112,34 +110,23 @@ namespace Velbetro.Shop.Tests.MobileApp
         [Fact]
         public void Evaluate_WithStarsTextAndPhoto_IsSubmitted()
         {
-            var photo = Path.Combine(Path.GetTempPath(), $"velbetro-photo-{Guid.NewGuid():N}.jpg");
-            File.WriteAllBytes(photo, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 });
-            Environment.SetEnvironmentVariable("VELBETRO_PHOTO", photo);
-            try
-            {
-                var screen = AppSession.Start(_server).SignIn();
-                var list = OpenOrders(screen, "TradeSuccess");
-                var tradeId = list.TradeCollection.First(t => t.Trade.EvaluationStatus == 1).Trade.Id;
-                screen.Do("tap", "[button] Review");
-                var evaluation = (TradeEvaluationViewModel)AppSession.ShownPage.BindingContext;
-                Assert.True(UiLoop.RunUntil(() => evaluation.Trade != null, AppSession.Timeout));
+            var screen = AppSession.Start(_server).SignIn();
+            var list = OpenOrders(screen, "TradeSuccess");
+            var tradeId = list.TradeCollection.First(t => t.Trade.EvaluationStatus == 1).Trade.Id;
+            screen.Do("tap", "[button] Review");
+            var evaluation = AppSession.ShownViewModel<TradeEvaluationViewModel>();
+            Assert.True(UiLoop.RunUntil(() => evaluation.Trade != null, AppSession.Timeout));
 
-                UiLoop.Run(() => evaluation.RatingCommand.Execute("4"));
-                screen.Do("type", "Write your review", "Barang sampai dengan baik");
-                screen.Do("tap", "[tap] +");
-                screen.Do("tap", MobileResources.SelectPhtoto);
-                Assert.Single(evaluation.Images);
-                screen.Do("tap", "[button] Submit review");
+            UiLoop.Run(() => evaluation.RatingCommand.Execute("4"));
+            screen.Do("type", "Write your review", "Barang sampai dengan baik");
+            screen.Do("tap", "[tap] +");
+            screen.Do("tap", MobileResources.SelectPhtoto);
+            Assert.Single(evaluation.Images);
+            screen.Do("tap", "[button] Submit review");
 
-                Assert.Equal(MobileResources.TradeEvaluationPage_SubmitSuccess, DialogHost.Current?.Message);
-                screen.Do("tap", "OK");
-                Assert.True(UiLoop.RunUntil(() => list.TradeCollection.Any(t => t.Trade.Id == tradeId && t.Trade.EvaluationStatus == 2), AppSession.Timeout));
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("VELBETRO_PHOTO", null);
-                File.Delete(photo);
-            }
+            Assert.Equal(MobileResources.TradeEvaluationPage_SubmitSuccess, DialogHost.Current?.Message);
+            screen.Do("tap", "OK");
+            Assert.True(UiLoop.RunUntil(() => list.TradeCollection.Any(t => t.Trade.Id == tradeId && t.Trade.EvaluationStatus == 2), AppSession.Timeout));
         }
 
         [Fact]
@@ -148,7 +135,7 @@ namespace Velbetro.Shop.Tests.MobileApp
             var screen = AppSession.Start(_server).SignIn();
             OpenOrders(screen, "TradeSuccess");
             screen.Do("tap", "[button] Review");
-            Assert.True(UiLoop.RunUntil(() => ((TradeEvaluationViewModel)AppSession.ShownPage.BindingContext).Trade != null, AppSession.Timeout));
+            Assert.True(UiLoop.RunUntil(() => AppSession.ShownViewModel<TradeEvaluationViewModel>().Trade != null, AppSession.Timeout));
 
             screen.Do("tap", "[button] Submit review");
 
@@ -193,7 +180,7 @@ namespace Velbetro.Shop.Tests.MobileApp
         {
             var screen = AppSession.Start(_server).SignIn();
             UiLoop.Run(() => { _ = NavigationHandler.PushAsync(new TradeDetailPage(5010)); });
-            var detail = (TradeDetailViewModel)AppSession.ShownPage.BindingContext;
+            var detail = AppSession.ShownViewModel<TradeDetailViewModel>();
             Assert.True(UiLoop.RunUntil(() => detail.Trade != null && !detail.IsBusy, AppSession.Timeout));
 
             UiLoop.Run(() => detail.ConfirmReceiveCommand.Execute(null));

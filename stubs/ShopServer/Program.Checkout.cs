@@ -3,10 +3,10 @@
 // it), of Xendit's invoice pages and the check of their payment, of the customer's address book, and of the agency's
 // bank accounts and credit periods. The rules are the Store's (Store.Checkout.cs).
 using System;
-using System.Collections.Generic;
 using System.Net;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
+using ValleLia.Data;
 using Velbetro.Shop.Base.Models;
 using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
@@ -40,18 +40,10 @@ namespace ShopServer
             MapForCustomer<TradeExpandUpdateModel>(app, store, "/BuyerTrade/UpdateDeliveryPriceByAddress", (customer, model) =>
                 Answer(store.UpdateDeliveryPrice(customer, model), Ok));
             MapForCustomer<SubmitTradeModel>(app, store, "/BuyerTrade/SubmitTrade", (http, customer, model) =>
-            {
-                var (invoiceId, error) = store.SubmitTrade(customer, model, DateTime.Now);
-                return Ok(new CommonResult<SubmitTradeResult>
-                {
-                    IsSuccess = error == null,
-                    Message = error,
-                    Data = error == null ? new SubmitTradeResult { TradeId = model.TradeId, XenditInvoicesURL = invoiceId == null ? null : InvoiceUrl(http, invoiceId) } : null
-                });
-            });
+                InvoiceAnswer(http, model, store.SubmitTrade(customer, model, DateTime.Now)));
             MapForCustomer<long>(app, store, "/BuyerTrade/CheckProceedPayment", (customer, tradeId) =>
             {
-                var trade = store.CheckPayment(customer, tradeId);
+                var trade = store.GetTradeDetail(customer, tradeId);
                 return trade == null ? Fail("400", "The order does not exist.") : Ok(trade);
             });
             // Xendit's invoice page, as the app's web view shows it.
@@ -62,8 +54,8 @@ namespace ShopServer
                 {
                     return Results.NotFound();
                 }
-                var status = trade.Trade.XenditInvoiceStatusName == "PAID" ? "PAID" : "UNPAID";
-                var amount = (trade.Trade.TradeExpand.TotalPrice + trade.Trade.TradeExpand.AdditionalFee).ToString("C0", System.Globalization.CultureInfo.GetCultureInfo("id-ID"));
+                var status = trade.Trade.XenditInvoiceStatusName == Store.InvoicePaid ? Store.InvoicePaid : "UNPAID";
+                var amount = Store.Money(trade.Trade.TradeExpand.TotalPrice + trade.Trade.TradeExpand.AdditionalFee);
                 var html = $"<html><body><h1>Xendit invoice</h1><p>Order {trade.Trade.Id:D8}</p><p>Amount: {WebUtility.HtmlEncode(amount)}</p>"
                     + $"<p>Status: {status}</p><a href=\"{InvoiceUrl(http, id)}\">Refresh</a></body></html>";
                 return Results.Content(html, "text/html");
@@ -83,6 +75,16 @@ namespace ShopServer
                 return period == null ? Fail("400", "The credit period does not exist.") : Ok(period);
             });
         }
+
+        /// <summary>
+        /// The answer to an order submitted or paid again: its invoice's page, if any, or why it cannot.
+        /// </summary>
+        private static JsonData InvoiceAnswer(HttpContext http, SubmitTradeModel model, (string InvoiceId, string Error) invoice) => Ok(new CommonResult<SubmitTradeResult>
+        {
+            IsSuccess = invoice.Error == null,
+            Message = invoice.Error,
+            Data = invoice.Error == null ? new SubmitTradeResult { TradeId = model.TradeId, XenditInvoicesURL = invoice.InvoiceId == null ? null : InvoiceUrl(http, invoice.InvoiceId) } : null
+        });
 
         private static string InvoiceUrl(HttpContext http, string invoiceId) => $"{http.Request.Scheme}://{http.Request.Host}/xendit/invoices/{invoiceId}";
     }

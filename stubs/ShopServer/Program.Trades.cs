@@ -4,9 +4,7 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.AspNetCore.Builder;
-using Velbetro.Shop.Base.Models;
 using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
-using Velbetro.Shop.Mall.ExchangeData.Models.Results;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data;
 using Velbetro.Shop.Mobile.ExchangeData.User;
 using Velbetro.Shop.Transportation.ExchangeData.Models.Parameters;
@@ -19,7 +17,7 @@ namespace ShopServer
         {
             MapForCustomer<TradeListQuery>(app, store, "/BuyerTrade/TradeList", (customer, _) => Ok(store.GetTradeCounts(customer)));
             MapForCustomer<TradeListQuery>(app, store, "/BuyerTrade/TradeListAjax", (customer, query) =>
-                Ok(store.GetTrades(customer, query ?? new TradeListQuery { TradeStatus = -100 })));
+                Ok(store.GetTrades(customer, query ?? new TradeListQuery { TradeStatus = Store.AllTradeStatuses })));
             MapForCustomer<TradeModel>(app, store, "/BuyerTrade/TradeDetail", (customer, model) =>
             {
                 var trade = store.GetTradeDetail(customer, model?.TradeId ?? 0);
@@ -30,17 +28,9 @@ namespace ShopServer
                 Answer(store.CloseTrade(customer, model?.TradeId ?? 0, DateTime.Now), Ok));
             MapForCustomer<long>(app, store, "/BuyerTrade/CompleteBuyerTrade", (customer, tradeId) =>
                 Answer(store.CompleteTrade(customer, tradeId, DateTime.Now), Ok));
-            // The invoice is Xendit's (a billing service): the stand-in makes one and never marks it paid.
+            // The invoice is Xendit's (a billing service): the stand-in makes one; only a test's own call (Store.PayInvoice) marks it paid.
             MapForCustomer<SubmitTradeModel>(app, store, "/BuyerTrade/TradeRePayXenditInvoice", (http, customer, model) =>
-            {
-                var (invoiceId, error) = store.CreateRepayInvoice(customer, model?.TradeId ?? 0);
-                return Ok(new CommonResult<SubmitTradeResult>
-                {
-                    IsSuccess = error == null,
-                    Message = error,
-                    Data = error == null ? new SubmitTradeResult { TradeId = model.TradeId, XenditInvoicesURL = $"{http.Request.Scheme}://{http.Request.Host}/xendit/invoices/{invoiceId}" } : null
-                });
-            });
+                InvoiceAnswer(http, model, store.CreateRepayInvoice(customer, model?.TradeId ?? 0)));
             MapForCustomer<long>(app, store, "/BuyerTrade/TradeInMap", (customer, tradeId) =>
             {
                 var (position, error) = store.GetTradePosition(customer, tradeId);

@@ -8,11 +8,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Velbetro.Shop.Base.Models;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
 using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
 using Velbetro.Shop.Mobile.ExchangeData.Mall.Data;
+using Velbetro.Shop.User.ExchangeData.Enums;
 using Velbetro.Shop.User.ExchangeData.Models.Parameters;
 using Velbetro.Shop.User.ExchangeData.Models.Results;
 
@@ -80,7 +80,7 @@ namespace ShopServer
 
     public partial class Store
     {
-        private const string InvoicePaid = "PAID";
+        internal const string InvoicePaid = "PAID";
         private const string InvoicePending = "PENDING";
 
         public List<CustomerAddress> CustomerAddresses { get; set; } = new List<CustomerAddress>();
@@ -141,7 +141,7 @@ namespace ShopServer
                 {
                     return (0, "The flash sale of the product is not on.");
                 }
-                var tooMany = details.FirstOrDefault(d => d.Count < 1 || d.Count > Math.Min(GetFlashSaleProduct(d.SkuId).RemainQuantity, GetFlashSaleProduct(d.SkuId).LimitPerCustomer));
+                var tooMany = details.Where((d, i) => d.Count < 1 || d.Count > Math.Min(sales[i].RemainQuantity, sales[i].LimitPerCustomer)).FirstOrDefault();
                 if (tooMany != null)
                 {
                     return (0, $"{FindSku(tooMany.SkuId).Sku.Name}: that many cannot be bought in the flash sale.");
@@ -204,22 +204,23 @@ namespace ShopServer
         /// <summary>
         /// Submits the order being confirmed: its receiver, memo and voucher (used now), and how it is paid. Cash on
         /// delivery and terms of payment (to one of the agency's bank accounts) send it to be delivered; bank transfer
-        /// and Xendit leave it awaiting payment, Xendit with a new invoice; points are taken at once. Each way only as
-        /// the customer may pay. Gives the invoice's id, if any, or why it cannot.
+        /// and Xendit leave it awaiting payment, Xendit with a new invoice; points are taken at once (a movement spent).
+        /// Each way only as the customer may pay. Gives the invoice's id, if any, or why it cannot.
         /// </summary>
         public (string InvoiceId, string Error) SubmitTrade(Customer customer, SubmitTradeModel model, DateTime now)
         {
             string invoiceId = null;
             var error = ChangeStatus(customer, model?.TradeId ?? 0, StatusBeingConfirmed, trade =>
             {
-                var price = GetTradeAndOrders(trade).Trade.TradeExpand.TotalPrice;
+                var tradeAndOrders = GetTradeAndOrders(trade);
+                var price = tradeAndOrders.Trade.TradeExpand.TotalPrice;
                 var voucher = model.CouponId > 0 ? FindUsableVoucher(customer, model.CouponId, price, now) : null;
                 if (model.CouponId > 0 && voucher == null)
                 {
                     return "The voucher cannot be used for this order.";
                 }
                 var bankAccount = AgencyBankAccounts.FirstOrDefault(a => a.Id == model.BankInfoId && a.AgencyId == trade.AgencyId);
-                var points = GetTradeAndOrders(trade).TotalUsedCredits;
+                var points = tradeAndOrders.TotalUsedCredits;
                 if (trade.SellType == 1)
                 {
                     if (customer.Credit < points)
@@ -227,6 +228,7 @@ namespace ShopServer
                         return "Not enough points.";
                     }
                     customer.Credit -= points;
+                    CreditMovements.Add(new CreditMovement { CustomerId = customer.Id, Type = ECreditType.Deduction, Credit = points, Memo = $"Penukaran poin pesanan {trade.Id:D8}", CreateTime = now });
                     trade.Status = StatusWaitForDeliver;
                 }
                 else if (model.IsCOD)
@@ -257,7 +259,7 @@ namespace ShopServer
                         return customer.IsNonTop ? "Please choose a payment channel." : "This way of payment is not allowed.";
                     }
                     trade.AdditionalFee = fee.Fee;
-                    trade.XenditInvoiceId = invoiceId = $"inv-{trade.Id}-{Guid.NewGuid():N}";
+                    trade.XenditInvoiceId = invoiceId = NewInvoiceId(trade);
                     trade.Status = StatusWaitPay;
                 }
                 if (voucher != null)
@@ -278,11 +280,6 @@ namespace ShopServer
             });
             return (invoiceId, error);
         }
-
-        /// <summary>
-        /// The customer's order with where its payment stands; null when there is no such order.
-        /// </summary>
-        public TradeAndOrders CheckPayment(Customer customer, long tradeId) => GetTradeDetail(customer, tradeId);
 
         /// <summary>
         /// The invoice and the order it bills, to show the invoice's page: null when there is no such invoice.
@@ -454,5 +451,7 @@ namespace ShopServer
             var voucher = award == null ? null : GetVoucherAward(customer, VoucherReleases.First(r => r.Id == award.VoucherId), now);
             return voucher != null && voucher.AwardStatus == EVoucherAwardStatus.Unused && voucher.UsageStart <= now && price >= voucher.OrderAmount ? voucher : null;
         }
+
+        private static string NewInvoiceId(Trade trade) => $"inv-{trade.Id}-{Guid.NewGuid():N}";
     }
 }

@@ -13,7 +13,6 @@ namespace ShopServer
     {
         public long Id { get; set; }
         public long CustomerId { get; set; }
-        public long AgencyId { get; set; }
         public string Content { get; set; }
         public DateTime CreateTime { get; set; }
         public EComplainProgressStatus Progress { get; set; }
@@ -38,7 +37,6 @@ namespace ShopServer
                 {
                     Id = AgencyComplaints.Select(c => c.Id).DefaultIfEmpty().Max() + 1,
                     CustomerId = customer.Id,
-                    AgencyId = customer.AgencyId,
                     Content = content.Trim(),
                     CreateTime = now,
                     Progress = EComplainProgressStatus.Undone
@@ -54,16 +52,10 @@ namespace ShopServer
         {
             lock (_lock)
             {
-                size = size > 0 ? size : DefaultPageSize;
                 var complaints = AgencyComplaints
                     .Where(c => c.CustomerId == customer.Id && (status == EComplainProgressStatus.All || c.Progress == status))
-                    .OrderByDescending(c => c.CreateTime).ThenByDescending(c => c.Id)
-                    .ToList();
-                return new EntitySet<AgencyComplainResult>
-                {
-                    Entities = complaints.Skip(page * size).Take(size).Select(ToResult).ToList(),
-                    HasNextPage = complaints.Count > (page + 1) * size
-                };
+                    .OrderByDescending(c => c.CreateTime).ThenByDescending(c => c.Id);
+                return GetPage(complaints.Select(ToResult), page, size);
             }
         }
 

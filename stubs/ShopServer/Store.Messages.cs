@@ -84,10 +84,8 @@ namespace ShopServer
         {
             lock (_lock)
             {
-                var size = query.Size > 0 ? query.Size : DefaultPageSize;
-                return PushMessages.Where(m => m.ToUserId == customer.Id && m.BuyerApp == query.BuyerApp)
+                return GetPage(PushMessages.Where(m => m.ToUserId == customer.Id && m.BuyerApp == query.BuyerApp)
                     .OrderByDescending(m => m.CreateTime)
-                    .Skip(query.Page * size).Take(size)
                     .Select(m => new FirebaseMessageResult
                     {
                         Id = m.Id,
@@ -106,8 +104,7 @@ namespace ShopServer
                             Nick = customer.Nick,
                             Name = customer.Name
                         })
-                    })
-                    .ToList();
+                    }), query.Page, query.Size).Entities;
             }
         }
     }

@@ -90,12 +90,10 @@ namespace ShopServer
         {
             lock (_lock)
             {
-                var size = query.Size > 0 ? query.Size : DefaultPageSize;
-                return GetRewardPeriods(customer, now)
+                var periods = GetRewardPeriods(customer, now)
                     .Where(p => p.Status == query.Status)
-                    .Skip(query.Page * size).Take(size)
-                    .Select(p => new AccumulationWithAnalysisResult { Accumulation = ToResult(p.Accumulation), Analysis = p.Analysis })
-                    .ToList();
+                    .Select(p => new AccumulationWithAnalysisResult { Accumulation = ToResult(p.Accumulation), Analysis = p.Analysis });
+                return GetPage(periods, query.Page, query.Size).Entities;
             }
         }
 
@@ -176,12 +174,10 @@ namespace ShopServer
                     .Where(m => m.CustomerId == customer.Id && (query.Type == 0 || m.Type == query.Type))
                     .OrderByDescending(m => m.CreateTime)
                     .ToList();
-                var size = query.Size > 0 ? query.Size : CreditPageSize;
                 result.Type = query.Type;
                 result.TotalRecord = movements.Count;
-                result.Credits = movements.Skip(query.Page * size).Take(size)
-                    .Select(m => new CreditRecordResult { Type = m.Type, Credit = m.Credit, Memo = m.Memo, CreateTime = m.CreateTime, CustomerNick = customer.Nick, CustomerName = customer.Name, CustomerMobile = customer.Mobile })
-                    .ToList();
+                result.Credits = GetPage(movements.Select(m => new CreditRecordResult { Type = m.Type, Credit = m.Credit, Memo = m.Memo, CreateTime = m.CreateTime, CustomerNick = customer.Nick, CustomerName = customer.Name, CustomerMobile = customer.Mobile }),
+                    query.Page, query.Size > 0 ? query.Size : CreditPageSize).Entities;
                 return result;
             }
         }

@@ -14,7 +14,6 @@ namespace ShopServer
     public class VoucherScope
     {
         public long VoucherId { get; set; }
-        public long ProductId { get; set; }
         public long SkuId { get; set; }
         public long GroupId { get; set; }
     }

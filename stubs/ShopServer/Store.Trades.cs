@@ -91,13 +91,12 @@ namespace ShopServer
         public long Id { get; set; }
         public long CustomerId { get; set; }
         public string FileName { get; set; }
-        public byte[] Content { get; set; }
     }
 
     public partial class Store
     {
         private const int TradePageSize = 10;
-        private const int AllTradeStatuses = -100;
+        internal const int AllTradeStatuses = -100;
         private const int StatusBeingConfirmed = -3;
         private const int StatusWaitPay = 1;
         private const int StatusWaitForDeliver = 2;
@@ -153,8 +152,7 @@ namespace ShopServer
                     && (query.TradeId <= 0 || t.Id == query.TradeId)
                     && (string.IsNullOrWhiteSpace(query.ProductName) || t.Lines.Any(l => FindSku(l.SkuId).Product.Name.IndexOf(query.ProductName.Trim(), StringComparison.OrdinalIgnoreCase) >= 0)));
                 trades = query.Sort == "Desc" ? trades.OrderByDescending(t => t.CreateTime).ThenByDescending(t => t.Id) : trades.OrderBy(t => t.CreateTime).ThenBy(t => t.Id);
-                var size = query.Size > 0 ? query.Size : TradePageSize;
-                return trades.Skip(query.Page * size).Take(size).Select(GetTradeAndOrders).ToList();
+                return GetPage(trades.Select(GetTradeAndOrders), query.Page, query.Size > 0 ? query.Size : TradePageSize).Entities;
             }
         }
 
@@ -207,7 +205,7 @@ namespace ShopServer
                 {
                     return "A points order is not paid by invoice.";
                 }
-                trade.XenditInvoiceId = invoiceId = $"inv-{trade.Id}-{Guid.NewGuid():N}";
+                trade.XenditInvoiceId = invoiceId = NewInvoiceId(trade);
                 return null;
             });
             return (invoiceId, error);
@@ -252,16 +250,15 @@ namespace ShopServer
         }
 
         /// <summary>
-        /// Keeps the images (base64) of the customer, or of a visitor (null) who registers; gives their ids, or null when one cannot be read.
+        /// Keeps the names of the images (base64) of the customer, or of a visitor (null) who registers; gives their ids, or null when one cannot be read.
         /// </summary>
         public List<UploadFileResult> UploadImages(Customer customer, List<UploadFileInfo> files)
         {
-            var contents = new List<byte[]>();
             foreach (var file in files ?? new List<UploadFileInfo>())
             {
                 try
                 {
-                    contents.Add(Convert.FromBase64String(file.FileBase64 ?? ""));
+                    Convert.FromBase64String(file.FileBase64 ?? "");
                 }
                 catch (FormatException)
                 {
@@ -270,9 +267,9 @@ namespace ShopServer
             }
             lock (_lock)
             {
-                return files.Select((file, i) =>
+                return files.Select(file =>
                 {
-                    var image = new UploadedImage { Id = UploadedImages.Select(m => m.Id).DefaultIfEmpty().Max() + 1, CustomerId = customer?.Id ?? 0, FileName = file.FileName, Content = contents[i] };
+                    var image = new UploadedImage { Id = UploadedImages.Select(m => m.Id).DefaultIfEmpty().Max() + 1, CustomerId = customer?.Id ?? 0, FileName = file.FileName };
                     UploadedImages.Add(image);
                     return new UploadFileResult { FileName = image.FileName, FileResourceId = image.Id };
                 }).ToList();

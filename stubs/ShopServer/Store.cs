@@ -237,7 +237,7 @@ namespace ShopServer
 
         public Customer FindCustomer(string userName, string password)
         {
-            var customer = Customers.FirstOrDefault(c => string.Equals(c.UserName, userName?.Trim(), StringComparison.OrdinalIgnoreCase));
+            var customer = FindCustomer(userName);
             return customer != null && customer.Password == password ? customer : null;
         }
 
@@ -1213,6 +1213,6 @@ namespace ShopServer
 
         private Channel GetChannel(Customer customer) => Channels.First(c => c.Id == customer.ChannelId);
 
-        private static string Money(decimal value) => value.ToString("C0", Culture);
+        internal static string Money(decimal value) => value.ToString("C0", Culture);
     }
 }

@@ -7,7 +7,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.Internals;
@@ -42,12 +41,10 @@ namespace ConsoleHost
             var culture = GlobalizationSettings.GetCulture();
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = culture;
             CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = culture;
-            // Application.Properties (the saved login) are kept in this file across runs.
-            if (propertiesFile != null || string.IsNullOrEmpty(Environment.GetEnvironmentVariable("XF_PROPERTIES_FILE")))
-            {
-                var appData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create);
-                Environment.SetEnvironmentVariable("XF_PROPERTIES_FILE", propertiesFile ?? Path.Combine(appData, "VelbetroShop", "properties.json"));
-            }
+            // Application.Properties (the saved login) are kept across runs in the file given (else where the stand-in
+            // keeps them: XF_PROPERTIES_FILE, or a file under the local application data folder).
+            if (propertiesFile != null)
+                Environment.SetEnvironmentVariable("XF_PROPERTIES_FILE", propertiesFile);
 
             Phone.Launch(typeof(SplashActivity).Assembly);
             TextScreen.Run(Console.In, Console.Out, new Dictionary<string, Action<string>>

@@ -9,9 +9,6 @@ namespace Com.Alibaba.Sdk.Android.Push.Notification
     // A message (not a notification) pushed to the app.
     public class CPushMessage : Java.Lang.Object
     {
-        public string MessageId { get; set; }
-        public string Title { get; set; }
-        public string Content { get; set; }
     }
 }
 

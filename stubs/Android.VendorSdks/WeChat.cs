@@ -7,8 +7,6 @@ namespace Com.Tencent.MM.Opensdk.Modelbase
 {
     public abstract class BaseReq : Java.Lang.Object
     {
-        public string Transaction { get; set; }
-        public string OpenId { get; set; }
     }
 
     public abstract class BaseResp : Java.Lang.Object

@@ -1,13 +1,11 @@
 // Headless stand-in for Android (Mono.Android), written from the Android head's uses: the manifest attributes,
 // activities and services with their lifecycle (run by Android.Internals.Phone on the UI loop), the application
-// context, notifications and their channels, pending intents, the process's importance, and toasts (shown as
-// notices on the text screen).
+// context, notifications and their channels, pending intents, the process's importance, and toasts (not shown).
 using System;
 using Android.Content;
 using Android.Content.PM;
 using Android.Internals;
 using Android.OS;
-using Xamarin.Forms.Internals;
 
 namespace Android.App
 {
@@ -86,8 +84,6 @@ namespace Android.App
         {
         }
 
-        public override void StartActivity(Intent intent) => Phone.StartActivity(intent);
-
         public void Finish()
         {
             if (IsFinishing)
@@ -127,7 +123,6 @@ namespace Android.App
 
     public enum NotificationVisibility
     {
-        Private = 0,
         Public = 1
     }
 
@@ -136,21 +131,19 @@ namespace Android.App
         public NotificationChannel(string id, string name, NotificationImportance importance)
         {
             Id = id;
-            Name = name;
-            Importance = importance;
         }
 
         public string Id { get; }
-        public string Name { get; }
-        public NotificationImportance Importance { get; }
         public string Description { get; set; }
         public NotificationVisibility LockscreenVisibility { get; set; }
-        public bool Lights { get; private set; }
-        public bool Vibration { get; private set; }
 
-        public void EnableLights(bool lights) => Lights = lights;
+        public void EnableLights(bool lights)
+        {
+        }
 
-        public void EnableVibration(bool vibration) => Vibration = vibration;
+        public void EnableVibration(bool vibration)
+        {
+        }
     }
 
     // What a notification shows, and the intent that opening it sends.
@@ -186,25 +179,16 @@ namespace Android.App
     public sealed class PendingIntent : Java.Lang.Object
     {
         readonly Intent _intent;
-        readonly PendingIntentFlags _flags;
-        bool _sent;
 
-        PendingIntent(Intent intent, PendingIntentFlags flags)
+        PendingIntent(Intent intent)
         {
             _intent = new Intent(intent);
-            _flags = flags;
         }
 
-        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent, flags);
+        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(intent);
 
-        // Starts the activity from outside the app (in its task); a one-shot intent is sent only once.
-        internal void Send()
-        {
-            if (_sent && (_flags & PendingIntentFlags.OneShot) != 0)
-                return;
-            _sent = true;
-            Phone.StartActivity(new Intent(_intent).AddFlags(ActivityFlags.NewTask));
-        }
+        // Starts the activity from outside the app (in its task).
+        internal void Send() => Phone.StartActivity(new Intent(_intent).AddFlags(ActivityFlags.NewTask));
     }
 
     public enum Importance
@@ -234,18 +218,13 @@ namespace Android.Widget
         Long = 1
     }
 
-    // A short message over the app; the text screen shows it once, as a notice.
+    // A short message over the app; only the WeChat service, which the app never uses, shows one: nothing is shown.
     public sealed class Toast : Java.Lang.Object
     {
-        readonly string _text;
+        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast();
 
-        Toast(string text)
+        public void Show()
         {
-            _text = text;
         }
-
-        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text);
-
-        public void Show() => DialogHost.Show("toast", null, _text, null, null).Respond((string)null);
     }
 }

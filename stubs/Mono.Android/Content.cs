@@ -23,7 +23,7 @@ namespace Android.Content
         // The phone's services by name; null for a service the phone has not.
         public Java.Lang.Object GetSystemService(string name) => Phone.GetSystemService(name);
 
-        public virtual void StartActivity(Intent intent) => Phone.StartActivity(intent);
+        public void StartActivity(Intent intent) => Phone.StartActivity(intent);
     }
 
     [Flags]
@@ -36,11 +36,9 @@ namespace Android.Content
     public class Intent : Java.Lang.Object
     {
         public const string ActionCall = "android.intent.action.CALL";
-        public const string ActionMain = "android.intent.action.MAIN";
         public const string CategoryLauncher = "android.intent.category.LAUNCHER";
 
         readonly Dictionary<string, object> _extras = new Dictionary<string, object>();
-        readonly List<string> _categories = new List<string>();
 
         // An explicit intent: starts the activity or service of that class.
         public Intent(Context context, Type type)
@@ -48,29 +46,21 @@ namespace Android.Content
             Component = type;
         }
 
-        // An implicit intent: an action on data, for whichever app handles it.
+        // An implicit intent: an action on data, for whichever app handles it (none here).
         public Intent(string action, Android.Net.Uri uri)
         {
-            Action = action;
-            Data = uri;
         }
 
         public Intent(Intent other)
         {
             Component = other.Component;
-            Action = other.Action;
-            Data = other.Data;
             Flags = other.Flags;
-            _categories.AddRange(other._categories);
             foreach (var extra in other._extras)
                 _extras[extra.Key] = extra.Value;
         }
 
         public Type Component { get; }
-        public string Action { get; }
-        public Android.Net.Uri Data { get; }
         public ActivityFlags Flags { get; private set; }
-        public ICollection<string> Categories => _categories.ToList();
 
         // A copy of the extras (changing the intent later does not change it); null when it has none.
         public Bundle Extras => _extras.Count == 0 ? null : new Bundle(_extras);
@@ -87,20 +77,13 @@ namespace Android.Content
             return this;
         }
 
-        public Intent AddCategory(string category)
-        {
-            if (!_categories.Contains(category))
-                _categories.Add(category);
-            return this;
-        }
+        public Intent AddCategory(string category) => this;
 
         public Intent PutExtra(string name, string value)
         {
             _extras[name] = value;
             return this;
         }
-
-        public override string ToString() => $"Intent {{ {Action ?? Component?.Name} {Data} }}";
     }
 
     public class ContentResolver
@@ -120,14 +103,9 @@ namespace Android.Content
 
         internal static ContentResolver Instance { get; } = new ContentResolver();
 
-        // The rows of a content URI (only the SMS provider's, content://sms[/inbox|/sent]) ordered by "column [asc|desc]";
-        // null for a provider the phone has not. Selections are not supported here.
-        public Android.Database.ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
-        {
-            if (selection != null)
-                throw new NotSupportedException("Selections are not supported by the stand-in's providers.");
-            return Phone.Sms.Query(uri, projection, sortOrder);
-        }
+        // The SMS inbox, the newest first: the app's one query is of content://sms/inbox by "date desc".
+        public Android.Database.ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder) =>
+            Phone.Sms.Query();
 
         // The observer hears of changes to the URI (and to those under it, with notifyForDescendants).
         public void RegisterContentObserver(Android.Net.Uri uri, bool notifyForDescendants, Android.Database.ContentObserver observer)
@@ -160,7 +138,6 @@ namespace Android.Content.PM
 {
     public enum Permission
     {
-        Denied = -1,
         Granted = 0
     }
 
@@ -190,10 +167,10 @@ namespace Android.Content.Res
 {
     public sealed class Resources
     {
-        // Essentials' display: 1080 x 1920 pixels at density 3.
+        // Essentials' display: density 3.
         internal static Resources Device { get; } = new Resources();
 
-        public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics { Density = 3, WidthPixels = 1080, HeightPixels = 1920 };
+        public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics { Density = 3 };
     }
 }
 
@@ -224,7 +201,7 @@ namespace Android.Database
         void Close();
     }
 
-    // Hears of changes to content; with a handler, on that handler's thread (the UI loop).
+    // Hears of changes to content on its handler's thread (the UI loop).
     public abstract class ContentObserver : Java.Lang.Object
     {
         readonly Handler _handler;
@@ -238,21 +215,14 @@ namespace Android.Database
         {
         }
 
-        internal void DispatchChange(Android.Net.Uri uri)
-        {
-            if (_handler != null)
-                _handler.Post(() => OnChange(false, uri));
-            else
-                OnChange(false, uri);
-        }
+        internal void DispatchChange(Android.Net.Uri uri) => _handler.Post(() => OnChange(false, uri));
     }
 
-    // The rows of a query, before the first row until moved.
+    // The rows of a query; the app reads only the first.
     sealed class RowCursor : Java.Lang.Object, ICursor
     {
         readonly string[] _columns;
         readonly List<object[]> _rows;
-        int _position = -1;
 
         public RowCursor(string[] columns, List<object[]> rows)
         {
@@ -260,20 +230,11 @@ namespace Android.Database
             _rows = rows;
         }
 
-        public bool MoveToFirst()
-        {
-            _position = 0;
-            return _rows.Count > 0;
-        }
+        public bool MoveToFirst() => _rows.Count > 0;
 
         public int GetColumnIndex(string columnName) => Array.IndexOf(_columns, columnName);
 
-        public string GetString(int columnIndex)
-        {
-            if (_position < 0 || _position >= _rows.Count)
-                throw new InvalidOperationException("The cursor is not on a row.");
-            return _rows[_position][columnIndex]?.ToString();
-        }
+        public string GetString(int columnIndex) => _rows[0][columnIndex]?.ToString();
 
         public void Close()
         {

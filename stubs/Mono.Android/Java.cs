@@ -64,10 +64,10 @@ namespace Java.Util.Regex
             _input = input ?? throw new ArgumentNullException(nameof(input));
         }
 
-        // Finds the next match after the last one.
+        // Finds the first match.
         public bool Find()
         {
-            _match = _match == null ? _regex.Match(_input) : _match.NextMatch();
+            _match = _regex.Match(_input);
             return _match.Success;
         }
 

@@ -12,11 +12,6 @@ namespace Android.OS
     {
         readonly Dictionary<string, object> _values;
 
-        public Bundle()
-        {
-            _values = new Dictionary<string, object>();
-        }
-
         internal Bundle(IDictionary<string, object> values)
         {
             _values = new Dictionary<string, object>(values);
@@ -133,20 +128,16 @@ namespace Android.Util
     public sealed class DisplayMetrics
     {
         public float Density { get; internal set; }
-        public int WidthPixels { get; internal set; }
-        public int HeightPixels { get; internal set; }
     }
 
     public enum ComplexUnitType
     {
-        Px = 0,
         Dip = 1
     }
 
     public static class TypedValue
     {
-        public static float ApplyDimension(ComplexUnitType unit, float value, DisplayMetrics metrics) =>
-            unit == ComplexUnitType.Dip ? value * metrics.Density : value;
+        public static float ApplyDimension(ComplexUnitType unit, float value, DisplayMetrics metrics) => value * metrics.Density;
     }
 }
 

@@ -30,13 +30,12 @@ namespace Android.Internals
         static readonly HashSet<string> s_channels = new HashSet<string>();
         static readonly NotificationManager s_notificationManager = new NotificationManager();
         static readonly PowerManager s_powerManager = new PowerManager();
-        static readonly Android.Telephony.TelephonyManager s_telephonyManager = new Android.Telephony.TelephonyManager();
         static volatile bool s_foreground;
 
         internal static SmsProvider Sms { get; } = new SmsProvider();
 
         // The installed app.
-        public static Assembly App { get; private set; }
+        static Assembly App { get; set; }
 
         // True while an activity of the app is on the screen.
         public static bool IsForeground => s_foreground;
@@ -52,7 +51,7 @@ namespace Android.Internals
         }
 
         // The notifications in the shade, the newest first.
-        public static IReadOnlyList<Notification> Notifications
+        static IReadOnlyList<Notification> Notifications
         {
             get
             {
@@ -104,7 +103,7 @@ namespace Android.Internals
         }
 
         // The back key goes to the activity on top (on the UI loop); false when no activity of the app is on the screen.
-        public static bool BackPressed()
+        static bool BackPressed()
         {
             var top = Top;
             if (!s_foreground || top == null)
@@ -114,7 +113,7 @@ namespace Android.Internals
         }
 
         // Opens a notification as a tap in the shade does: sends its intent, and removes it when it cancels itself.
-        public static void Open(Notification notification)
+        static void Open(Notification notification)
         {
             if (notification.AutoCancel)
                 lock (s_lock)
@@ -137,43 +136,26 @@ namespace Android.Internals
         {
             Context.NotificationService => s_notificationManager,
             Context.PowerService => s_powerManager,
-            Context.TelephonyService => s_telephonyManager,
             _ => null
         };
 
-        // An explicit intent starts its activity on the UI loop; no app here handles an implicit one (a call, a link),
-        // so the text screen shows what was asked.
-        internal static void StartActivity(Intent intent)
-        {
-            if (intent.Component == null)
-            {
-                DialogHost.Show("intent", intent.Action, intent.Data?.ToString(), null, null).Respond((string)null);
-                return;
-            }
-            UiLoop.Post(() => Start(intent));
-        }
+        // Starts the intent's activity (the app starts only its own, by class) on the UI loop.
+        internal static void StartActivity(Intent intent) => UiLoop.Post(() => Start(intent));
 
-        // As Android does by the launch mode and flags: clears the activities above an existing one (clear top, single
-        // task or instance), hands the intent to the one on top when it is single top (OnNewIntent), else creates one.
+        // As Android does by the flags and the launch mode: clears the activities above an existing one (clear top),
+        // hands the intent to the one on top when it is single top (OnNewIntent), else creates one.
         static void Start(Intent intent)
         {
             var type = intent.Component;
-            var mode = type.GetCustomAttribute<ActivityAttribute>()?.LaunchMode ?? LaunchMode.Multiple;
-            var clearTop = (intent.Flags & ActivityFlags.ClearTop) != 0;
             var existing = Activities.LastOrDefault(a => a.GetType() == type);
-            if (existing != null && (clearTop || mode == LaunchMode.SingleTask || mode == LaunchMode.SingleInstance))
+            if (existing != null && (intent.Flags & ActivityFlags.ClearTop) != 0)
                 while (Top != existing)
                     Destroy(Top);
-            if (existing != null && Top == existing)
+            if (existing != null && Top == existing && type.GetCustomAttribute<ActivityAttribute>()?.LaunchMode == LaunchMode.SingleTop)
             {
-                if (mode != LaunchMode.Multiple)
-                {
-                    BringToFront();
-                    existing.PerformNewIntent(intent);
-                    return;
-                }
-                if (clearTop)
-                    Destroy(existing);
+                BringToFront();
+                existing.PerformNewIntent(intent);
+                return;
             }
             var previous = Top;
             var activity = (Activity)Activator.CreateInstance(type);
@@ -264,44 +246,28 @@ namespace Android.Internals
         }
     }
 
-    // The SMS store (content://sms) as Android's telephony provider keeps it: _id, address, body, date (ms), type
-    // (1: inbox) and read; content://sms/inbox holds the received ones.
+    // The SMS inbox (content://sms/inbox) with the one column the app reads: body.
     sealed class SmsProvider
     {
-        static readonly string[] s_columns = { "_id", "address", "body", "date", "type", "read" };
+        static readonly string[] s_columns = { "body" };
         readonly List<object[]> _rows = new List<object[]>();
-        long _lastDate;
 
         public void Receive(string address, string body)
         {
             int id;
             lock (_rows)
             {
-                id = _rows.Count + 1;
-                _lastDate = Math.Max(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), _lastDate + 1);
-                _rows.Add(new object[] { id, address, body, _lastDate, 1, 0 });
+                _rows.Insert(0, new object[] { body });
+                id = _rows.Count;
             }
             ContentResolver.Instance.NotifyChange(Android.Net.Uri.Parse("content://sms/inbox/" + id), null);
         }
 
-        // The rows of content://sms or content://sms/inbox ordered by "column [asc|desc]" (by default the newest
-        // first); null for another URI.
-        public ICursor Query(Android.Net.Uri uri, string[] projection, string sortOrder)
+        // The inbox's rows, the newest first.
+        public ICursor Query()
         {
-            var path = uri.ToString().TrimEnd('/');
-            if (path != "content://sms" && path != "content://sms/inbox")
-                return null;
-            var order = (sortOrder ?? "date desc").Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            var key = Array.IndexOf(s_columns, order[0]);
-            if (key < 0)
-                throw new ArgumentException($"No column '{order[0]}' in {path}.", nameof(sortOrder));
-            var descending = order.Length > 1 && order[1].Equals("desc", StringComparison.OrdinalIgnoreCase);
-            var columns = projection ?? s_columns;
-            List<object[]> rows;
             lock (_rows)
-                rows = _rows.Where(r => path == "content://sms" || (int)r[4] == 1).ToList();
-            var ordered = descending ? rows.OrderByDescending(r => r[key]) : rows.OrderBy(r => r[key]);
-            return new RowCursor(columns, ordered.Select(r => columns.Select(c => r[Array.IndexOf(s_columns, c)]).ToArray()).ToList());
+                return new RowCursor(s_columns, _rows.ToList());
         }
     }
 }

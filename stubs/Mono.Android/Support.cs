@@ -2,7 +2,6 @@
 // from the Android head's uses: the AppCompat activity, permissions (all granted here), and the notification
 // builder and manager.
 using System;
-using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -29,10 +28,10 @@ namespace Android.Support.V4.App
 {
     public static class ActivityCompat
     {
-        // Asks the user for the permissions; the answer (all granted) comes to the activity on the main thread.
-        public static void RequestPermissions(Activity activity, string[] permissions, int requestCode) =>
-            Xamarin.Forms.Internals.UiLoop.Post(() =>
-                activity.OnRequestPermissionsResult(requestCode, permissions, permissions.Select(p => Permission.Granted).ToArray()));
+        // Never reached: CheckSelfPermission grants every permission.
+        public static void RequestPermissions(Activity activity, string[] permissions, int requestCode)
+        {
+        }
     }
 
     public sealed class NotificationManagerCompat

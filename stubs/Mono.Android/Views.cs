@@ -1,5 +1,5 @@
 // Headless stand-in for Android (Mono.Android), written from the Android head's uses: native views as the
-// renderers set them up (they keep what they are given; nothing is drawn), colours, bitmaps and drawables.
+// renderers set them up (nothing is kept or drawn), colours, bitmaps and drawables.
 using Android.Content;
 
 namespace Android.Views
@@ -12,26 +12,21 @@ namespace Android.Views
         }
 
         public Context Context { get; }
-        public Android.Graphics.Drawables.Drawable Background { get; private set; }
-        public int MinimumWidth { get; private set; }
-        public int MinimumHeight { get; private set; }
-        public int PaddingLeft { get; private set; }
-        public int PaddingTop { get; private set; }
-        public int PaddingRight { get; private set; }
-        public int PaddingBottom { get; private set; }
 
-        public void SetBackground(Android.Graphics.Drawables.Drawable background) => Background = background;
+        public void SetBackground(Android.Graphics.Drawables.Drawable background)
+        {
+        }
 
-        public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
+        public void SetMinimumWidth(int minWidth)
+        {
+        }
 
-        public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
+        public void SetMinimumHeight(int minHeight)
+        {
+        }
 
         public void SetPadding(int left, int top, int right, int bottom)
         {
-            PaddingLeft = left;
-            PaddingTop = top;
-            PaddingRight = right;
-            PaddingBottom = bottom;
         }
     }
 }
@@ -44,13 +39,13 @@ namespace Android.Widget
         {
         }
 
-        public string Text { get; set; }
-        public int MinWidth { get; private set; }
-        public int MinHeight { get; private set; }
+        public void SetMinWidth(int minPixels)
+        {
+        }
 
-        public void SetMinWidth(int minPixels) => MinWidth = minPixels;
-
-        public void SetMinHeight(int minPixels) => MinHeight = minPixels;
+        public void SetMinHeight(int minPixels)
+        {
+        }
     }
 
     public class EditText : TextView
@@ -73,8 +68,6 @@ namespace Android.Graphics
             _argb = (a & 0xff) << 24 | (r & 0xff) << 16 | (g & 0xff) << 8 | b & 0xff;
         }
 
-        public int ToArgb() => _argb;
-
         public static Color Rgb(int red, int green, int blue) => new Color(red, green, blue, 255);
 
         public static implicit operator int(Color color) => color._argb;
@@ -82,18 +75,11 @@ namespace Android.Graphics
 
     public sealed class Bitmap : Java.Lang.Object
     {
-        internal Bitmap(int resourceId)
-        {
-            ResourceId = resourceId;
-        }
-
-        // The drawable it was decoded from.
-        public int ResourceId { get; }
     }
 
     public static class BitmapFactory
     {
-        public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id) => new Bitmap(id);
+        public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id) => new Bitmap();
     }
 }
 
@@ -110,22 +96,20 @@ namespace Android.Graphics.Drawables
 
     public class GradientDrawable : Drawable
     {
-        public ShapeType Shape { get; private set; }
-        public Color Color { get; private set; }
-        public int StrokeWidth { get; private set; }
-        public Color StrokeColor { get; private set; }
-        public float CornerRadius { get; private set; }
+        public void SetShape(ShapeType shape)
+        {
+        }
 
-        public void SetShape(ShapeType shape) => Shape = shape;
-
-        public void SetColor(Color argb) => Color = argb;
+        public void SetColor(Color argb)
+        {
+        }
 
         public void SetStroke(int width, Color color)
         {
-            StrokeWidth = width;
-            StrokeColor = color;
         }
 
-        public void SetCornerRadius(float radius) => CornerRadius = radius;
+        public void SetCornerRadius(float radius)
+        {
+        }
     }
 }

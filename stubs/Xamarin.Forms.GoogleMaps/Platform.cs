@@ -1,7 +1,6 @@
 // Headless stand-in for Xamarin.Forms.GoogleMaps, written from the Android head's uses: the platform's part. Init
-// takes the platform's settings; the factory makes the native image of a pin's icon (an asset of the app), which a
-// drawn map would show.
-using System;
+// takes the platform's settings (nothing here uses them); the factory makes the native image of a pin's icon (an
+// asset of the app), which a drawn map would show.
 using Xamarin.Forms.GoogleMaps.Android;
 
 namespace Xamarin.Forms.GoogleMaps.Android.Factories
@@ -28,7 +27,7 @@ namespace Xamarin.Forms.GoogleMaps.Android
 {
     public sealed class PlatformConfig
     {
-        // Makes the native images of the pins' icons (by default DefaultBitmapDescriptorFactory).
+        // Makes the native images of the pins' icons.
         public Factories.IBitmapDescriptorFactory BitmapDescriptorFactory { get; set; }
     }
 }
@@ -37,13 +36,8 @@ namespace Xamarin
 {
     public static class FormsGoogleMaps
     {
-        // The platform's settings given to Init.
-        public static PlatformConfig Config { get; private set; }
-
         public static void Init(global::Android.App.Activity activity, global::Android.OS.Bundle bundle, PlatformConfig config = null)
         {
-            Config = config ?? new PlatformConfig();
-            Config.BitmapDescriptorFactory ??= Forms.GoogleMaps.Android.Factories.DefaultBitmapDescriptorFactory.Instance;
         }
     }
 }

@@ -3,26 +3,18 @@
 // stand-in's text screen; the activity's start, stop and restart start the app, put it to sleep and resume it; the
 // back key goes to the app's pages first.
 using System;
-using System.Collections.Generic;
 using Android.OS;
 
 namespace Xamarin.Forms
 {
     public static class Forms
     {
-        static readonly List<string> s_flags = new List<string>();
-
-        public static bool IsInitialized { get; private set; }
-
-        // The experimental features turned on (before Init).
-        public static IReadOnlyList<string> Flags => s_flags;
-
-        public static void SetFlags(params string[] flags) => s_flags.AddRange(flags);
+        public static void SetFlags(params string[] flags)
+        {
+        }
 
         public static void Init(global::Android.Content.Context activity, Bundle bundle)
         {
-            Device.RuntimePlatform = Device.Android;
-            IsInitialized = true;
         }
     }
 
@@ -32,12 +24,7 @@ namespace Xamarin.Forms
     {
         public ExportRendererAttribute(Type handler, Type target)
         {
-            Handler = handler;
-            Target = target;
         }
-
-        public Type Handler { get; }
-        public Type Target { get; }
     }
 }
 

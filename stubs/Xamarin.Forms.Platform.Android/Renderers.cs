@@ -1,5 +1,5 @@
 // Headless stand-in for Xamarin.Forms' Android platform, written from the Android head's uses: the renderer base
-// classes, which pair a view of the app with its native view (kept, not drawn), and colours on Android.
+// classes the head's renderers derive from (never run here: no page uses their views), and colours on Android.
 using System;
 using Android.Content;
 using Android.Widget;
@@ -8,12 +8,6 @@ namespace Xamarin.Forms.Platform.Android
 {
     public class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element
     {
-        public ElementChangedEventArgs(TElement oldElement, TElement newElement)
-        {
-            OldElement = oldElement;
-            NewElement = newElement;
-        }
-
         public TElement OldElement { get; }
         public TElement NewElement { get; }
     }
@@ -24,15 +18,7 @@ namespace Xamarin.Forms.Platform.Android
         {
         }
 
-        public TElement Element { get; private set; }
-
-        // Renders the element: raises OnElementChanged with the element it replaces.
-        public void SetElement(TElement element)
-        {
-            var old = Element;
-            Element = element;
-            OnElementChanged(new ElementChangedEventArgs<TElement>(old, element));
-        }
+        public TElement Element { get; }
 
         protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e)
         {
@@ -46,42 +32,17 @@ namespace Xamarin.Forms.Platform.Android
         {
         }
 
-        public TNativeView Control { get; private set; }
+        public TNativeView Control { get; }
 
-        protected void SetNativeControl(TNativeView control) => Control = control;
-    }
-
-    public abstract class DatePickerRendererBase<TControl> : ViewRenderer<DatePicker, TControl> where TControl : global::Android.Views.View
-    {
-        protected DatePickerRendererBase(Context context) : base(context)
+        protected void SetNativeControl(TNativeView control)
         {
-        }
-
-        protected abstract TControl CreateNativeControl();
-
-        // Makes the native control for a new date picker.
-        protected override void OnElementChanged(ElementChangedEventArgs<DatePicker> e)
-        {
-            base.OnElementChanged(e);
-            if (e.NewElement != null && Control == null)
-                SetNativeControl(CreateNativeControl());
         }
     }
 
-    // The date picker as an edit text that shows the date.
-    public class DatePickerRenderer : DatePickerRendererBase<EditText>
+    public class DatePickerRenderer : ViewRenderer<DatePicker, EditText>
     {
         public DatePickerRenderer(Context context) : base(context)
         {
-        }
-
-        protected override EditText CreateNativeControl() => new EditText(Context);
-
-        protected override void OnElementChanged(ElementChangedEventArgs<DatePicker> e)
-        {
-            base.OnElementChanged(e);
-            if (e.NewElement != null)
-                Control.Text = e.NewElement.Date.ToString(e.NewElement.Format);
         }
     }
 

@@ -21,8 +21,8 @@ namespace Xamarin.Forms
         public const string Tizen = "Tizen";
         public const string WPF = "WPF";
 
-        // Stand-in: settable; "Android" here, as the app's head is Android.
-        public static string RuntimePlatform { get; set; } = Android;
+        // "Android", as the app's head is Android.
+        public static string RuntimePlatform { get; } = Android;
         public static TargetIdiom Idiom { get; set; } = TargetIdiom.Phone;
         public static FlowDirection FlowDirection => FlowDirection.LeftToRight;
         public static bool IsInvokeRequired => UiLoop.IsInvokeRequired;

@@ -26,16 +26,10 @@ namespace Android.Gms.Maps.Model
     // An image for a marker on the native map: an asset of the app, by its file name.
     public sealed class BitmapDescriptor : Java.Lang.Object
     {
-        internal BitmapDescriptor(string assetName)
-        {
-            AssetName = assetName;
-        }
-
-        public string AssetName { get; }
     }
 
     public static class BitmapDescriptorFactory
     {
-        public static BitmapDescriptor FromAsset(string assetName) => new BitmapDescriptor(assetName);
+        public static BitmapDescriptor FromAsset(string assetName) => new BitmapDescriptor();
     }
 }

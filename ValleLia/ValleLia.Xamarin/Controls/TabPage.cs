@@ -21,9 +21,8 @@ namespace ValleLia.Xamarin.Controls
         }
 
         /// <summary>
-        /// Gets or sets whether the page is a tab of the tab host (the default). A page used outside the tab host
-        /// sets it false. Either way the page is shown and hidden as it appears and disappears: the tab host makes
-        /// its tabs appear and disappear as they are shown and left.
+        /// Gets or sets whether the page is a tab of the tab host (the default). Nothing reads it: the cart page sets
+        /// it false when used outside the tab host, and the page is shown and hidden as it appears and disappears either way.
         /// </summary>
         public bool Initializing { get; set; } = true;
 

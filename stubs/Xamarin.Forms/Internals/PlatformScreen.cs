@@ -7,7 +7,7 @@ namespace Xamarin.Forms.Internals
 {
     public interface IPlatformScreen
     {
-        // The platform's lines, shown below the page; those with an action are numbered and can be tapped.
+        // The platform's lines, shown below the page, numbered: each can be tapped.
         IEnumerable<PlatformLine> Lines();
 
         // The back key (when no dialog is open); false when nothing on the platform's side takes it.
@@ -16,7 +16,7 @@ namespace Xamarin.Forms.Internals
 
     public sealed class PlatformLine
     {
-        public PlatformLine(string text, Action tap = null)
+        public PlatformLine(string text, Action tap)
         {
             Text = text;
             Tap = tap;

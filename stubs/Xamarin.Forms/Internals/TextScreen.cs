@@ -54,11 +54,11 @@ namespace Xamarin.Forms.Internals
         int _historySeen;
         bool _rendered;
 
-        // The platform's stand-in (set by it when it runs the app): its lines below the page, and the back key.
+        // The platform's stand-in (set by it when it runs the app, before any screen): its lines below the page, and the back key.
         public static IPlatformScreen Platform { get; set; }
 
         // The host's own commands (the device's events, such as an SMS arriving): each is given the rest of its line.
-        public IDictionary<string, Action<string>> Commands { get; } = new Dictionary<string, Action<string>>();
+        IDictionary<string, Action<string>> Commands { get; } = new Dictionary<string, Action<string>>();
 
         // How long the UI loop must stay quiet after a command before the screen is drawn (HTTP answers arrive meanwhile).
         public TimeSpan QuietTime { get; set; } = TimeSpan.FromMilliseconds(250);
@@ -180,13 +180,8 @@ namespace Xamarin.Forms.Internals
 
         void RenderPlatform()
         {
-            foreach (var line in Platform?.Lines() ?? Array.Empty<PlatformLine>())
-            {
-                if (line.Tap != null)
-                    Add(Kind.Platform, null, line.Tap, "", line.Text);
-                else
-                    _text.AppendLine(line.Text);
-            }
+            foreach (var line in Platform.Lines())
+                Add(Kind.Platform, null, line.Tap, "", line.Text);
         }
 
         // ---- what is shown ----
@@ -485,8 +480,7 @@ namespace Xamarin.Forms.Internals
                 picker.SelectedIndex = index;
         }
 
-        // A dialog is dismissed; else the platform's stand-in takes the back key when it runs the app; else a popup is
-        // told of it and closed unless it handles it; else the pages go back.
+        // A dialog is dismissed; else the platform's stand-in, which runs the app, takes the back key.
         void Back()
         {
             var dialog = PendingDialog();
@@ -495,20 +489,7 @@ namespace Xamarin.Forms.Internals
                 dialog.Dismiss();
                 return;
             }
-            if (Platform != null)
-            {
-                if (!Platform.SendBackPressed())
-                    _messages.Add("nothing to go back to");
-                return;
-            }
-            var popup = OverlayStack.Top;
-            if (popup != null)
-            {
-                if (!popup.SendBackButtonPressed())
-                    OverlayStack.Remove(popup);
-                return;
-            }
-            if (Application.Current?.SendBackButtonPressed() != true)
+            if (!Platform.SendBackPressed())
                 _messages.Add("nothing to go back to");
         }
 

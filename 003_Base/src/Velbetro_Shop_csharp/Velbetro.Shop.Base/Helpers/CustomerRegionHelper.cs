@@ -16,14 +16,17 @@ namespace Velbetro.Shop.Base.Helpers
 
         public static KeyValuePair<string,IReadOnlyList<CustomerRegion>> GetLocalizeRegions(string acceptLanguage,bool ifNotExistsGetDefault = true)
         {
-            if(Regions.ContainsKey(acceptLanguage))
+            lock (Regions)
             {
-                return new KeyValuePair<string, IReadOnlyList<CustomerRegion>>(acceptLanguage, Regions[acceptLanguage]); 
+                if(Regions.ContainsKey(acceptLanguage))
+                {
+                    return new KeyValuePair<string, IReadOnlyList<CustomerRegion>>(acceptLanguage, Regions[acceptLanguage]); 
+                }
+                var regions = GetRegions(acceptLanguage, ifNotExistsGetDefault);
+                if (!Regions.ContainsKey(regions.Key))
+                    Regions.Add(regions.Key, regions.Value);
+                return regions;
             }
-            var regions = GetRegions(acceptLanguage, ifNotExistsGetDefault);
-            if (!Regions.ContainsKey(regions.Key))
-                Regions.Add(regions.Key, regions.Value);
-            return regions;
         }
 
         private static KeyValuePair<string, IReadOnlyList<CustomerRegion>> GetRegions(string acceptLanguage, bool ifNotExistsGetDefault = true)

@@ -25,6 +25,8 @@ namespace Velbetro.Shop.Mall.ExchangeData.Models.Parameters
         {
             if (!string.IsNullOrWhiteSpace(Name)) Name = Name.Trim();
 
+            if (Values == null) return;
+
             foreach (var z in Values)
             {
                 if (!string.IsNullOrWhiteSpace(z.ExtId)) z.ExtId = z.ExtId.Trim();

@@ -311,7 +311,7 @@ namespace Velbetro.Shop.Mall.ExchangeData.Models.Results
         public long GroupId { get; set; }
 
         [JsonProperty(PropertyName = "group_name")]
-        public long GroupName { get; set; }
+        public string GroupName { get; set; }
 
         [JsonProperty(PropertyName = "channel_id")]
         public long ChannelId { get; set; }

@@ -19,6 +19,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
     {
         private int _page;
         private bool _loadComplete;
+        private bool _isLoading;
         private readonly IMobileClient _client;
 
         public NoticeListViewModel()
@@ -46,14 +47,22 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         public ICommand ViewDetailCommand => new Command<object>(async args =>
             await NavigationHandler.PushAsync(new NoticeDetailPage((NoticeDetailViewModel)((ItemTappedEventArgs)args).Item)));
 
-        public ICommand LoadCommand => new Command<object>(args =>
+        public ICommand LoadCommand => new Command<object>(async args =>
         {
-            if (!_loadComplete)
+            if (!_loadComplete && !_isLoading)
             {
                 if ((((ItemVisibilityEventArgs)args).Item as NoticeDetailViewModel) == Notices.LastOrDefault())
                 {
+                    _isLoading = true;
                     _page++;
-                    LoadDataAsync();
+                    try
+                    {
+                        await LoadDataAsync();
+                    }
+                    finally
+                    {
+                        _isLoading = false;
+                    }
                 }
             }
         });
@@ -61,6 +70,8 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         public async Task InitAsync()
         {
             Notices.Clear();
+            _page = 0;
+            _loadComplete = false;
             await LoadDataAsync();
         }
 

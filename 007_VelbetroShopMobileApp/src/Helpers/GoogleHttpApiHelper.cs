@@ -85,13 +85,13 @@ namespace Velbetro.Shop.MobileApp.Helpers
                             foreach (var item in googleAddress.Results)
                             {
                                 var province = item.AddressComponents.FirstOrDefault(x => x.Types.Contains(provinceType));
-                                result.Province = province?.ShortName;
+                                result.Province = province?.ShortName ?? result.Province;
 
                                 var city = item.AddressComponents.FirstOrDefault(x => x.Types.Contains(cityType));
-                                result.City = city?.ShortName;
+                                result.City = city?.ShortName ?? result.City;
 
                                 var district = item.AddressComponents.FirstOrDefault(x => x.Types.Contains(districtType));
-                                result.District = district?.ShortName;
+                                result.District = district?.ShortName ?? result.District;
 
                                 result.Address = item.FormattedAddress;
 

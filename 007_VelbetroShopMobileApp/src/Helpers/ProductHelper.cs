@@ -81,7 +81,7 @@ namespace Velbetro.Shop.MobileApp.Helpers
                 var quantity = selling.Quantity;
                 if (selling.LimitOrderQuantity > 0)
                 {
-                    quantity = selling.LimitOrderQuantity - historyCount;
+                    quantity = Math.Min(quantity, selling.LimitOrderQuantity - historyCount);
                 }
                 var miniNumber = selling.MiniOrderQuantity;
                 if (miniNumber > quantity)

@@ -72,12 +72,12 @@ namespace Velbetro.Shop.MobileApp.ViewModels
 
                     if (placemark != null)
                     {
-                        addressInfo.regionProvince = placemark.CountryName;
-                        addressInfo.districtCity = placemark.AdminArea;
-                        addressInfo.districtCounty = placemark.SubAdminArea;
+                        addressInfo.regionProvince = placemark.AdminArea;
+                        addressInfo.districtCity = placemark.SubAdminArea;
+                        addressInfo.districtCounty = placemark.Locality;
                         addressInfo.community = placemark.SubLocality;
                         addressInfo.address = placemark.SubThoroughfare + " " + placemark.Thoroughfare;
-                        addressInfo.posta = Convert.ToInt32(placemark.PostalCode);
+                        addressInfo.posta = int.TryParse(placemark.PostalCode, out var postalCode) ? postalCode : 0;
 
                         int Id = 0;
                         foreach (var mayReturn in possibleAddresses)

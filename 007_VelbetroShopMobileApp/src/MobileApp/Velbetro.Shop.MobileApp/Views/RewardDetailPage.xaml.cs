@@ -20,7 +20,7 @@ namespace Velbetro.Shop.MobileApp.Views
         public RewardDetailPage(AccumulationWithAnalysisResult info,EAccumulationCustomerStatus status) : this()
         {
             var viewmodel = (RewardDetailViewModel)this.BindingContext;
-            Task.Run(async () =>
+            Device.BeginInvokeOnMainThread(async () =>
             {
                 if (viewmodel == null)
                 {

@@ -44,11 +44,18 @@ namespace Velbetro.Shop.MobileApp.Views
             {
                 MoveMap(MapSpan.FromPositions(targets).WithZoom(0.3));
             }
-            else {
+            else if (targets.Count == 1) {
                 MoveMap(MapSpan.FromCenterAndRadius(map.Pins[0].Position, Distance.FromMeters(radius)));
             }
 
-            await GetLocationCurrent();
+            try
+            {
+                await GetLocationCurrent();
+            }
+            catch (Exception)
+            {
+                // Current location is optional; the map keeps its pin region.
+            }
 
             base.OnAppearing();
         }

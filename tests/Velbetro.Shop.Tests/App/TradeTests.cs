@@ -58,7 +58,8 @@ namespace Velbetro.Shop.Tests.MobileApp
             var firstPage = list.TradeCollection.Select(t => t.Trade.Id).ToList();
 
             screen.Do("tap", "[button] Load more");
-            Assert.True(UiLoop.RunUntil(() => list.TradeCollection.Count > 0 && !firstPage.Contains(list.TradeCollection[0].Trade.Id), AppSession.Timeout));
+            Assert.True(UiLoop.RunUntil(() => list.TradeCollection.Count > 10, AppSession.Timeout));
+            Assert.Equal(firstPage, list.TradeCollection.Take(10).Select(t => t.Trade.Id));
             screen.Do("tap", " To pay (");
 
             Assert.Contains($" To pay ({list.WaitPayCount})", screen.Render());

@@ -202,10 +202,10 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             });
             try
             {
-                TradeCollection.Clear();
+                if (_pageIndex == 0) TradeCollection.Clear();
                 await _mobileClient.ProcessRequestAsync(request, async (ClientResponse<List<TradeAndOrders>> response) =>
                 {
-                    TradeCollection.Clear();
+                    if (_pageIndex == 0) TradeCollection.Clear();
                     foreach (var trade in response.Data)
                     {
                         TradeCollection.Add(trade);

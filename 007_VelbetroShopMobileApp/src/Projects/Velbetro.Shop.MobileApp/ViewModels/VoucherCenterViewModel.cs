@@ -47,7 +47,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                 return new Command(async args =>
                 {
 
-                    if (!loadComplete)
+                    if (!loadComplete && !IsBusy)
                     {
                         if (((ItemVisibilityEventArgs)args).Item== VoucherAwardList.LastOrDefault())
                         {
@@ -133,12 +133,12 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         public VoucherCenterViewModel()
         {
             client = GetClient<AppClient>();
-            Task.Run(async () => { await Init(); });
             var userinfo = PropertyHelper.GetAppUserInfo();
             if (userinfo != null)
             {
                 IsSwitchAgency = userinfo.IsSwitchAgency;
             }
+            Device.BeginInvokeOnMainThread(async () => { await Init(); });
         }
 
         public async Task Init()

@@ -20,7 +20,7 @@ namespace Velbetro.Shop.MobileApp.Rules
 
         public bool Check(string value)
         {
-            return Regex.IsMatch(value, Pattern);
+            return value != null && Regex.IsMatch(value, Pattern);
         }
     }
 }

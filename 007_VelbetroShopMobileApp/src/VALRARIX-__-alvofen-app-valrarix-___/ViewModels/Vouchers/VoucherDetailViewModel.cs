@@ -49,6 +49,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                 if (VoucherDetailInfo.AwardStatus == EVoucherAwardStatus.Unused)
                 {
                     await NavigationHandler.PushAsync(new CategoryPage(), true);
+                    return;
                 }
             }
             

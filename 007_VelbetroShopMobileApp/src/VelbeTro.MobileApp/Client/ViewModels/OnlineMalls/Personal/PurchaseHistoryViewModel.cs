@@ -30,6 +30,8 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         private readonly IMobileClient _mobileClient;
 
         private bool _hasPromotion;
+
+        private bool _isLoading;
         #endregion
 
         #region 构造函数
@@ -57,29 +59,37 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             {
                 return new Command(async args =>
                 {
-                    if (!IsLastPage)
+                    if (!IsLastPage && !_isLoading)
                     {
                         if (args == null || ((ItemVisibilityEventArgs)args).Item == ProductViewModels.LastOrDefault())
                         {
-                            var query = new HistoryBuyProductQuery() { Page = PageIndex, Size = 20 };
-                            await _mobileClient.TryRequestAsync(this, new PurchaseHistoryListRequest(query), async response =>
+                            _isLoading = true;
+                            try
                             {
-                                if (response.Data.Entities.Count > 0)
+                                var query = new HistoryBuyProductQuery() { Page = PageIndex, Size = 20 };
+                                await _mobileClient.TryRequestAsync(this, new PurchaseHistoryListRequest(query), async response =>
                                 {
-                                    PageIndex++;
-                                    var productItems = ProductListHelper.AnalyzeData(GlobalSettings.MallType, response.Data.Entities);
-                                    foreach (var productItemViewModel in productItems)
+                                    if (response.Data.Entities.Count > 0)
                                     {
-                                        ProductViewModels.Add(productItemViewModel);
+                                        PageIndex++;
+                                        var productItems = ProductListHelper.AnalyzeData(GlobalSettings.MallType, response.Data.Entities);
+                                        foreach (var productItemViewModel in productItems)
+                                        {
+                                            ProductViewModels.Add(productItemViewModel);
+                                        }
                                     }
-                                }
-                                if (response.Data.Entities.Count < query.Size)
-                                {
-                                    IsLastPage = true;
-                                }
+                                    if (response.Data.Entities.Count < query.Size)
+                                    {
+                                        IsLastPage = true;
+                                    }
 
-                                await Task.CompletedTask;
-                            });
+                                    await Task.CompletedTask;
+                                });
+                            }
+                            finally
+                            {
+                                _isLoading = false;
+                            }
                         }
                     }
                 });

@@ -18,7 +18,7 @@ namespace Velbetro.Shop.MobileApp.Extensions
         {
             var format = GlobalizationSettings.GetCurrencyFormat("id-ID");
 
-            return minPrice.ToString(format) + "~" + maxPrice.ToString(format);
+            return minPrice.ToString(format, System.Globalization.CultureInfo.GetCultureInfo("id-ID")) + "~" + maxPrice.ToString(format, System.Globalization.CultureInfo.GetCultureInfo("id-ID"));
         }
 
         public static string ToPointsString(this decimal price)

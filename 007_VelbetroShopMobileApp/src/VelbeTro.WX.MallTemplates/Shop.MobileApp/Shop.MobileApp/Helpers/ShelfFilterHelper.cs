@@ -27,7 +27,7 @@ namespace Velbetro.Shop.MobileApp.Helpers
 
             if (url.Contains("SearchInMall"))
             {
-                string keyword = Regex.Match(url, @"SearchInMall\?name=(.*?)&").Groups[1].Value;
+                string keyword = Regex.Match(url, @"SearchInMall\?name=([^&]*)").Groups[1].Value;
                 if (string.IsNullOrEmpty(keyword))
                 {
                     await NavigationHandler.SetMainPageToCategory();
@@ -55,7 +55,7 @@ namespace Velbetro.Shop.MobileApp.Helpers
             //商品详情
             if (url.Contains("ProductPage") || url.Contains("ShowProduct"))
             {
-                Match match = Regex.Match(url, @"productId=(\d+)&mallType=(\d)?");
+                Match match = Regex.Match(url, @"productId=(\d+)(?:&mallType=(\d))?");
                 long productId = 0;
                 long.TryParse(match.Groups[1].Value, out productId);
                 int mallType = 0;
@@ -74,14 +74,14 @@ namespace Velbetro.Shop.MobileApp.Helpers
             //商品组合
             if (url.Contains("ShowVarietyProduct"))
             {
-                long.TryParse(Regex.Match(url, @"varietyId=(\d+)&mallType=(\d)?").Groups[1].Value, out long varietyId);
+                long.TryParse(Regex.Match(url, @"varietyId=(\d+)").Groups[1].Value, out long varietyId);
                 await NavigationHandler.PushAsync(new GroupProductPage(varietyId, string.Empty, EGroupVarietyType.变体));
             }
 
             //商品分组
             if (url.Contains("ShowGroupProduct"))
             {
-                long.TryParse(Regex.Match(url, @"groupId=(\d+)&mallType=(\d)?").Groups[1].Value, out long groupId);
+                long.TryParse(Regex.Match(url, @"groupId=(\d+)").Groups[1].Value, out long groupId);
                 await NavigationHandler.PushAsync(new GroupProductPage(groupId, string.Empty, EGroupVarietyType.分组));
             }
 

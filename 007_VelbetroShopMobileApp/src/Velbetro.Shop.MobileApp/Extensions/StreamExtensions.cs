@@ -6,9 +6,20 @@ namespace Velbetro.Shop.MobileApp.Extensions
     {
         public static Stream Clone(this Stream stream)
         {
-            byte[] data = new byte[stream.Length];
-            stream.Read(data, 0, (int)stream.Length);
+            long position = stream.Position;
             stream.Seek(0, SeekOrigin.Begin);
+            byte[] data = new byte[stream.Length];
+            int offset = 0;
+            while (offset < data.Length)
+            {
+                int read = stream.Read(data, offset, data.Length - offset);
+                if (read == 0)
+                {
+                    break;
+                }
+                offset += read;
+            }
+            stream.Seek(position, SeekOrigin.Begin);
             return new MemoryStream(data);
         }
     }

@@ -26,7 +26,7 @@ namespace Velbetro.Shop.MobileApp.Helpers
                     Subhead = item.ProductInfo.BaseInfo.Subhead,
                     Tag = item.ProductInfo.BaseInfo.Tag,
                     ImgUrl = item.ProductInfo.BaseInfo.MainImgUrl,
-                    HasSku = item.ProductInfo.Skus.Count> 1 || !string.IsNullOrEmpty(item.ProductInfo.Skus[0].BaseInfo.Name),
+                    HasSku = item.ProductInfo.Skus.Count> 1 || (item.ProductInfo.Skus.Count == 1 && !string.IsNullOrEmpty(item.ProductInfo.Skus[0].BaseInfo.Name)),
                     StartSaleTime = item.ProductInfo.BaseInfo.StartSaleDatetime.ToString(MobileResources.DateTimeFormat),
                     HasStartSaleTime = item.ProductInfo.BaseInfo.StartSaleDatetime > DateTime.Now,
 
@@ -48,8 +48,8 @@ namespace Velbetro.Shop.MobileApp.Helpers
                 }
                 productItem.HasUnSaleMessage = !string.IsNullOrEmpty(productItem.UnSaleMessage);
 
-                var minPrice = item.ProductInfo.Skus.Min(t => ((PricingSkuTemplate)t.Pricing).Price);
-                var maxPrice = item.ProductInfo.Skus.Max(t => ((PricingSkuTemplate)t.Pricing).Price);
+                var minPrice = item.ProductInfo.Skus.Select(t => ((PricingSkuTemplate)t.Pricing).Price).DefaultIfEmpty().Min();
+                var maxPrice = item.ProductInfo.Skus.Select(t => ((PricingSkuTemplate)t.Pricing).Price).DefaultIfEmpty().Max();
 
                 foreach (var sku in item.ProductInfo.Skus)
                 {
@@ -74,7 +74,7 @@ namespace Velbetro.Shop.MobileApp.Helpers
                     var maxBuyQty = ((SellingSkuTemplate)sku.SellingSetting).Quantity;
                     if (((SellingSkuTemplate)sku.SellingSetting).LimitOrderQuantity > 0)
                     {
-                        maxBuyQty = ((SellingSkuTemplate)sku.SellingSetting).LimitOrderQuantity - (historyBuyCount?.HistoryBuyCount ?? 0);
+                        maxBuyQty = Math.Min(maxBuyQty, ((SellingSkuTemplate)sku.SellingSetting).LimitOrderQuantity - (historyBuyCount?.HistoryBuyCount ?? 0));
                     }
 
                     var minOrderQty = ((SellingSkuTemplate)sku.SellingSetting).MiniOrderQuantity;

@@ -16,11 +16,12 @@ namespace Velbetro.Shop.MobileApp.Helpers
             MemoryStream outStream = new MemoryStream();
             using (System.IO.MemoryStream inStream = new System.IO.MemoryStream(bytes))
             {
-                using (GZipStream gzip = new GZipStream(outStream, CompressionMode.Compress))
+                using (GZipStream gzip = new GZipStream(outStream, CompressionMode.Compress, true))
                 {
                     inStream.CopyTo(gzip);
                 }
             }
+            outStream.Position = 0;
             return outStream;
 
         }

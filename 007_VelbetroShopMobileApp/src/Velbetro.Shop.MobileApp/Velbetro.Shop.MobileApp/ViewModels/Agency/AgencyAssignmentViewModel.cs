@@ -99,6 +99,11 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                         return;
                     }
 
+                    var previousIsSwitchAgency = app.IsSwitchAgency;
+                    var previousAgencyId = app.AgencyId;
+                    var previousHeadCId = app.HeadCId;
+                    var previousBranchCId = app.BranchCId;
+
                     app.IsSwitchAgency = true;
                     app.AgencyId = itemSelected.AgencyId;
                     app.HeadCId = itemSelected.HeadCId;
@@ -124,6 +129,11 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                     }, clientNotResponseDo: null,
                     failedDo: async response =>
                     {
+                        app.IsSwitchAgency = previousIsSwitchAgency;
+                        app.AgencyId = previousAgencyId;
+                        app.HeadCId = previousHeadCId;
+                        app.BranchCId = previousBranchCId;
+                        await PropertyHelper.SetAppUserInfo(app);
                         await Task.CompletedTask;
                     });
 
@@ -201,7 +211,9 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                                 }
                                 AgencyAssignmentList.Add(e);
                             });
-                            AgencyAssignmentList = new ObservableCollection<AgencyAssignmentResult>(AgencyAssignmentList.OrderByDescending(e => e.IsDefault));
+                            var sortedList = AgencyAssignmentList.OrderByDescending(e => e.IsDefault).ToList();
+                            AgencyAssignmentList.Clear();
+                            sortedList.ForEach(e => AgencyAssignmentList.Add(e));
                         }
                     }
                 },

@@ -145,7 +145,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             }
             else
             {
-                if (!string.IsNullOrEmpty(response.ErrCode))
+                if (response == null || !string.IsNullOrEmpty(response.ErrCode))
                 {
                     string toast = response == null ? MobileResources.NetException : string.IsNullOrWhiteSpace(response.ErrCode) ? response.ErrMsg : $"{response.ErrCode}:{response.ErrMsg}";
 

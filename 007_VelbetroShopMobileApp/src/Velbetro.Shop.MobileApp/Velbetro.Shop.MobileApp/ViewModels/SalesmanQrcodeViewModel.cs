@@ -109,14 +109,21 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             _customerInfo = PropertyHelper.GetCustomerInfo();
             if (_customerInfo == null)
             {
-                await _mobileClient.ProcessRequestAsync<ClientResponse<BuyerCenterViewModel>>(
-                args: new CenterInfoRequest(GlobalSettings.MallType),
-                response: async response =>
+                try
                 {
-                    _customerInfo = ModelConverter.Convert(response.Data);
+                    await _mobileClient.ProcessRequestAsync<ClientResponse<BuyerCenterViewModel>>(
+                    args: new CenterInfoRequest(GlobalSettings.MallType),
+                    response: async response =>
+                    {
+                        _customerInfo = ModelConverter.Convert(response.Data);
+                        _waitHandler.Set();
+                        await Task.CompletedTask;
+                    });
+                }
+                finally
+                {
                     _waitHandler.Set();
-                    await Task.CompletedTask;
-                });
+                }
                 _waitHandler.WaitOne();
                 _waitHandler.Reset();
             }

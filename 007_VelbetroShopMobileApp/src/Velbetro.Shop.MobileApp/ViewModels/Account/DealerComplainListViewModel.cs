@@ -133,6 +133,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                 if (value != null)
                 {
                     ComplainCollect.Clear();
+                    IsLastPage = false;
                     FilterStatus = (EComplainProgressStatus)value.Value+1;
                     PageIndex = 0;
                     await LoadListAsync();
@@ -153,6 +154,8 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             else
             {
                 ComplainCollect.Clear();
+                IsLastPage = false;
+                PageIndex = 0;
                 await LoadListAsync();
             }
         }

@@ -120,6 +120,11 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                 : new GetSecondaryCategoryListRequest(category.Id, PropertyHelper.GetChannel()?.AgencyId ?? 0, PropertyHelper.GetChannel()?.Id ?? 0);
             await _mobileClient.TryRequestAsync<ClientResponse<List<GroupVarietyResult>>>(this, request, response =>
             {
+                if (!category.Selected || !PrimaryCollection.Contains(category))
+                {
+                    return Task.CompletedTask;
+                }
+
                 SecondaryCollection = new ObservableCollection<CategoryItemViewModel>((response.Data ?? new List<GroupVarietyResult>())
                     .Select(g => new CategoryItemViewModel { Id = g.Id, Name = g.Name, Image = g.ImgUrl, Type = g.Type }));
                 HasSecondaryCategory = SecondaryCollection.Count > 0;

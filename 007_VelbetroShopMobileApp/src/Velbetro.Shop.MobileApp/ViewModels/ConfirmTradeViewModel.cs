@@ -207,13 +207,12 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                     ProductName = order.ProductName,
                     SkuName = order.SkuName,
                     IsHasCompositeProducts = order.OrderCompositeProducts?.Count > 0,
-                    OrderCompositeProducts = (from x in order.OrderCompositeProducts
-                                              select new OrderCompositeProductResult
-                                              {
-                                                  ProductName = x.ProductName,
-                                                  SkuName = x.SkuName,
-                                                  ProductCount = x.ProductCount
-                                              }).ToList(),
+                    OrderCompositeProducts = order.OrderCompositeProducts?.Select(x => new OrderCompositeProductResult
+                    {
+                        ProductName = x.ProductName,
+                        SkuName = x.SkuName,
+                        ProductCount = x.ProductCount
+                    }).ToList() ?? new List<OrderCompositeProductResult>(),
 
                     UsedCredits = order.UsedCredits,
                     ProductCount = order.ProductCount,

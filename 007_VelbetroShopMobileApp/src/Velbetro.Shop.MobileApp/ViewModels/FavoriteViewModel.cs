@@ -236,6 +236,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                 async (successActionResponse) =>
                 {
                     this.ProductCollection.Clear();
+                    _pageIndex = 0;
                     await this.GetFavoriteItemsAsync();
                 },
                 endAction: async response =>

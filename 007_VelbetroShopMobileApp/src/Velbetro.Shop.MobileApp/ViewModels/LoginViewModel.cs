@@ -100,8 +100,14 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         public ICommand QRCodeReigsterCommand => new Command(async () =>
         {
             var scanner = new ZXingScannerPage();
+            var scanned = false;
             scanner.OnScanResult += result => Device.BeginInvokeOnMainThread(async () =>
             {
+                if (scanned)
+                {
+                    return;
+                }
+                scanned = true;
                 scanner.IsScanning = false;
                 await NavigationHandler.PopAsync();
                 var model = ReadRegisterQrCode(result.Text);

@@ -148,7 +148,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                 {
                     FilterType = miaosha.StartDatetime > DateTime.Now ? "Pending" : "Underway";
                 }
-                Buyable = HasMiaosha && !ShowLoginButton && FilterType == "Underway";
+                Buyable = HasMiaosha && !ShowLoginButton && FilterType == "Underway" && miaosha.EndDatetime > DateTime.Now;
                 if (!HasMiaosha)
                 {
                     CountDownText = null;

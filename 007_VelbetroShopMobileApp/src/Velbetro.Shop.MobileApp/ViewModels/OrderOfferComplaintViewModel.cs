@@ -140,8 +140,15 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                     {
                         var (fileName, stream) = ((Tuple<string, Stream>) imagesEntry.BindingContext);
 
+                        stream.Position = 0;
                         var image = new Byte[stream.Length];
-                        stream.Read(image, 0, image.Length);
+                        var read = 0;
+                        while (read < image.Length)
+                        {
+                            var count = stream.Read(image, read, image.Length - read);
+                            if (count == 0) break;
+                            read += count;
+                        }
 
                         var base64Str = Convert.ToBase64String(image);
 

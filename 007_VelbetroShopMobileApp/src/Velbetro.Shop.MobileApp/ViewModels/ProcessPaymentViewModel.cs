@@ -186,7 +186,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                     SkuName = _order.SkuName,
 
                     IsHasCompositeProducts = _order.OrderCompositeProducts?.Count > 0 ? true : false,
-                    OrderCompositeProducts = _order.OrderCompositeProducts.Select(x => new OrderCompositeProductResult
+                    OrderCompositeProducts = _order.OrderCompositeProducts?.Select(x => new OrderCompositeProductResult
                     {
                         ProductName = x.ProductName,
                         SkuName = x.SkuName,

@@ -592,6 +592,8 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             else
             {
                 this.MiaoshaPrice = 0M;
+                this.HasHighDiscount = true;
+                this.FlashSale = false;
             }
             if (this.MallType == EMallType.Group && sku.LimitQuantity > 0)
             {
@@ -723,7 +725,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                     foreach (SkuInfoResult skuInfo in productDetail.Skus)
                     {
                         var sku = skuInfo.BaseInfo;
-                        var pricing= productDetail.Skus[0].Pricing;
+                        var pricing= skuInfo.Pricing;
                         var afterDiscountTotalPrice = pricing.AfterDiscountTotalPrice;
                         var skuVm = new SkuViewModel
                         {

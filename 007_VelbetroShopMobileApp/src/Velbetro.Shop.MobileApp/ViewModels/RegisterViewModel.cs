@@ -293,17 +293,17 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             {
                 return;
             }
-            var error = await CheckFormAsync();
-            if (error != null)
-            {
-                await DialogService.AlertAsync(error);
-                return;
-            }
-
             IsBusy = true;
-            ShowLoadingIndicator();
             try
             {
+                var error = await CheckFormAsync();
+                if (error != null)
+                {
+                    await DialogService.AlertAsync(error);
+                    return;
+                }
+
+                ShowLoadingIndicator();
                 var licenceIds = new List<long>();
                 foreach (var photo in LicencePics)
                 {
@@ -375,9 +375,16 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                 }
                 if (string.IsNullOrEmpty(Latitude) || string.IsNullOrEmpty(Longitude))
                 {
-                    var position = await CrossGeolocator.Current.GetPositionAsync();
-                    Latitude = position.Latitude.ToString(CultureInfo.InvariantCulture);
-                    Longitude = position.Longitude.ToString(CultureInfo.InvariantCulture);
+                    try
+                    {
+                        var position = await CrossGeolocator.Current.GetPositionAsync();
+                        Latitude = position.Latitude.ToString(CultureInfo.InvariantCulture);
+                        Longitude = position.Longitude.ToString(CultureInfo.InvariantCulture);
+                    }
+                    catch (Exception exception)
+                    {
+                        await HandleClientExceptionAsync(exception);
+                    }
                 }
                 double.TryParse(Latitude, NumberStyles.Float, CultureInfo.InvariantCulture, out var latitude);
                 double.TryParse(Longitude, NumberStyles.Float, CultureInfo.InvariantCulture, out var longitude);
@@ -534,28 +541,35 @@ namespace Velbetro.Shop.MobileApp.ViewModels
         /// </summary>
         private async Task AddPhotoAsync(ObservableCollection<ImageSource> photos, bool camera)
         {
-            await _media.Initialize();
-            if (camera && (!_media.IsCameraAvailable || !_media.IsTakePhotoSupported))
+            try
             {
-                await DialogService.AlertAsync(MobileResources.PhotoDeviceError);
-                return;
+                await _media.Initialize();
+                if (camera && (!_media.IsCameraAvailable || !_media.IsTakePhotoSupported))
+                {
+                    await DialogService.AlertAsync(MobileResources.PhotoDeviceError);
+                    return;
+                }
+                var file = camera
+                    ? await _media.TakePhotoAsync(new StoreCameraMediaOptions { CompressionQuality = 75, PhotoSize = PhotoSize.Medium, DefaultCamera = CameraDevice.Rear })
+                    : await _media.PickPhotoAsync(new PickMediaOptions { CompressionQuality = 75, PhotoSize = PhotoSize.Medium });
+                if (file == null)
+                {
+                    return;
+                }
+                using (file)
+                using (var stream = file.GetStream())
+                using (var content = new MemoryStream())
+                {
+                    stream.CopyTo(content);
+                    var bytes = content.ToArray();
+                    var photo = ImageSource.FromStream(() => new MemoryStream(bytes));
+                    _photos[photo] = new UploadFileInfo { FileName = Path.GetFileName(file.Path), FileBase64 = Convert.ToBase64String(bytes) };
+                    photos.Add(photo);
+                }
             }
-            var file = camera
-                ? await _media.TakePhotoAsync(new StoreCameraMediaOptions { CompressionQuality = 75, PhotoSize = PhotoSize.Medium, DefaultCamera = CameraDevice.Rear })
-                : await _media.PickPhotoAsync(new PickMediaOptions { CompressionQuality = 75, PhotoSize = PhotoSize.Medium });
-            if (file == null)
+            catch (Exception exception)
             {
-                return;
-            }
-            using (file)
-            using (var stream = file.GetStream())
-            using (var content = new MemoryStream())
-            {
-                stream.CopyTo(content);
-                var bytes = content.ToArray();
-                var photo = ImageSource.FromStream(() => new MemoryStream(bytes));
-                _photos[photo] = new UploadFileInfo { FileName = Path.GetFileName(file.Path), FileBase64 = Convert.ToBase64String(bytes) };
-                photos.Add(photo);
+                await HandleClientExceptionAsync(exception);
             }
         }
 

@@ -154,7 +154,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             await _mobileClient.TryRequestAsync(this, new RewardDetailRequest(id, startDate),
                 async response =>
                 {
-                    DetailInfo = response.Data.AccumulationInfo;
+                    DetailInfo = response.Data?.AccumulationInfo;
 
                     if (response.Data != null)
                     {

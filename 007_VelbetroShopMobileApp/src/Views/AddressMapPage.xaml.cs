@@ -123,12 +123,13 @@ namespace Velbetro.Shop.MobileApp.Views
             if (!(placemark is null))
             {
                 this.viewModel.ItemCustomerAddressInfo.FullAddress = address;
-                this.viewModel.ItemCustomerAddressInfo.regionProvince = placemark.CountryName;
-                this.viewModel.ItemCustomerAddressInfo.districtCity = placemark.AdminArea;
-                this.viewModel.ItemCustomerAddressInfo.districtCounty = placemark.SubAdminArea;
+                this.viewModel.ItemCustomerAddressInfo.regionProvince = placemark.AdminArea;
+                this.viewModel.ItemCustomerAddressInfo.districtCity = placemark.SubAdminArea;
+                this.viewModel.ItemCustomerAddressInfo.districtCounty = placemark.Locality;
                 this.viewModel.ItemCustomerAddressInfo.community = placemark.SubLocality;
                 this.viewModel.ItemCustomerAddressInfo.address = placemark.SubThoroughfare + " " + placemark.Thoroughfare;
-                this.viewModel.ItemCustomerAddressInfo.posta = Convert.ToInt32(placemark.PostalCode);
+                if (int.TryParse(placemark.PostalCode, out var posta))
+                    this.viewModel.ItemCustomerAddressInfo.posta = posta;
                 this.viewModel.ItemCustomerAddressInfo.Latitude = point.Latitude;
                 this.viewModel.ItemCustomerAddressInfo.Longitude = point.Longitude;
             }

@@ -77,7 +77,7 @@ namespace Velbetro.Shop.MobileApp.Views
                                             {
                                                 Children =
                                                 {
-                                                    Bind(new Label
+                                                    new Label
                                                     {
                                                         FormattedText = new FormattedString
                                                         {
@@ -92,7 +92,7 @@ namespace Velbetro.Shop.MobileApp.Views
                                                                 Bind(new Span(), Span.TextProperty, new Binding("SkuName")),
                                                             }
                                                         },
-                                                    }, Label.TextProperty, new Binding("ProductName")),
+                                                    },
                                                     new Grid
                                                     {
                                                         ColumnDefinitions =

@@ -43,20 +43,22 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             }
         });
 
-        public ICommand LoadCommand => new Command(args =>
+        public ICommand LoadCommand => new Command(async args =>
         {
-            if (!_loadComplete)
+            if (!_loadComplete && !IsBusy)
             {
                 if ((args as ItemVisibilityEventArgs)?.Item == Notices.LastOrDefault())
                 {
                     _page++;
-                    LoadDataAsync();
+                    await LoadDataAsync();
                 }
             }
         });
         public async Task InitAsync()
         {
             Notices.Clear();
+            _page = 0;
+            _loadComplete = false;
             await LoadDataAsync();
         }
         protected override void AddValidity(IList<IValidity> validities)

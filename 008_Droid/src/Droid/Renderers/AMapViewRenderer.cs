@@ -74,8 +74,11 @@ namespace Velbetro.Shop.MobileApp.Droid.Renderers
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && Element != null)
+                Element.OnMarkerListChanged -= OnMarkerListChanged;
 
-            _mapView.Dispose();
+            _mapView?.Dispose();
+            base.Dispose(disposing);
         }
     }
 }

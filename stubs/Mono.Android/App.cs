@@ -172,7 +172,8 @@ namespace Android.App
     [Flags]
     public enum PendingIntentFlags
     {
-        OneShot = 0x40000000
+        OneShot = 0x40000000,
+        UpdateCurrent = 0x08000000
     }
 
     // An intent that the system sends later for the app (when a notification is opened); a copy of the intent as it was.

@@ -85,7 +85,7 @@ namespace Velbetro.Shop.MobileApp.Droid.FirebaseCloudMessage
                     intent.PutExtra(key, data[key]);
                 }
 
-                var pendingIntent = PendingIntent.GetActivity(this, MainActivity.NotificationId, intent, PendingIntentFlags.OneShot);
+                var pendingIntent = PendingIntent.GetActivity(this, MainActivity.NotificationId, intent, PendingIntentFlags.OneShot | PendingIntentFlags.UpdateCurrent);
 
                 var channelBuilder = new NotificationCompat.Builder(this, MainActivity.ChannelId)
                   .SetSmallIcon(Resource.Drawable.icon)

@@ -104,7 +104,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
             {
                 return new Command(async args =>
                 {
-                    if (this.loadComplete || ((ItemVisibilityEventArgs)args).Item != VoucherAwardList.LastOrDefault())
+                    if (this.loadComplete || this.IsBusy || ((ItemVisibilityEventArgs)args).Item != VoucherAwardList.LastOrDefault())
                         return;
                     await this.Init();
                 });

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Velbetro.Shop.MobileApp.Helpers;
 using Velbetro.Shop.MobileApp.Request.Account;
 using Velbetro.Shop.MobileApp.ViewModels;
 using Velbetro.Shop.MobileApp.Views;
@@ -37,6 +38,8 @@ namespace Velbetro.Shop.Tests.MobileApp
             var screen = AppSession.Start(_server).SignIn("rahasia2", "warung02");
             var product = OpenProduct(screen, "[link] Kopi Kapal Api");
             screen.Do("tap", "Karton 12 renceng");
+            // Only the renceng is in the 10% discount.
+            Assert.Equal(0m, product.AfterDiscountTotalPrice);
             screen.Do("tap", "[button] +");
             screen.Do("tap", "[button] Add to cart");
 
@@ -151,6 +154,10 @@ namespace Velbetro.Shop.Tests.MobileApp
 
             Assert.True(details.IsUnusedStatus);
             Assert.Equal(new[] { "Renceng 10 x 24 g", "Karton 12 renceng" }, details.VoucherDetailInfo.Products.Select(p => p.SkuName));
+            screen.Do("tap", "[button] Use now");
+            Assert.IsType<CategoryPage>(AppSession.ShownPage);
+            screen.Execute("back");
+            Assert.Same(details, AppSession.ShownPage.BindingContext);
             screen.Do("tap", "[tap] 2.");
             Assert.Equal(1012, ((ProductPage)AppSession.ShownPage).SkuId);
         }
@@ -204,12 +211,18 @@ namespace Velbetro.Shop.Tests.MobileApp
         {
             var screen = AppSession.Start(_server).SignIn();
             screen.Do("tap", "[tab] Me");
+            var aqua = _server.Server.Store.Products.SelectMany(p => p.Skus).Single(s => s.Id == 1031);
+            var stock = aqua.Stock;
+            aqua.Stock = 1;
             screen.Do("tap", "Purchase history");
             var history = AppSession.ShownViewModel<PurchaseHistoryViewModel>();
 
             // The products of the customer's orders (the other tests may close one), the latest order first (Kopi
             // 9 December, Rinso 8 December), but those of a closed order (Chitato).
             Assert.True(UiLoop.RunUntil(() => history.ProductViewModels.Count == 6, AppSession.Timeout));
+            aqua.Stock = stock;
+            // Within what is left of the limit per customer (10), no more than the stock.
+            Assert.Equal(1, history.ProductViewModels.Single(p => p.Id == 103).SkuItemViewModels.Single().MaxBuyQuantity);
             var names = history.ProductViewModels.Select(p => p.Name).ToList();
             Assert.Equal(new[] { "Aqua Air Mineral 600 ml", "Kopi Kapal Api Special Mix", "Payung Lipat", "Rinso Deterjen Bubuk 770 g", "Roma Kelapa 300 g", "Teh Sariwangi Celup" },
                 names.OrderBy(name => name));
@@ -233,13 +246,26 @@ namespace Velbetro.Shop.Tests.MobileApp
         public void ShelfLinks_ListTheGroupsProducts_AndTheKeywordsMatches()
         {
             var screen = AppSession.Start(_server);
+            var aqua = _server.Server.Store.Products.SelectMany(p => p.Skus).Single(s => s.Id == 1031);
+            var stock = aqua.Stock;
+            aqua.Stock = 3;
             screen.Do("tap", "[link] Minuman");
+            aqua.Stock = stock;
             var group = AppSession.ShownViewModel<GroupProductViewModel>();
             Assert.Equal(new[] { "Kopi Kapal Api Special Mix", "Teh Sariwangi Celup", "Aqua Air Mineral 600 ml" }, group.ProductViewModels.Select(p => p.Name));
+            // Within the limit per customer (10), no more than the stock.
+            Assert.Equal(3, group.ProductViewModels.Single(p => p.Id == 103).SkuItemViewModels.Single().MaxBuyQuantity);
             screen.Execute("back");
             screen.Do("tap", "[link] Cari kopi");
 
             Assert.Equal("Kopi Kapal Api Special Mix", Assert.Single(AppSession.ShownViewModel<SearchResultViewModel>().ProductViewModels).Name);
+            // Links without their last parameters: the keyword ends the search link, the product link has no mall type.
+            screen.Execute("back");
+            UiLoop.Run(() => ShelfFilterHelper.FilterUrl(group, "/Shelf/SearchInMall?name=teh"));
+            Assert.True(UiLoop.RunUntil(() => AppSession.ShownPage is SearchResultPage && AppSession.ShownViewModel<SearchResultViewModel>().ProductViewModels.Count == 1, AppSession.Timeout));
+            Assert.Equal("Teh Sariwangi Celup", AppSession.ShownViewModel<SearchResultViewModel>().ProductViewModels[0].Name);
+            UiLoop.Run(() => ShelfFilterHelper.FilterUrl(group, "/Shelf/ShowProduct?productId=103"));
+            Assert.Equal(103, ((ProductPage)AppSession.ShownPage).ProductId);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 using Velbetro.Shop.Base.Models;
 using Velbetro.Shop.Mall.ExchangeData.Extensions;
 using Velbetro.Shop.Mall.ExchangeData.Models.Parameters;
@@ -35,6 +36,16 @@ namespace Velbetro.Shop.Tests.Libraries
         }
 
         [Fact]
+        public void ProductPropertyInfoTrim_WithoutValues_TrimsTheName()
+        {
+            var property = new ProductPropertyInfo { Name = " Rasa " };
+
+            property.Trim();
+
+            Assert.Equal("Rasa", property.Name);
+        }
+
+        [Fact]
         public void EditProductInfoTrim_TrimsAndEncodesItsProduct()
         {
             var edit = new EditProductInfo { Product = new NewAgencyProductInfo { Name = " Teh <Botol> " } };
@@ -62,6 +73,14 @@ namespace Velbetro.Shop.Tests.Libraries
             Assert.Equal(new List<long> { 7 }, groups.GetImgIds());
             groups.SetImgUrls(new ImgDictionary { { 7, "/img/7.png" } });
             Assert.Equal(new[] { "/img/7.png", null }, new[] { groups[0].ImgUrl, groups[1].ImgUrl });
+        }
+
+        [Fact]
+        public void ProductInPromotion_ReadsTheGroupName()
+        {
+            var promotion = JsonConvert.DeserializeObject<ProductInPromotionResult>("{\"group_id\":12,\"group_name\":\"Minuman\"}");
+
+            Assert.Equal("Minuman", promotion.GroupName);
         }
     }
 }

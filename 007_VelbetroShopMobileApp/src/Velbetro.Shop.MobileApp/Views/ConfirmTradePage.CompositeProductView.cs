@@ -7,28 +7,28 @@ namespace Velbetro.Shop.MobileApp.Views {
         private object CreateCompositeProductView() {
 
             
-            Label w_ = new Label();
-            w_.FontSize = 11;
+            Label label = new Label();
+            label.FontSize = 11;
 
             
-            w_.Style = FindStyle("TradeCompositeProductLabelStyle");
+            label.Style = FindStyle("TradeCompositeProductLabelStyle");
 
 
-            Span w_2 = new Span();
-            w_2.SetBinding(Span.TextProperty, "ProductName");
-            FormattedString w_3 = new FormattedString();
-            w_3.Spans.Add(w_2);
-            Span w_4 = new Span();
-            w_4.SetBinding(Span.TextProperty, "SkuName");
-            w_3.Spans.Add(w_4);
-            Span w_5 = new Span();
-            w_5.SetValue(Span.TextProperty, " x");
-            w_3.Spans.Add(w_5);
-            Span w_6 = new Span();
-            w_6.SetBinding(Span.TextProperty, "ProductCount");
-            w_3.Spans.Add(w_6);
-            w_.SetValue(Label.FormattedTextProperty, w_3);
-            return w_;
+            Span productNameSpan = new Span();
+            productNameSpan.SetBinding(Span.TextProperty, "ProductName");
+            FormattedString formattedText = new FormattedString();
+            formattedText.Spans.Add(productNameSpan);
+            Span skuNameSpan = new Span();
+            skuNameSpan.SetBinding(Span.TextProperty, "SkuName");
+            formattedText.Spans.Add(skuNameSpan);
+            Span countPrefixSpan = new Span();
+            countPrefixSpan.SetValue(Span.TextProperty, " x");
+            formattedText.Spans.Add(countPrefixSpan);
+            Span countSpan = new Span();
+            countSpan.SetBinding(Span.TextProperty, "ProductCount");
+            formattedText.Spans.Add(countSpan);
+            label.SetValue(Label.FormattedTextProperty, formattedText);
+            return label;
         }
 
         private Style FindStyle(string key) {

@@ -158,8 +158,8 @@ namespace Velbetro.Shop.MobileApp.ViewModels
 
                     if (response.Data != null)
                     {
-                        var ss = EndDate.AddDays(1) - DateTime.Now.Date;
-                        double span = ss.TotalDays;
+                        var remaining = EndDate.AddDays(1) - DateTime.Now.Date;
+                        double span = remaining.TotalDays;
                         RemainDayColor = Status == EAccumulationCustomerStatus.Underway &&
                                          (span / (response.Data.AccumulationInfo.Cycle * 1.0)) > 0.25
                             ? "Green"

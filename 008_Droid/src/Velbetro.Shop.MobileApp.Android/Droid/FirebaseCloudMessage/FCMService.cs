@@ -65,10 +65,10 @@ namespace Velbetro.Shop.MobileApp.Droid.FirebaseCloudMessage
                 PowerManager.WakeLock wl_cpu = powerManager.NewWakeLock((WakeLockFlags.Partial), "myCpuLock");
                 wl_cpu.Acquire(10000);
 
-                var ss = new List<PowerManager.WakeLock>();
-                ss.Add(wl);
-                ss.Add(wl_cpu);
-                return ss;
+                var wakeLocks = new List<PowerManager.WakeLock>();
+                wakeLocks.Add(wl);
+                wakeLocks.Add(wl_cpu);
+                return wakeLocks;
             }
             return null;
         }
@@ -121,15 +121,15 @@ namespace Velbetro.Shop.MobileApp.Droid.FirebaseCloudMessage
 
                 if (intent.Extras != null)
                 {
-                    foreach (var bu in intent.Extras.KeySet())
+                    foreach (var extraKey in intent.Extras.KeySet())
                     {
 
-                        var valueDataFCM = intent.Extras.GetString(bu);
-                        if (bu.Contains("ObjectData"))
+                        var valueDataFCM = intent.Extras.GetString(extraKey);
+                        if (extraKey.Contains("ObjectData"))
                         {
-                            Dictionary<string, string> ddd = JsonConvert.DeserializeObject<Dictionary<string, string>>(valueDataFCM);
+                            Dictionary<string, string> objectData = JsonConvert.DeserializeObject<Dictionary<string, string>>(valueDataFCM);
 
-                            var statusID = ddd.GetValueOrDefault("StatusTrade");
+                            var statusID = objectData.GetValueOrDefault("StatusTrade");
                             intent.PutExtra("StatusTrade", statusID);
 
                             notifyData += statusID + "\n";
@@ -188,11 +188,11 @@ namespace Velbetro.Shop.MobileApp.Droid.FirebaseCloudMessage
 
                 if (intent.Extras != null)
                 {
-                    foreach (var bu in intent.Extras.KeySet())
+                    foreach (var extraKey in intent.Extras.KeySet())
                     {
 
-                        var valueDataFCM = intent.Extras.GetString(bu);
-                        if (bu.Contains("StatusTrade"))
+                        var valueDataFCM = intent.Extras.GetString(extraKey);
+                        if (extraKey.Contains("StatusTrade"))
                         {
                             intent.PutExtra("StatusTrade", valueDataFCM);
 

@@ -22,6 +22,7 @@ using Velbetro.Shop.Mobile.ExchangeData.Mall.Data;
 using Velbetro.Shop.User.ExchangeData.Models.Parameters;
 using Velbetro.Shop.User.ExchangeData.Models.Results;
 using Velbetro.Shop.WX.ExchangeData.Models.Results;
+using Velbetro.Shop.Transportation.ExchangeData.Enums;
 
 namespace Velbetro.Shop.MobileApp.ViewModels
 {
@@ -228,7 +229,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                     IsHasPromotion = (order.DiscountPromDetailId > 0 || order.RebateDiscountPrice > 0),
                     RebateDiscountPrice = order.RebateDiscountPrice,
 
-                    FinalPrice = (response.Trade.TradeSellType == 1 ?
+                    FinalPrice = (response.Trade.TradeSellType == (int)ETradeSellType.Integral ?
                     (order.UsedCredits * order.ProductCount) : order.FinalPrice),
 
                     IsGetPoints = (order.GotCredits * order.ProductCount) > 0,
@@ -259,7 +260,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                     ReceiverBlock = response.Trade.ReceiverBlock,
                     ReceiverAddress = response.Trade.ReceiverAddress,
                     CreateTime = response.Trade.CreateTime,
-                    IsCredits = response.Trade.TradeSellType == 1,
+                    IsCredits = response.Trade.TradeSellType == (int)ETradeSellType.Integral,
                     Credits = response.Credits,
                     ProductCount = response.Trade.TradeExpand.ProductCount,
                     ProductTotalPrice = TotalPayment = (decimal)response.Trade.TradeExpand.GoodsPrice,

@@ -23,6 +23,7 @@ using Velbetro.Shop.MobileApp.Request.Trade;
 using Velbetro.Shop.MobileApp.Views;
 using Velbetro.Shop.Transportation.ExchangeData.Models.Parameters;
 using Velbetro.Shop.WX.ExchangeData.Models.Results;
+using Velbetro.Shop.Transportation.ExchangeData.Enums;
 
 namespace Velbetro.Shop.MobileApp.ViewModels
 {
@@ -286,7 +287,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
 
                         Trade = response?.Data;
                         TotalPayPrice = 
-                            Trade.Trade.TradeSellType == 1
+                            Trade.Trade.TradeSellType == (int)ETradeSellType.Integral
                                 ? string.Format(MobileResources.PointsPrice, Trade.TotalUsedCredits)
                                 : Trade.Trade.TradeExpand.TotalPrice.ToCurrencyString();
                         

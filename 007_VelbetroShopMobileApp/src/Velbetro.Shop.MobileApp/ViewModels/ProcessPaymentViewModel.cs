@@ -26,6 +26,7 @@ using ValleLia.Api.Client;
 using ValleLia.Mobile.Client;
 using ValleLia.Mobile.Forms.Validations;
 using Acr.UserDialogs;
+using Velbetro.Shop.Transportation.ExchangeData.Enums;
 
 namespace Velbetro.Shop.MobileApp.ViewModels
 {
@@ -206,7 +207,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                     FullcutDiscountPrice = _order.FullcutDiscountPrice,
                     IsHasPromotion = _order.DiscountPromDetailId > 0 || _order.RebateDiscountPrice > 0,
                     RebateDiscountPrice = _order.RebateDiscountPrice,
-                    FinalPrice = item.Trade.TradeSellType == 1 ? _order.UsedCredits * _order.ProductCount : _order.FinalPrice,
+                    FinalPrice = item.Trade.TradeSellType == (int)ETradeSellType.Integral ? _order.UsedCredits * _order.ProductCount : _order.FinalPrice,
 
                     IsGetPoints = _order.GotCredits * _order.ProductCount > 0 ? true : false,
                     TotalGetPonts = _order.GotCredits * _order.ProductCount,
@@ -228,7 +229,7 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                 ReceiverBlock = item.Trade.ReceiverBlock,
                 ReceiverAddress = item.Trade.ReceiverAddress,
                 CreateTime = item.Trade.CreateTime,
-                IsCredits = item.Trade.TradeSellType == 1,
+                IsCredits = item.Trade.TradeSellType == (int)ETradeSellType.Integral,
                 Credits = item.Credits,
                 ProductCount = item.Trade.TradeExpand.ProductCount,
                 ProductTotalPrice = TotalPayment = item.Trade.TradeExpand.TotalPrice,

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
-using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
 using Velbetro.Shop.MobileApp.Extensions;
 using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.MobileApp.ViewModels;
@@ -48,8 +47,8 @@ namespace Velbetro.Shop.MobileApp.Helpers
                 }
                 productItem.HasUnSaleMessage = !string.IsNullOrEmpty(productItem.UnSaleMessage);
 
-                var minPrice = item.ProductInfo.Skus.Select(t => ((PricingSkuTemplate)t.Pricing).Price).DefaultIfEmpty().Min();
-                var maxPrice = item.ProductInfo.Skus.Select(t => ((PricingSkuTemplate)t.Pricing).Price).DefaultIfEmpty().Max();
+                var minPrice = item.ProductInfo.Skus.Select(t => t.Pricing.Price).DefaultIfEmpty().Min();
+                var maxPrice = item.ProductInfo.Skus.Select(t => t.Pricing.Price).DefaultIfEmpty().Max();
 
                 foreach (var sku in item.ProductInfo.Skus)
                 {
@@ -57,27 +56,27 @@ namespace Velbetro.Shop.MobileApp.Helpers
                     var quantityTipColor = Xamarin.Forms.Color.FromHex("222");
                     var quantityColor = Xamarin.Forms.Color.FromHex("222");
 
-                    if (((SellingSkuTemplate)sku.SellingSetting).MiniOrderQuantity > ((SellingSkuTemplate)sku.SellingSetting).Quantity)
+                    if (sku.SellingSetting.MiniOrderQuantity > sku.SellingSetting.Quantity)
                     {
                         quantityTip = MobileResources.Stockout;
                         quantityTipColor = Xamarin.Forms.Color.Purple;
                         quantityColor = Xamarin.Forms.Color.Red;
                     }
-                    else if (((SellingSkuTemplate)sku.SellingSetting).Quantity <= ((SellingSkuTemplate)sku.SellingSetting).WarningQuantity)
+                    else if (sku.SellingSetting.Quantity <= sku.SellingSetting.WarningQuantity)
                     {
                         quantityTip = MobileResources.Understock;
                         quantityTipColor = Xamarin.Forms.Color.Orange;
                         quantityColor = Xamarin.Forms.Color.Red;
                     }
 
-                    var historyBuyCount = item.HistoryBuyCountList.Find(t => t.SkuId == ((SkuBaseTemplate)sku.BaseInfo).Id);
-                    var maxBuyQty = ((SellingSkuTemplate)sku.SellingSetting).Quantity;
-                    if (((SellingSkuTemplate)sku.SellingSetting).LimitOrderQuantity > 0)
+                    var historyBuyCount = item.HistoryBuyCountList.Find(t => t.SkuId == sku.BaseInfo.Id);
+                    var maxBuyQty = sku.SellingSetting.Quantity;
+                    if (sku.SellingSetting.LimitOrderQuantity > 0)
                     {
-                        maxBuyQty = Math.Min(maxBuyQty, ((SellingSkuTemplate)sku.SellingSetting).LimitOrderQuantity - (historyBuyCount?.HistoryBuyCount ?? 0));
+                        maxBuyQty = Math.Min(maxBuyQty, sku.SellingSetting.LimitOrderQuantity - (historyBuyCount?.HistoryBuyCount ?? 0));
                     }
 
-                    var minOrderQty = ((SellingSkuTemplate)sku.SellingSetting).MiniOrderQuantity;
+                    var minOrderQty = sku.SellingSetting.MiniOrderQuantity;
                     if (minOrderQty > maxBuyQty)
                     {
                         minOrderQty = maxBuyQty = 0;
@@ -89,16 +88,16 @@ namespace Velbetro.Shop.MobileApp.Helpers
                         ProductId = sku.BaseInfo.ProductId,
                         Name = sku.BaseInfo.Name,
                         SkuNameIsNotNull = !string.IsNullOrEmpty(sku.BaseInfo.Name),
-                        Quantity = ((SellingSkuTemplate)sku.SellingSetting).Quantity,
-                        MiniOrderQuantity = ((SellingSkuTemplate)sku.SellingSetting).MiniOrderQuantity,
-                        HasMiniOrderQuantity = ((SellingSkuTemplate)sku.SellingSetting).MiniOrderQuantity > 1,
+                        Quantity = sku.SellingSetting.Quantity,
+                        MiniOrderQuantity = sku.SellingSetting.MiniOrderQuantity,
+                        HasMiniOrderQuantity = sku.SellingSetting.MiniOrderQuantity > 1,
                         BuyQuantity = minOrderQty,
                         MinBuyQuantity = minOrderQty,
                         MaxBuyQuantity = maxBuyQty,
                         BuyQuantityRange = new ValleLia.Xamarin.Controls.DoubleRange(minOrderQty, maxBuyQty),
-                        LimitOrderQuantity = ((SellingSkuTemplate)sku.SellingSetting).LimitOrderQuantity,
+                        LimitOrderQuantity = sku.SellingSetting.LimitOrderQuantity,
                         HistoryOrderQuantity = historyBuyCount?.HistoryBuyCount ?? 0,
-                        Price = ((PricingSkuTemplate)sku.Pricing).Price,
+                        Price = sku.Pricing.Price,
                         QuantityColor = quantityColor,
                         QuantityTipColor = quantityTipColor,
                         QuantityTip = quantityTip,

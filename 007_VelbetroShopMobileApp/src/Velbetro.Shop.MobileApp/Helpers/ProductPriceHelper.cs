@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using Velbetro.Shop.Mall.ExchangeData.Enums;
 using Velbetro.Shop.Mall.ExchangeData.Models.Results;
-using Velbetro.Shop.Mall.ExchangeData.Models.Templates;
 using Velbetro.Shop.MobileApp.Localizations;
 using Velbetro.Shop.MobileApp.Seedwork;
 
@@ -15,9 +14,9 @@ namespace Velbetro.Shop.MobileApp.Helpers
             decimal maxPrice = default;
             foreach (var item in skus)
             {
-                if (((SkuBaseTemplate)item.BaseInfo).RetailPrice > maxPrice)
+                if (item.BaseInfo.RetailPrice > maxPrice)
                 {
-                    maxPrice = ((SkuBaseTemplate)item.BaseInfo).RetailPrice;
+                    maxPrice = item.BaseInfo.RetailPrice;
                 }
             }
             return maxPrice;
@@ -28,7 +27,7 @@ namespace Velbetro.Shop.MobileApp.Helpers
             decimal maxPrice = default;
             foreach (var item in skus)
             {
-                var price = ((PricingSkuTemplate)item.Pricing).Price;
+                var price = item.Pricing.Price;
                 if (maxPrice == 0)
                 {
                     maxPrice = price;
@@ -45,7 +44,7 @@ namespace Velbetro.Shop.MobileApp.Helpers
             int maxPrice = 0;
             foreach (var item in skus)
             {
-                var price = ((PricingSkuTemplate)item.Pricing).CostPoints;
+                var price = item.Pricing.CostPoints;
                 if (maxPrice == 0)
                 {
                     maxPrice = price;
@@ -62,7 +61,7 @@ namespace Velbetro.Shop.MobileApp.Helpers
             decimal minPrice = default;
             foreach (var item in skus)
             {
-                var price = ((PricingSkuTemplate)item.Pricing).Price;
+                var price = item.Pricing.Price;
                 if (minPrice == 0)
                 {
                     minPrice = price;
@@ -79,7 +78,7 @@ namespace Velbetro.Shop.MobileApp.Helpers
             int minPrice = 0;
             foreach (var item in skus)
             {
-                var price = ((PricingSkuTemplate)item.Pricing).CostPoints;
+                var price = item.Pricing.CostPoints;
                 if (minPrice == 0)
                 {
                     minPrice = price;
@@ -98,7 +97,7 @@ namespace Velbetro.Shop.MobileApp.Helpers
             long minPriceSkuId = skus[0].BaseInfo.Id;
             foreach (var item in skus)
             {
-                var price = ((PricingSkuTemplate)item.Pricing).Price;
+                var price = item.Pricing.Price;
                 if (minPrice == 0)
                 {
                     minPrice = price;
@@ -119,7 +118,7 @@ namespace Velbetro.Shop.MobileApp.Helpers
             long minPriceSkuId = skus[0].BaseInfo.Id;
             foreach (var item in skus)
             {
-                var price = ((PricingSkuTemplate)item.Pricing).CostPoints;
+                var price = item.Pricing.CostPoints;
                 if (minPrice == 0)
                 {
                     minPrice = price;

@@ -48,8 +48,6 @@ namespace Velbetro.Shop.MobileApp.Droid.Renderers
 
             if (e.MarkerList != null)
             {
-                var markerInfos = e.MarkerList.ToArray();
-
                 _map.AddMarkers(MarkerConvert(e.MarkerList), true);
             }
         }

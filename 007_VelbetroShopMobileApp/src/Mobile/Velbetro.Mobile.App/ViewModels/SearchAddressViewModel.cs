@@ -80,9 +80,8 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                         addressInfo.posta = int.TryParse(placemark.PostalCode, out var postalCode) ? postalCode : 0;
 
                         int Id = 0;
-                        foreach (var mayReturn in possibleAddresses)
+                        foreach (var stringAdd in possibleAddresses)
                         {
-                            var stringAdd = mayReturn;
                             var _itemAddress = new CustomerAddressInfo
                             {
                                 IdSelected = Id,

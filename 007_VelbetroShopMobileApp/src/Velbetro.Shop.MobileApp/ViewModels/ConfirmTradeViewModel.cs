@@ -208,12 +208,13 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                     ProductName = order.ProductName,
                     SkuName = order.SkuName,
                     IsHasCompositeProducts = order.OrderCompositeProducts?.Count > 0,
-                    OrderCompositeProducts = order.OrderCompositeProducts?.Select(x => new OrderCompositeProductResult
-                    {
-                        ProductName = x.ProductName,
-                        SkuName = x.SkuName,
-                        ProductCount = x.ProductCount
-                    }).ToList() ?? new List<OrderCompositeProductResult>(),
+                    OrderCompositeProducts = (from x in order.OrderCompositeProducts ?? new List<OrderCompositeProductResult>()
+                                              select new OrderCompositeProductResult
+                                              {
+                                                  ProductName = x.ProductName,
+                                                  SkuName = x.SkuName,
+                                                  ProductCount = x.ProductCount
+                                              }).ToList(),
 
                     UsedCredits = order.UsedCredits,
                     ProductCount = order.ProductCount,

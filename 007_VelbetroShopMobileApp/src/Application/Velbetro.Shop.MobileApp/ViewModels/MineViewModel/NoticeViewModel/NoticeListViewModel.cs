@@ -55,14 +55,8 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                 {
                     _isLoading = true;
                     _page++;
-                    try
-                    {
-                        await LoadDataAsync();
-                    }
-                    finally
-                    {
-                        _isLoading = false;
-                    }
+                    await LoadDataAsync();
+                    _isLoading = false;
                 }
             }
         });

@@ -64,32 +64,26 @@ namespace Velbetro.Shop.MobileApp.ViewModels
                         if (args == null || ((ItemVisibilityEventArgs)args).Item == ProductViewModels.LastOrDefault())
                         {
                             _isLoading = true;
-                            try
+                            var query = new HistoryBuyProductQuery() { Page = PageIndex, Size = 20 };
+                            await _mobileClient.TryRequestAsync(this, new PurchaseHistoryListRequest(query), async response =>
                             {
-                                var query = new HistoryBuyProductQuery() { Page = PageIndex, Size = 20 };
-                                await _mobileClient.TryRequestAsync(this, new PurchaseHistoryListRequest(query), async response =>
+                                if (response.Data.Entities.Count > 0)
                                 {
-                                    if (response.Data.Entities.Count > 0)
+                                    PageIndex++;
+                                    var productItems = ProductListHelper.AnalyzeData(GlobalSettings.MallType, response.Data.Entities);
+                                    foreach (var productItemViewModel in productItems)
                                     {
-                                        PageIndex++;
-                                        var productItems = ProductListHelper.AnalyzeData(GlobalSettings.MallType, response.Data.Entities);
-                                        foreach (var productItemViewModel in productItems)
-                                        {
-                                            ProductViewModels.Add(productItemViewModel);
-                                        }
+                                        ProductViewModels.Add(productItemViewModel);
                                     }
-                                    if (response.Data.Entities.Count < query.Size)
-                                    {
-                                        IsLastPage = true;
-                                    }
+                                }
+                                if (response.Data.Entities.Count < query.Size)
+                                {
+                                    IsLastPage = true;
+                                }
 
-                                    await Task.CompletedTask;
-                                });
-                            }
-                            finally
-                            {
-                                _isLoading = false;
-                            }
+                                await Task.CompletedTask;
+                            });
+                            _isLoading = false;
                         }
                     }
                 });

@@ -62,7 +62,7 @@ namespace Velbetro.Shop.Base.ErrorCodes.Warehousing
 
         public static string GetErrorCode(string functionCode, string errorCode)
         {
-            return ErrorCodeHelper.GetFullErrorCode(WareAllocation, functionCode, errorCode);
+            return ErrorCodeHelper.GetFullErrorCode(ModuleCodes.Warehousing, functionCode, errorCode);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace Velbetro.Shop.Base.ErrorCodes.WeChat
 
         public static string GetErrorCode(string functionCode, string errorCode)
         {
-            return ErrorCodeHelper.GetFullErrorCode(WechatAccount, functionCode, errorCode);
+            return ErrorCodeHelper.GetFullErrorCode(ModuleCodes.WeChat, functionCode, errorCode);
         }
     }
 }

@@ -43,7 +43,7 @@ namespace Velbetro.Shop.Base.ErrorCodes.Analysis
         /// <returns></returns>
         public static string GetErrorCode(string functionCode, string errorCode)
         {
-            return ErrorCodeHelper.GetFullErrorCode(ConversionRate, functionCode, errorCode);
+            return ErrorCodeHelper.GetFullErrorCode(ModuleCodes.Analysis, functionCode, errorCode);
         }
     }
 }

@@ -123,7 +123,7 @@ namespace Velbetro.Shop.Base.ErrorCodes.Mall
         /// <returns></returns>
         public static string GetErrorCode(string functionCode, string errorCode)
         {
-            return ErrorCodeHelper.GetFullErrorCode(Collection, functionCode, errorCode);
+            return ErrorCodeHelper.GetFullErrorCode(ModuleCodes.Mall, functionCode, errorCode);
         }
     }
 }

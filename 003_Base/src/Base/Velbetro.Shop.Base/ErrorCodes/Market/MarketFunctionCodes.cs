@@ -63,7 +63,7 @@ namespace Velbetro.Shop.Base.ErrorCodes.Market
         /// <returns></returns>
         public static string GetErrorCode(string functionCode, string errorCode)
         {
-            return ErrorCodeHelper.GetFullErrorCode(ProductCode, functionCode, errorCode);
+            return ErrorCodeHelper.GetFullErrorCode(ModuleCodes.Market, functionCode, errorCode);
         }
     }
 }

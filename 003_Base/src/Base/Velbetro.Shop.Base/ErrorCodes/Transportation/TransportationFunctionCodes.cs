@@ -43,7 +43,7 @@ namespace Velbetro.Shop.Base.ErrorCodes.Transportation
         /// <returns></returns>
         public static string GetErrorCode(string functionCode, string errorCode)
         {
-            return ErrorCodeHelper.GetFullErrorCode(VehicleAndCertificate, functionCode, errorCode);
+            return ErrorCodeHelper.GetFullErrorCode(ModuleCodes.Transportation, functionCode, errorCode);
         }
     }
 }

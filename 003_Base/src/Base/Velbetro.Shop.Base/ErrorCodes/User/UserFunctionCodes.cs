@@ -123,7 +123,7 @@ namespace Velbetro.Shop.Base.ErrorCodes.User
         /// <returns></returns>
         public static string GetErrorCode(string functionCode, string errorCode)
         {
-            return ErrorCodeHelper.GetFullErrorCode(CompanyStaff, functionCode, errorCode);
+            return ErrorCodeHelper.GetFullErrorCode(ModuleCodes.User, functionCode, errorCode);
         }
     }
 }

@@ -10,9 +10,9 @@ namespace Velbetro.Shop.Market.ExchangeData.Models.Results
         public string ShopName { get; set; }
 
         [JsonProperty("mission_name")]
-        public long MissionName { get; set; }
+        public string MissionName { get; set; }
 
         [JsonProperty("mch_name")]
-        public long MchName { get; set; }
+        public string MchName { get; set; }
     }
 }
